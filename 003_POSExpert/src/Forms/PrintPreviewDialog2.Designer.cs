@@ -1,0 +1,48 @@
+namespace POS.Expert.Forms
+{
+
+    public class PrintPreviewDialog2 : System.Windows.Forms.PrintPreviewDialog
+    {
+
+        protected override void OnShown(System.EventArgs e)
+        {
+            base.OnShown(e);
+
+            System.Windows.Forms.ToolStrip ts = this.Controls[1] as System.Windows.Forms.ToolStrip;
+            System.Windows.Forms.ToolStripItem printItem = ts.Items["printToolStripButton"];
+            // Create a new item to replace the Print item
+            System.Windows.Forms.ToolStripItem newPrintItem = ts.Items.Add(printItem.Text, printItem.Image, MyPrintClick);
+            newPrintItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+
+            // Insert our new item in the position of the original print button
+            ts.Items.Insert(0, newPrintItem);
+
+            // Remove the original print button
+            ts.Items.Remove(printItem);
+        }
+        private void MyPrintClick(object sender, System.EventArgs e)
+        {
+            System.Windows.Forms.PrintDialog pd = new System.Windows.Forms.PrintDialog { AllowSelection = true, ShowNetwork = true, Document = Document };
+            if (pd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+            {
+                Document.Print();
+            }
+            pd.Dispose();
+        }
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrintPreviewDialog2));
+            // 
+            // PrintPreviewDialog2
+            // 
+            this.SuspendLayout();
+
+            resources.ApplyResources(this, "$this");
+            this.Name = "PrintPreviewDialog2";
+            this.ResumeLayout(false);
+
+        }
+
+
+    }
+}
