@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using POS.DataService.Helpers;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.Expert.Modules;

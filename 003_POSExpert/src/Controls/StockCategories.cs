@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using POS.DataService.Services;
 using Microsoft.Practices.ServiceLocation;
 using POS.DataService.Model;
-using POS.DataService.Filters;
 using System.Resources;
 using System.ComponentModel.Design;
 using Telerik.WinControls;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
-using POS.UI;
-using POS.Expert.Services;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.Security;

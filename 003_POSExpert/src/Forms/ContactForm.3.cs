@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using POS.DataService.Model;
-using POS.DataService.Service;
 using System.ComponentModel.DataAnnotations;
 using System.Text;
 using Telerik.WinControls.UI;

@@ -1,8 +1,5 @@
 using System;
 using POS.Security;
-using POS.Core;
-using POS.Core.Exceptions;
-using POS.Core.Services;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;

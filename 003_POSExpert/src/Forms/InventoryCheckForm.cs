@@ -9,7 +9,7 @@ using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;
-using POS.Expert.Code.CipherLabHelper;
+using static POS.Expert.Code.CipherLabHelper;
 using POS.Expert.Localization;
 using POS.Expert.Properties;
 using POS.Hardware;

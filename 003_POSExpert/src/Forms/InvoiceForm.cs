@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using POS.Expert.Forms.Code;
 using POS.DataService.Services;
 using Microsoft.Practices.ServiceLocation;
 using POS.DataService.Model;
@@ -11,10 +10,7 @@ using POS.Expert.Controls;
 using System.Collections;
 using Telerik.WinControls.UI;
 using System.ComponentModel;
-using POS.DataService.ValidationProvider;
 using POS.DataService.Code;
-using POS.DataService.Properties;
-using POS.Expert.Dialogs;
 
 namespace POS.Expert.Forms
 {

@@ -9,18 +9,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WinForms;
 
-using POS.Core;
-using POS.Core.DependencyInjection;
-using POS.Services;
-using POS.Domain;
-using POS.Core.Events;
-using POS.UI.Interfaces.POS;
-using POS.Core.Interfaces;
-using POS.UI;
-using POS.Core.Utilities;
 
-using POS.BusinessRules;
-using POS.Expert.Delegates;
 namespace POS.Expert.Forms
 {
     public partial class POSConfigForm : RadForm

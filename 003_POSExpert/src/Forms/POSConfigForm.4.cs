@@ -1,21 +1,11 @@
-using Cpt.Barcode;
 using C = POS.DataService.Services;
-using D = POS.DataService.Models;
-using POS.DataService.Models;
 using POS.DataService.Services;
-using POS.Expert.Classes;
-using POS.Expert.DataProvider;
-using POS.Expert.Forms.Printing;
-using POS.Expert.Modules.Interfaces;
-using POS.hardware;
-using POS.Print.Classes;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using TelerikData;
-using Enums = POS.DataService.Services.Enumerations;
 
 namespace POS.Expert.Forms
 {

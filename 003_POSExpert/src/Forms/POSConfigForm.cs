@@ -2,21 +2,9 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Practices.Unity;
-using POS.Service;
 using Telerik.WinControls.UI;
 using POS.Print;
-using POS.Data;
-using POS.Service;
 using System.Data.Entity;
-using xDataService;
-using POS.hardware.CardPrinter;
-using POS.hardware;
-using POS.hardware.bluesea801;
-using System.Data.Entity.Core.Objects;
-using POS.hardware.Receipt;
-using Altevel_Toolbox;
-using POS.hardware.StarPrinter;
-using POS.hardware.PinPad.Datecs;
 
 
 

@@ -5,7 +5,6 @@ namespace POS.Expert.Forms
     using DataService;
     using Expert;
     using DataService.Model;
-    using Modules.BOL;
     
     
     /// <summary>

@@ -1,6 +1,5 @@
 using POS.DataService;
 using POS.DataService.Model;
-using POS.Barcoding;
 using POS.Security;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
@@ -8,13 +7,9 @@ using Telerik.WinControls;
 using System.Data;
 using System.Windows.Forms;
 using Telerik.WinControls.Primitives;
-using POS.DataAccess;
 using System.Collections.Generic;
 using System.Drawing;
-using POS.Infrastructure;
 using POS.Expert.Forms;
-using POS.Expert.Labels;
-using POS.BusinessLogic;
 using POS.Expert;
 using POS.Expert.Controls;
 

@@ -6,7 +6,6 @@ using POS.DataService.Model;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Collections.Generic;
-using POS.DataService.Validation;
 using Microsoft.Practices.ServiceLocation;
 using POS.DataService.Services;
 using Telerik.WinControls;

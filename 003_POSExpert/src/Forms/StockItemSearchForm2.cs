@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Practices.ServiceLocation;
-using POS.Expert.Src;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.DataService.Code;

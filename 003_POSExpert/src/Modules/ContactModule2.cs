@@ -6,7 +6,6 @@ using Telerik.WinControls.UI.GridView.CellValueNotifing;
 using POS.DataService.Services;
 using POS.Expert.Controls;
 using POS.Expert.Forms;
-using POS.Expert.Helpers;
 using POS.Expert.Modules;
 using POS.Expert.Properties;
 using POS.Security;

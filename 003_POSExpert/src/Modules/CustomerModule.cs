@@ -1,6 +1,5 @@
 using POS.DataService.Services;
 using POS.Security;
-using POS.Expert.Services;
 using POS.DataService.Model;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;

@@ -1,5 +1,4 @@
 using POS.Expert.Localization;
-using POS.Expert.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

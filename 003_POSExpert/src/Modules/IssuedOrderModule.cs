@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.DataService.ModelView;
-using POS.Expert.Services;
 using POS.Security;
 using POS.Expert.Forms;
 

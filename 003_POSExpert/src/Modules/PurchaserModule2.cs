@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using POS.DataService.Services;
 using Telerik.WinControls.UI;
 using POS.DataService.Model;
-using POS.Expert.Data;
 using POS.Expert.Localization;
 using Microsoft.Practices.ServiceLocation;
 

@@ -14,7 +14,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Xml;
 using POS.Expert.Localization;
-using POS.Common.exceptions;
 using System.Data;
 
 namespace POS.Expert.Modules

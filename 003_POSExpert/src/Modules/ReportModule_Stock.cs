@@ -3,7 +3,6 @@ namespace POS.Expert.Modules
 	using System.Windows.Forms;
 	using Telerik.WinControls.UI;
 	using POS.DataService.Model;
-	using POS.Expert.Data;
 	using POS.Expert.Localization;
 	using Microsoft.Practices.ServiceLocation;
     using POS.DataService.Services;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using POS.DataService.Code;
 using POS.DataService.Services;
 using POS.DataService.Model;
-using POS.DataService.MessageBusMessages;
 using Telerik.WinControls.UI;
 using POS.Security;
 using Telerik.WinControls;

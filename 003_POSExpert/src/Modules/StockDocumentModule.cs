@@ -13,11 +13,9 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Reporting.WinForms;
 
 using POS.DataService.Code;
-using POS.DataService.Exceptions;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;
-using POS.Expert.Base;
 using POS.Expert.Forms;
 using POS.Print;
 using POS.Security;

@@ -2,18 +2,13 @@ using POS.DataService.Code;
 using POS.DataService.Services;
 using POS.Expert.Controls;
 using POS.Expert.Forms;
-using POS.Expert.Printing;
 using POS.Expert.Properties;
-using POS.Expert.Survey;
 using POS.Security;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using System.Windows.Forms;
-using POS.Expert.SG;
-using POS.Printing;
 using NetSDKCS;
 using POS.Print;
-using POS.Expert.Forms.UI.PrintSelector;
 
 namespace POS.Expert.Modules
 {

@@ -13,7 +13,6 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using POS.Security;
-using POS.DataService.Common;
 
 namespace POS.Expert.Modules
 {
