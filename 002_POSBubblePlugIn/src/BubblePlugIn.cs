@@ -4,7 +4,7 @@ using System.Text;
 using POS.Expert.Modules;
 using System.Windows.Forms;
 using POS.BubblePlugIn.BubblePlugInSetTableAdapters;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Services;
 using POS.DataService.Model;
 

@@ -1,11 +1,12 @@
 using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 using POS.DataService.Repository;
 using Microsoft.Practices.Unity;
+using Unity;
 using POS.DataService;
 using POS.DataService.Services;
 using POS.DataService.Model;
 using Microsoft.Practices.Unity.Configuration;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert
 {

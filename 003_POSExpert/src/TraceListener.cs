@@ -10,7 +10,7 @@ using Microsoft.Practices.EnterpriseLibrary.Logging.TraceListeners;
 using System.Diagnostics;
 using Microsoft.Practices.EnterpriseLibrary.Logging.Formatters;
 using POS.DataService.Model;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Services;
 
 

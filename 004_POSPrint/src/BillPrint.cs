@@ -159,7 +159,7 @@ namespace POS.Print
         protected override void InitDataServices()
         {
             base.InitDataServices();
-            _accService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IAccountService>();
+            _accService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IAccountService>();
         }
 
         public BillPrint()

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Drawing.Printing;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 
 

@@ -54,7 +54,7 @@ namespace POS.Print
         {
             base.InitDataServices();
 
-            _accService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IAccountService>();
+            _accService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IAccountService>();
         }
 
         protected override void PrintPage(System.Drawing.Printing.PrintPageEventArgs e)

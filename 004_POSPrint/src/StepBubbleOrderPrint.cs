@@ -7,7 +7,7 @@ using POS.DataService.Model;
 using POS.Security;
 using POS.DataService.Services;
 using POS.DataService.ModelView;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Print
 {

@@ -29,7 +29,7 @@ namespace POS.Pub.Modules
         {
             InitializeComponent();
 
-            _pubService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IPUBService>();
+            _pubService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IPUBService>();
 
             pubAreaDesigner1.OnDeleted += pubAreaDesigner1_OnDeleted;
             pubAreaDesigner1.OnChanged += pubAreaDesigner1_OnChanged;

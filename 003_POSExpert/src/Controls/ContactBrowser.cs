@@ -2,7 +2,7 @@ using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.Expert.Forms;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

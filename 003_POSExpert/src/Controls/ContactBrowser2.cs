@@ -1,7 +1,7 @@
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

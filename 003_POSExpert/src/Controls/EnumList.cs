@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Telerik.WinControls.Enumerations;
 using System.Diagnostics;
 using System.Data.Objects.DataClasses;

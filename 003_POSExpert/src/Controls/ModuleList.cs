@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.Expert.Modules;
 using POS.Security;
 using POS.DataService.Services;
@@ -184,7 +184,7 @@ namespace POS.Expert.Controls
             // This must run before PopulateMenu, which reads rootFont and subItemFont.
             InitMenuStyle();
             
-            ISystemService sysService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ISystemService>();
+            ISystemService sysService = CommonServiceLocator.ServiceLocator.Current.GetInstance<ISystemService>();
             // Updates are suspended so the tree is not redrawn for every node added.
             treeViewNavigation.BeginUpdate();
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.DataService.Filters;
 using System.Resources;

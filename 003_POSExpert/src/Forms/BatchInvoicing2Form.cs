@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using POS.Expert.Modules;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using System.Xml;
 using POS.Expert.Controls;

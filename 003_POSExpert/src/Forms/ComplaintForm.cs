@@ -50,7 +50,7 @@ namespace POS.Expert.Forms
 		{
 			this.InitializeComponent();
 
-			_posService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IPOSService>();
+			_posService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IPOSService>();
 			this.InitControls();
 			this.SetValidators();
 	

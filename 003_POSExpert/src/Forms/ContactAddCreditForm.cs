@@ -1,7 +1,7 @@
 using POS.DataService.Model;
 using POS.DataService.Services;
 using Telerik.WinControls.Enumerations;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Forms
 {

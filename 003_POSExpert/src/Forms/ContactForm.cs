@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
 using Telerik.WinControls;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using POS.DataService.Code;
 using POS.DataService.Services;

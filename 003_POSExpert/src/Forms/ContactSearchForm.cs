@@ -32,7 +32,7 @@ namespace POS.Expert.Forms
 
             // IAccountService must be registered with the service locator before this form is
             // built.
-            _accService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IAccountService>();
+            _accService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IAccountService>();
 
             // Returning to the search box switches Enter back to searching.
             this.txtSearchFor.GotFocus += new EventHandler(txtSearchFor_GotFocus);

@@ -7,7 +7,7 @@ namespace POS.Expert.Forms
     using System.Windows.Forms;
     using DataService.Model;
     using DataService.Services;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using Telerik.WinControls.UI;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;

@@ -30,7 +30,7 @@ namespace POS.Expert.Forms
         {
             InitializeComponent();
             // Requires the service locator to be configured before this form is created.
-            _stockService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IStockService>();
+            _stockService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IStockService>();
             _trans = qItem;
             // Posting is offered only to users with Execute rights and only while the transfer has
             // no stock document, so a booked transfer cannot be posted twice.

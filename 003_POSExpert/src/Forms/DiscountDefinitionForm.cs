@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.ModelView;
 using POS.DataService.Services;
 using Telerik.WinControls.UI;

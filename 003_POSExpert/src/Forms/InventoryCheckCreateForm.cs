@@ -4,7 +4,7 @@ using System.Data.Objects.DataClasses;
 using System.Windows.Forms;
 using POS.DataService.Model;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.Expert.Localization;
 using POS.Expert.Properties;
 using POS.DataService.ModelView;

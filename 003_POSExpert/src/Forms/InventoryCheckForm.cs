@@ -13,7 +13,7 @@ using POS.Expert.Code.CipherLabHelper;
 using POS.Expert.Localization;
 using POS.Expert.Properties;
 using POS.Hardware;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Telerik.WinControls.UI;
 
 namespace POS.Expert.Forms

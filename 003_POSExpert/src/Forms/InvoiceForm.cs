@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using POS.Expert.Forms.Code;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.Expert.Forms;
 using POS.Expert.Controls;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using POS.DataService.Services;
 using Telerik.WinControls.UI;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Forms
 {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using POS.DataService.Services;
 using POS.DataService.Model;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Code;
 using POS.Expert.Localization;
 using POS.Expert.Properties;

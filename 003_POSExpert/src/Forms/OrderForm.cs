@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using POS.DataService.Services;
 using POS.DataService.Model;
 using System.Data;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.Expert.Code;
 using System.ComponentModel;
 using POS.Expert.Forms;

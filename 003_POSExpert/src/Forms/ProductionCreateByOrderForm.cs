@@ -10,7 +10,7 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Enumerations;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using POS.DataService.Model;
 using POS.DataService.Services;

@@ -7,7 +7,7 @@ using POS.DataService.Code;
 using POS.DataService.Services;
 using POS.DataService.Model;
 using POS.Expert.Localization;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Linq.Expressions;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using POS.DataService.Model;
 using POS.DataService.Services;

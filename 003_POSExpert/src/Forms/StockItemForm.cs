@@ -4,7 +4,7 @@ using POS.DataService.Model;
 using POS.DataService.Services;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using POS.Print;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Telerik.WinControls.UI;
 using System.Linq;
 using System.Collections.Generic;

@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Collections.Generic;
 using POS.DataService.Validation;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Services;
 using Telerik.WinControls;
 using POS.Expert.Modules;

@@ -18,7 +18,7 @@ namespace POS.Expert.Forms
         public UserForm()
         {
             InitializeComponent();
-            _sysService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ISystemService>();
+            _sysService = CommonServiceLocator.ServiceLocator.Current.GetInstance<ISystemService>();
             _user = new User()
             {
                 Contact_FK = (int)_sysService.GetConfigValue(ConfigKey.DefaultContactID),
@@ -29,7 +29,7 @@ namespace POS.Expert.Forms
         public UserForm(int userID)
         {
             InitializeComponent();
-            _sysService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ISystemService>();
+            _sysService = CommonServiceLocator.ServiceLocator.Current.GetInstance<ISystemService>();
             _user = _sysService.GetUser(userID, true);
             txtPasswordConfirmation.Text=_user.LoginPassword;
             srcUser.DataSource = _user;

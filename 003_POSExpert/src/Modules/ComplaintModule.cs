@@ -6,7 +6,7 @@ using POS.Security;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Code;
 using POS.Expert.Forms;
 using System.Drawing;

@@ -6,7 +6,7 @@ using POS.DataService.Code;
 using POS.DataService.Services;
 using System.Linq.Expressions;
 using System;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Modules
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using POS.DataService.Code;
 using POS.DataService.Model;

@@ -10,7 +10,7 @@ using POS.Expert.Helpers;
 using POS.Expert.Modules;
 using POS.Expert.Properties;
 using POS.Security;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 
 namespace POS.Expert.Modules

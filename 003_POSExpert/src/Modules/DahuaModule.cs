@@ -33,7 +33,7 @@ namespace POS.Expert.Modules
         public DahuaModule()
         {
             InitializeComponent();
-            _sysService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ISystemService>();
+            _sysService = CommonServiceLocator.ServiceLocator.Current.GetInstance<ISystemService>();
             // The SDK keeps only a native pointer to these delegates, so they are held in fields
             // to stop the garbage collector from freeing them while the SDK can still call back.
             _disConnect = new fDisConnectCallBack(DisConnect);

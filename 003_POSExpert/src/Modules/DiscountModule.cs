@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using POS.DataService.Code;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.Security;
 
 

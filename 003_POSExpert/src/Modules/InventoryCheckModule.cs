@@ -13,7 +13,7 @@ using POS.Expert.Properties;
 using POS.Security;
 using Telerik.WinControls.UI;
 using System.Xml;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.ModelView;
 using POS.DataService.Code;
 

@@ -8,7 +8,7 @@ using System.Xml;
 using POS.DataService.Services;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Telerik.WinControls.UI;
 using System.Drawing;
 using Telerik.WinControls;

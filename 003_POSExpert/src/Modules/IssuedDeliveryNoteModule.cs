@@ -5,7 +5,7 @@ using POS.DataService.ModelView;
 using POS.Security;
 using POS.Expert.Forms;
 using POS.DataService.Model;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Modules
 {

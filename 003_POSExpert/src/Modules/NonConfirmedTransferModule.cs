@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Model.StockDocument;

@@ -1,5 +1,5 @@
 using Microsoft.Practices.EnterpriseLibrary.Common.Utility;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Reporting.WinForms;
 using POS.DataService.Model;
 using POS.DataService.Services;

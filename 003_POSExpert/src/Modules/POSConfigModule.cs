@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using POS.Security;
 using POS.Expert.Forms;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using POS.DataService.Services;

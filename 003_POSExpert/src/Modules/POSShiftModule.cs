@@ -6,7 +6,7 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using Telerik.WinControls.UI.Data;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.Security;
 using POS.DataService.Code;

@@ -4,7 +4,7 @@ using Telerik.WinControls.UI;
 using POS.DataService.Model;
 using POS.Expert.Data;
 using POS.Expert.Localization;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Modules
 {

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using POS.Print;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.IO;
 using Telerik.Reporting;
 using POS.Expert.Reports;

@@ -2,7 +2,7 @@ using POS.DataService.Services;
 using Telerik.WinControls.UI;
 using POS.DataService.Model;
 using POS.Expert.Localization;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Modules
 {

@@ -5,7 +5,7 @@ namespace POS.Expert.Modules
 	using POS.DataService.Model;
 	using POS.Expert.Data;
 	using POS.Expert.Localization;
-	using Microsoft.Practices.ServiceLocation;
+	using CommonServiceLocator;
     using POS.DataService.Services;
 
     [POS.Security.Authorization("8EF412D7-938D-4AF5-A98B-A206807608AB")]

@@ -13,7 +13,7 @@ using POS.Expert.Forms;
 using POS.Expert.Properties;
 using POS.Print;
 using POS.Expert.Localization;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.ComponentModel;
 
 namespace POS.Expert.Modules

@@ -8,7 +8,7 @@ using System.Threading;
 using Telerik.WinControls.Data;
 using Telerik.WinControls;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.Expert.Properties;
 using POS.Expert.Forms;

@@ -13,7 +13,7 @@ using Telerik.WinControls.UI.Data;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.Client;
 using POS.Expert.Forms;
 using POS.Expert.Forms.OrderForm;

@@ -17,7 +17,7 @@ using POS.Expert.Forms;
 using POS.Expert.Localization;
 using POS.Expert.Controls;
 using POS.Expert.Modules;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Modules
 { 

@@ -9,7 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Reporting.WinForms;
 
 using POS.DataService.Code;
