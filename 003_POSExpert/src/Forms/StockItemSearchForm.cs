@@ -6,7 +6,7 @@ using POS.DataService.Model;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Services;
 using Telerik.WinControls;
 using POS.Expert.Modules;

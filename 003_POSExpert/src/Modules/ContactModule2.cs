@@ -9,7 +9,7 @@ using POS.Expert.Forms;
 using POS.Expert.Modules;
 using POS.Expert.Properties;
 using POS.Security;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 
 namespace POS.Expert.Modules

@@ -4,7 +4,7 @@ namespace POS.Expert.Modules
 	using Telerik.WinControls.UI;
 	using POS.DataService.Model;
 	using POS.Expert.Localization;
-	using Microsoft.Practices.ServiceLocation;
+	using CommonServiceLocator;
     using POS.DataService.Services;
 
     [POS.Security.Authorization("8EF412D7-938D-4AF5-A98B-A206807608AB")]
