@@ -23,10 +23,11 @@ namespace Telerik.WinControls
         WrapAroundChildren
     }
 
+    /// <summary>Values match System.Windows.Forms.ComboBoxStyle (the code casts one into the other).</summary>
     public enum RadDropDownStyle
     {
-        DropDown,
-        DropDownList
+        DropDown = 1,
+        DropDownList = 2
     }
 
     public enum RadEasingType

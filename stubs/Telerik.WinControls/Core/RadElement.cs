@@ -168,6 +168,14 @@ namespace Telerik.WinControls
 
         public bool ApplyShapeToControl { get; set; }
 
+        /// <summary>A fore colour set on the root colours the control.</summary>
+        protected override void OnPropertyChanged(string propertyName)
+        {
+            base.OnPropertyChanged(propertyName);
+            if (propertyName == "ForeColor" && Control != null)
+                Control.ForeColor = ForeColor;
+        }
+
         /// <summary>Adds a child element (the controls put their main element here, so GetChildAt(0) finds it).</summary>
         public void Add(RadElement child)
         {
