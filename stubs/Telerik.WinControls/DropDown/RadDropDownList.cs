@@ -1,0 +1,169 @@
+// Stand-in for Telerik UI for WinForms: RadDropDownList (a ComboBox) and its elements RadListElement and RadDropDownListElement.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Telerik.WinControls.UI.Data;
+
+namespace Telerik.WinControls.UI
+{
+    /// <summary>A drop-down list; binding (DataSource, DisplayMember, ValueMember, SelectedValue) is the ComboBox's own.</summary>
+    public class RadDropDownList : ComboBox, ISupportInitialize
+    {
+        private readonly RadListDataItemCollection items;
+        private readonly RadListElement listElement;
+        private readonly RadDropDownListElement dropDownListElement;
+        private RootRadElement rootElement;
+
+        public RadDropDownList()
+        {
+            items = new RadListDataItemCollection(this);
+            listElement = new RadListElement(this);
+            dropDownListElement = new RadDropDownListElement(this);
+        }
+
+        public new event PositionChangedEventHandler SelectedIndexChanged;
+
+        public RootRadElement RootElement
+        {
+            get { return rootElement ?? (rootElement = new RootRadElement(this)); }
+        }
+
+        [DefaultValue("")]
+        public string ThemeName { get; set; }
+
+        public new RadDropDownStyle DropDownStyle
+        {
+            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
+            set { base.DropDownStyle = (ComboBoxStyle)value; }
+        }
+
+        public new RadListDataItemCollection Items
+        {
+            get { return items; }
+        }
+
+        /// <summary>The selected entry; for a bound list a view of the bound object and its value.</summary>
+        public new RadListDataItem SelectedItem
+        {
+            get
+            {
+                object selected = base.SelectedItem;
+                if (selected == null)
+                    return null;
+                RadListDataItem item = selected as RadListDataItem;
+                if (item != null)
+                    return item;
+                return new RadListDataItem { DataBoundItem = selected, Value = SelectedValue, Text = GetItemText(selected) };
+            }
+        }
+
+        public string FilterExpression { get; set; }
+
+        public RadListElement ListElement
+        {
+            get { return listElement; }
+        }
+
+        public RadDropDownListElement DropDownListElement
+        {
+            get { return dropDownListElement; }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            PositionChangedEventHandler handler = SelectedIndexChanged;
+            if (handler != null)
+                handler(this, new PositionChangedEventArgs(SelectedIndex));
+            listElement.RaiseSelectedIndexChanged();
+            dropDownListElement.RaiseSelectedIndexChanged();
+        }
+
+        void ISupportInitialize.BeginInit()
+        {
+        }
+
+        void ISupportInitialize.EndInit()
+        {
+        }
+    }
+
+    /// <summary>The list part of a drop-down list; its events have the element as sender.</summary>
+    public class RadListElement : RadItem
+    {
+        private readonly RadDropDownList owner;
+
+        internal RadListElement(RadDropDownList owner)
+        {
+            this.owner = owner;
+        }
+
+        public event PositionChangedEventHandler SelectedIndexChanged;
+
+        public int SelectedIndex
+        {
+            get { return owner.SelectedIndex; }
+            set { owner.SelectedIndex = value; }
+        }
+
+        public RadListDataItem SelectedItem
+        {
+            get { return owner.SelectedItem; }
+        }
+
+        public object SelectedValue
+        {
+            get { return owner.SelectedValue; }
+            set { owner.SelectedValue = value; }
+        }
+
+        public void BeginUpdate()
+        {
+            owner.BeginUpdate();
+        }
+
+        public void EndUpdate()
+        {
+            owner.EndUpdate();
+        }
+
+        internal void RaiseSelectedIndexChanged()
+        {
+            PositionChangedEventHandler handler = SelectedIndexChanged;
+            if (handler != null)
+                handler(this, new PositionChangedEventArgs(owner.SelectedIndex));
+        }
+    }
+
+    /// <summary>The box part of a drop-down list; its events have the element as sender.</summary>
+    public class RadDropDownListElement : RadItem
+    {
+        private readonly RadDropDownList owner;
+
+        internal RadDropDownListElement(RadDropDownList owner)
+        {
+            this.owner = owner;
+        }
+
+        public event PositionChangedEventHandler SelectedIndexChanged;
+
+        public int SelectedIndex
+        {
+            get { return owner.SelectedIndex; }
+            set { owner.SelectedIndex = value; }
+        }
+
+        public int DropDownWidth
+        {
+            get { return owner.DropDownWidth; }
+            set { owner.DropDownWidth = value; }
+        }
+
+        internal void RaiseSelectedIndexChanged()
+        {
+            PositionChangedEventHandler handler = SelectedIndexChanged;
+            if (handler != null)
+                handler(this, new PositionChangedEventArgs(owner.SelectedIndex));
+        }
+    }
+}
