@@ -1,0 +1,21 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Data.Objects.DataClasses;
+
+namespace POS.DataService.Model
+{
+    [MetadataType(typeof(DepartmentMetadata))]
+    public partial class Department : EntityObject
+    {
+        public int pkID { get; set; }
+        public bool Deleted { get; set; }
+        public string Name { get; set; }
+
+        public class DepartmentMetadata
+        {
+            [DisplayName("Název")]
+            public object Name { get; set; }
+        }
+    }
+}
