@@ -167,12 +167,12 @@ namespace EvdaVan
                 }
 
                 if (!Directory.Exists("Reports")) Directory.CreateDirectory("Reports");
-                if (!Directory.Exists("Reports\\Custom")) Directory.CreateDirectory("Reports\\Custom");
-                if (!Directory.Exists("Reports\\Discount")) Directory.CreateDirectory("Reports\\Discount");
-                if (!Directory.Exists("Reports\\Incomes")) Directory.CreateDirectory("Reports\\Incomes");
-                if (!Directory.Exists("Reports\\Production")) Directory.CreateDirectory("Reports\\Production");
-                if (!Directory.Exists("Reports\\Statistics")) Directory.CreateDirectory("Reports\\Statistics");
-                if (!Directory.Exists("Reports\\Stock")) Directory.CreateDirectory("Reports\\Stock");
+                if (!Directory.Exists(Path.Combine("Reports", "Custom"))) Directory.CreateDirectory(Path.Combine("Reports", "Custom"));
+                if (!Directory.Exists(Path.Combine("Reports", "Discount"))) Directory.CreateDirectory(Path.Combine("Reports", "Discount"));
+                if (!Directory.Exists(Path.Combine("Reports", "Incomes"))) Directory.CreateDirectory(Path.Combine("Reports", "Incomes"));
+                if (!Directory.Exists(Path.Combine("Reports", "Production"))) Directory.CreateDirectory(Path.Combine("Reports", "Production"));
+                if (!Directory.Exists(Path.Combine("Reports", "Statistics"))) Directory.CreateDirectory(Path.Combine("Reports", "Statistics"));
+                if (!Directory.Exists(Path.Combine("Reports", "Stock"))) Directory.CreateDirectory(Path.Combine("Reports", "Stock"));
             }
         }
 
@@ -397,7 +397,7 @@ namespace EvdaVan
         /// </summary>
         private bool DidUpdateFail(int module)
         {
-            string file = su.GetModulePath(module) + "\\updating.txt";
+            string file = Path.Combine(su.GetModulePath(module), "updating.txt");
             if (File.Exists(file)) return true;
             return false;
         }
