@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 
 namespace ReportStandIn
 {
@@ -48,6 +49,39 @@ namespace ReportStandIn
                     return table;
                 }
             }
+        }
+
+        /// <summary>
+        /// A parameter value typed as the definition says (String, Integer, Float, DateTime, Boolean):
+        /// read in the current culture, else in the invariant one.
+        /// </summary>
+        public static object Parse(string type, string value)
+        {
+            foreach (CultureInfo culture in new[] { CultureInfo.CurrentCulture, CultureInfo.InvariantCulture })
+            {
+                int i;
+                double d;
+                DateTime t;
+                bool b;
+                switch (type)
+                {
+                    case "Integer":
+                        if (int.TryParse(value, NumberStyles.Integer, culture, out i)) return i;
+                        break;
+                    case "Float":
+                        if (double.TryParse(value, NumberStyles.Float, culture, out d)) return d;
+                        break;
+                    case "DateTime":
+                        if (DateTime.TryParse(value, culture, DateTimeStyles.None, out t)) return t;
+                        break;
+                    case "Boolean":
+                        if (bool.TryParse(value, out b)) return b;
+                        break;
+                    default:
+                        return value;
+                }
+            }
+            throw new FormatException("'" + value + "' is not a valid " + type + " value.");
         }
     }
 }

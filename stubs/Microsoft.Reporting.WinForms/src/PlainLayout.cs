@@ -22,10 +22,6 @@ namespace ReportStandIn
         {
             var table = new PlainTable { Title = title };
             table.Columns.AddRange(fields.Select(f => f.Key));
-            if (data is System.Data.DataTable)
-            {
-                data = ((System.Data.DataTable)data).DefaultView;
-            }
             if (data == null)
             {
                 return table;

@@ -1,7 +1,6 @@
 // Stands in for Microsoft.Reporting.WinForms.ServerReport: the report server is a local folder (the server URL's path, under the program folder unless it is a file: URL) holding .rdl definitions, whose queries run through the connection the definition names.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using ReportStandIn;
@@ -113,17 +112,7 @@ namespace Microsoft.Reporting.WinForms
         /// <summary>The value a query gets: typed by the parameter's DataType, an array when it has several.</summary>
         static object Convert(ReportParameterInfo p)
         {
-            Func<string, object> typed = v =>
-            {
-                switch (p.DataType)
-                {
-                    case "Integer": return int.Parse(v, CultureInfo.InvariantCulture);
-                    case "Float": return double.Parse(v, CultureInfo.InvariantCulture);
-                    case "Boolean": return bool.Parse(v);
-                    case "DateTime": return DateTime.Parse(v, CultureInfo.InvariantCulture);
-                    default: return v;
-                }
-            };
+            Func<string, object> typed = v => PlainData.Parse(p.DataType, v);
             if (p.Values.Count == 0)
             {
                 return null;
