@@ -53,10 +53,14 @@ namespace ReportStandIn
 
         /// <summary>
         /// A parameter value typed as the definition says (String, Integer, Float, DateTime, Boolean):
-        /// read in the current culture, else in the invariant one.
+        /// read in the current culture, else in the invariant one; an empty value is null.
         /// </summary>
         public static object Parse(string type, string value)
         {
+            if (string.IsNullOrEmpty(value))
+            {
+                return null;
+            }
             foreach (CultureInfo culture in new[] { CultureInfo.CurrentCulture, CultureInfo.InvariantCulture })
             {
                 int i;

@@ -126,9 +126,11 @@ namespace ReportStandIn
                 {
                     text(lineHeight * 1.3f, table.Title, true);
                 }
-                // Fields with one value in every row are shown once, as label and value lines.
+                // Fields with one value in every row (numbers only when there is one row) are shown
+                // once, as label and value lines.
                 var same = Enumerable.Range(0, table.Columns.Count)
-                    .Where(i => table.Rows.Count > 0 && table.Rows.All(r => PlainTable.Format(r[i]) == PlainTable.Format(table.Rows[0][i]))).ToList();
+                    .Where(i => table.Rows.Count > 0 && (table.Rows.Count == 1 || !PlainTable.IsNumber(table.Rows[0][i]))
+                        && table.Rows.All(r => PlainTable.Format(r[i]) == PlainTable.Format(table.Rows[0][i]))).ToList();
                 foreach (int i in same)
                 {
                     var l = new Line { Height = lineHeight };

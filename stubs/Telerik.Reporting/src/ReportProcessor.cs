@@ -7,7 +7,8 @@
 //       SELECT ... WHERE "Date" >= @DateFrom
 //     </DataSource>
 //   </Report>
-// Parameter: Type is String (default), Integer, Float, DateTime or Boolean; Value is the default (e.g. 2026-01-31);
+// Parameter: Type is String (default), Integer, Float, DateTime or Boolean; Value is the default (e.g. 2026-01-31;
+//   none or empty gives null, so a query can fall back with COALESCE(CAST(@DateFrom AS date), CURRENT_DATE - 30));
 //   Visible="false" hides it from the viewer's prompts and from the page. A value from ReportSource.Parameters wins.
 // DataSource: ConnectionString is the name of a connection string in the program's .config (its providerName is
 //   used) or a connection string for the ADO.NET provider named by ProviderName. The command text is run with
