@@ -38,18 +38,21 @@ namespace ReportStandIn
             return table;
         }
 
-        public decimal Sum(string column)
+        /// <summary>The sum of a column: a whole number when the column holds whole numbers.</summary>
+        public object Sum(string column)
         {
             int i = Columns.IndexOf(column);
             decimal sum = 0;
+            bool whole = true;
             foreach (object[] row in Rows)
             {
-                if (i >= 0 && row[i] != null && row[i] != DBNull.Value && IsNumber(row[i]))
+                if (i >= 0 && IsNumber(row[i]))
                 {
                     sum += Convert.ToDecimal(row[i], CultureInfo.InvariantCulture);
+                    whole &= !(row[i] is decimal || row[i] is double || row[i] is float);
                 }
             }
-            return sum;
+            return whole ? (object)(long)sum : sum;
         }
 
         public static bool IsNumber(object value)
@@ -207,6 +210,8 @@ namespace ReportStandIn
     internal sealed class PlainView : Panel
     {
         PlainDocument _document;
+        List<PlainDocument.Line> _lines;
+        float _width;
         string _error;
 
         public PlainView()
@@ -220,6 +225,7 @@ namespace ReportStandIn
         public void Show(PlainDocument document)
         {
             _document = document;
+            _lines = null;
             _error = null;
             Invalidate();
         }
@@ -227,6 +233,7 @@ namespace ReportStandIn
         public void ShowError(Exception ex)
         {
             _document = null;
+            _lines = null;
             _error = ex.Message;
             Invalidate();
         }
@@ -246,9 +253,14 @@ namespace ReportStandIn
                     return;
                 }
                 float width = Math.Max(ClientSize.Width - 2 * margin - SystemInformation.VerticalScrollBarWidth, 300);
-                Func<string, bool, float> measure = (s, b) => g.MeasureString(s ?? "", b ? bold : regular).Width;
+                if (_lines == null || _width != width)
+                {
+                    Func<string, bool, float> measure = (s, b) => g.MeasureString(s ?? "", b ? bold : regular).Width;
+                    _lines = _document.Layout(measure, width, lineHeight);
+                    _width = width;
+                }
                 float y = margin;
-                foreach (PlainDocument.Line line in _document.Layout(measure, width, lineHeight))
+                foreach (PlainDocument.Line line in _lines)
                 {
                     foreach (PlainDocument.Cell c in line.Cells)
                     {

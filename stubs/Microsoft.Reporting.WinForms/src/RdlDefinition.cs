@@ -94,6 +94,7 @@ namespace Microsoft.Reporting.WinForms
                     {
                         Name = (string)p.Attribute("Name"),
                         PromptUser = !string.IsNullOrEmpty(Child(p, "Prompt")),
+                        Prompt = Child(p, "Prompt"),
                         Visible = Child(p, "Hidden") != "true",
                         DataType = Child(p, "DataType")
                     };

@@ -44,6 +44,7 @@ namespace Microsoft.Reporting.WinForms
             PlainDocument document;
             try
             {
+                ShowPrompts();
                 document = this.ProcessingMode == ProcessingMode.Local ? this.LocalReport.Process() : this.ServerReport.Process();
             }
             catch (Exception ex)
@@ -51,7 +52,6 @@ namespace Microsoft.Reporting.WinForms
                 _view.ShowError(ex);
                 return;
             }
-            ShowPrompts();
             _view.Show(document);
             if (this.RenderingComplete != null)
             {
@@ -69,7 +69,7 @@ namespace Microsoft.Reporting.WinForms
             var boxes = new List<TextBox>();
             foreach (ReportParameterInfo p in prompted)
             {
-                _prompts.Controls.Add(new Label { Text = p.Name, AutoSize = true, Margin = new Padding(3, 6, 3, 3) });
+                _prompts.Controls.Add(new Label { Text = p.Prompt ?? p.Name, AutoSize = true, Margin = new Padding(3, 6, 3, 3) });
                 var box = new TextBox { Name = p.Name, Text = string.Join(";", p.Values), Width = 120 };
                 boxes.Add(box);
                 _prompts.Controls.Add(box);

@@ -97,7 +97,7 @@ namespace Microsoft.Reporting.WinForms
             RdlDefinition definition = Definition();
             List<ReportParameterInfo> parameters = Parameters(definition);
             var args = parameters.ToDictionary(p => p.Name, p => Convert(p));
-            var notes = parameters.Where(p => p.Visible).Select(p => p.Name + ": " + string.Join(", ", p.Values));
+            var notes = parameters.Where(p => p.Visible).Select(p => (p.Prompt ?? p.Name) + ": " + string.Join(", ", p.Values));
             return definition.Fill(notes, name =>
             {
                 string provider, connect, command;

@@ -74,6 +74,8 @@ namespace Microsoft.Reporting.WinForms
         public bool Visible { get; internal set; }
 
         internal string DataType { get; set; }
+
+        internal string Prompt { get; set; }
     }
 
     public class ReportParameterInfoCollection : ReadOnlyCollection<ReportParameterInfo>

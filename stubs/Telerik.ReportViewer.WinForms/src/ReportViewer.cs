@@ -46,6 +46,7 @@ namespace Telerik.ReportViewer.WinForms
                     throw new InvalidOperationException("The report source must name a report file.");
                 }
                 parameters = ReportProcessor.GetParameters(source);
+                ShowPrompts(source, parameters.Where(p => p.Visible).ToList());
                 document = ReportProcessor.Process(source);
             }
             catch (Exception ex)
@@ -53,7 +54,6 @@ namespace Telerik.ReportViewer.WinForms
                 _view.ShowError(ex);
                 return;
             }
-            ShowPrompts(source, parameters.Where(p => p.Visible).ToList());
             _view.Show(document);
             if (this.RenderingEnd != null)
             {
