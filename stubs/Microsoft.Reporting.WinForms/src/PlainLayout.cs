@@ -142,6 +142,10 @@ namespace ReportStandIn
                     lines.Add(l);
                 }
                 int[] cols = Enumerable.Range(0, table.Columns.Count).Where(i => !same.Contains(i)).ToArray();
+                if (table.Rows.Count == 0)
+                {
+                    text(lineHeight, "\u2014", false);
+                }
                 if (table.Rows.Count < 2 || cols.Length == 0)
                 {
                     continue;
@@ -174,10 +178,6 @@ namespace ReportStandIn
                         x += widths[k];
                     }
                     lines.Add(l);
-                }
-                if (table.Rows.Count == 0)
-                {
-                    text(lineHeight, "\u2014", false);
                 }
             }
             if (Totals.Count > 0)
