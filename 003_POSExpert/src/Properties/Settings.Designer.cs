@@ -29,7 +29,7 @@ namespace POS.Expert.Properties {
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/ReportServer")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/ReportServer/ReportService2005.asmx")]
         public string ReportingServiceUrl {
             get {
                 return ((string)(this["ReportingServiceUrl"]));
@@ -53,7 +53,7 @@ namespace POS.Expert.Properties {
         }
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string ReportingServiceRootFolder {
             get {
                 return ((string)(this["ReportingServiceRootFolder"]));
