@@ -10,6 +10,7 @@ namespace POS.DataService.Model
     {
         public int pkID { get; set; }
         public bool Deleted { get; set; }
+        public Department Department { get; set; }
         public int Department_FK { get; set; }
         public int DiscountDefinition_FK { get; set; }
 

@@ -40,7 +40,7 @@ namespace POS.DataService.Model
         public int ModifiedBy_FK { get; set; }
         public string Note { get; set; }
         public int? paymentType { get; set; }
-        public string PlanNo { get; set; }
+        public int PlanNo { get; set; }
         public string RegistrationNo { get; set; }
         public int StockDocument_FK { get; set; }
         public string Street { get; set; }

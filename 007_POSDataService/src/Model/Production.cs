@@ -18,7 +18,7 @@ namespace POS.DataService.Model
         public DateTime? Modified { get; set; }
         public int ModifiedBy_FK { get; set; }
         public string Note { get; set; }
-        public string PlanNo { get; set; }
+        public int PlanNo { get; set; }
         private EntityCollection<ProductionItem> _productionItem;
         public EntityCollection<ProductionItem> ProductionItem { get { return _productionItem ?? (_productionItem = new EntityCollection<ProductionItem>()); } set { _productionItem = value; } }
         public int? Receipt_FK { get; set; }

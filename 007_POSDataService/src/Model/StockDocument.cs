@@ -15,11 +15,11 @@ namespace POS.DataService.Model
         public bool Deleted { get; set; }
         public Department Department { get; set; }
         public int? Department_FK { get; set; }
-        public int DestinationDepartment_FK { get; set; }
-        public int DestinationStock_FK { get; set; }
+        public int? DestinationDepartment_FK { get; set; }
+        public int? DestinationStock_FK { get; set; }
         public DateTime DocDate { get; set; }
         public string DocNo { get; set; }
-        public int DocSubType_FK { get; set; }
+        public int? DocSubType_FK { get; set; }
         public int DocType { get; set; }
         public DateTime? locked { get; set; }
         public DateTime? Modified { get; set; }

@@ -1,0 +1,7 @@
+namespace POS.DataService.Repository
+{
+    /// <summary>Data access of IAccountService.</summary>
+    public interface IAccountRepository
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace POS.DataService.Repository
+{
+    /// <summary>Data access of IOrderService.</summary>
+    public interface IOrderRepository
+    {
+    }
+}

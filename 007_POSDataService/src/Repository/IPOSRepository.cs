@@ -1,0 +1,7 @@
+namespace POS.DataService.Repository
+{
+    /// <summary>Data access of IPOSService.</summary>
+    public interface IPOSRepository
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace POS.DataService.Repository
+{
+    /// <summary>Data access of IPUBService.</summary>
+    public interface IPUBRepository
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace POS.DataService.Repository
+{
+    /// <summary>Data access of IProductionService.</summary>
+    public interface IProductionRepository
+    {
+    }
+}

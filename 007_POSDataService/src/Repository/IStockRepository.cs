@@ -1,0 +1,7 @@
+namespace POS.DataService.Repository
+{
+    /// <summary>Data access of IStockService.</summary>
+    public interface IStockRepository
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace POS.DataService.Repository
+{
+    public class ProductionRepository : RepositoryBase, IProductionRepository
+    {
+    }
+}
