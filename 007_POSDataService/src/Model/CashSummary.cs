@@ -8,12 +8,18 @@ namespace POS.DataService.Model
     [MetadataType(typeof(CashSummaryMetadata))]
     public partial class CashSummary : EntityObject
     {
-        public decimal Amount { get; set; }
-        public int CurrencyID { get; set; }
-        public decimal CurrentShiftAmount { get; set; }
-        public bool EmptyRow { get; set; }
-        public string Name { get; set; }
-        public bool PrintBold { get; set; }
+        private decimal _amount;
+        public decimal Amount { get { return _amount; } set { ReportPropertyChanging("Amount"); _amount = value; ReportPropertyChanged("Amount"); } }
+        private int _currencyID;
+        public int CurrencyID { get { return _currencyID; } set { ReportPropertyChanging("CurrencyID"); _currencyID = value; ReportPropertyChanged("CurrencyID"); } }
+        private decimal _currentShiftAmount;
+        public decimal CurrentShiftAmount { get { return _currentShiftAmount; } set { ReportPropertyChanging("CurrentShiftAmount"); _currentShiftAmount = value; ReportPropertyChanged("CurrentShiftAmount"); } }
+        private bool _emptyRow;
+        public bool EmptyRow { get { return _emptyRow; } set { ReportPropertyChanging("EmptyRow"); _emptyRow = value; ReportPropertyChanged("EmptyRow"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
+        private bool _printBold;
+        public bool PrintBold { get { return _printBold; } set { ReportPropertyChanging("PrintBold"); _printBold = value; ReportPropertyChanged("PrintBold"); } }
 
         public class CashSummaryMetadata
         {

@@ -8,65 +8,120 @@ namespace POS.DataService.Model
     [MetadataType(typeof(ContactMetadata))]
     public partial class Contact : EntityObject
     {
-        public int pkID { get; set; }
-        public bool AutoGenerateInvoice { get; set; }
-        public string BankAccountNo { get; set; }
-        public decimal BillPercentToCredit { get; set; }
-        public DateTime? BirthDate { get; set; }
-        public int Category { get; set; }
-        public string City { get; set; }
-        public string CompanyName { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _autoGenerateInvoice;
+        public bool AutoGenerateInvoice { get { return _autoGenerateInvoice; } set { ReportPropertyChanging("AutoGenerateInvoice"); _autoGenerateInvoice = value; ReportPropertyChanged("AutoGenerateInvoice"); } }
+        private string _bankAccountNo;
+        public string BankAccountNo { get { return _bankAccountNo; } set { ReportPropertyChanging("BankAccountNo"); _bankAccountNo = value; ReportPropertyChanged("BankAccountNo"); } }
+        private decimal _billPercentToCredit;
+        public decimal BillPercentToCredit { get { return _billPercentToCredit; } set { ReportPropertyChanging("BillPercentToCredit"); _billPercentToCredit = value; ReportPropertyChanged("BillPercentToCredit"); } }
+        private DateTime? _birthDate;
+        public DateTime? BirthDate { get { return _birthDate; } set { ReportPropertyChanging("BirthDate"); _birthDate = value; ReportPropertyChanged("BirthDate"); } }
+        private int _category;
+        public int Category { get { return _category; } set { ReportPropertyChanging("Category"); _category = value; ReportPropertyChanged("Category"); } }
+        private string _city;
+        public string City { get { return _city; } set { ReportPropertyChanging("City"); _city = value; ReportPropertyChanged("City"); } }
+        private string _companyName;
+        public string CompanyName { get { return _companyName; } set { ReportPropertyChanging("CompanyName"); _companyName = value; ReportPropertyChanged("CompanyName"); } }
         private EntityCollection<ContactCreditTransaction> _contactCreditTransaction;
         public EntityCollection<ContactCreditTransaction> ContactCreditTransaction { get { return _contactCreditTransaction ?? (_contactCreditTransaction = new EntityCollection<ContactCreditTransaction>()); } set { _contactCreditTransaction = value; } }
         private EntityCollection<ContactStockItemException> _contactStockItemException;
         public EntityCollection<ContactStockItemException> ContactStockItemException { get { return _contactStockItemException ?? (_contactStockItemException = new EntityCollection<ContactStockItemException>()); } set { _contactStockItemException = value; } }
-        public int? CountOfCopyOfInvoice { get; set; }
-        public string Country { get; set; }
-        public DateTime? Created { get; set; }
-        public int CreatedBy_FK { get; set; }
-        public decimal CreditAmount { get; set; }
-        public string CustomerNo { get; set; }
-        public DateTime? DateOfActivation { get; set; }
-        public int? DefaultPaymentType { get; set; }
-        public bool Deleted { get; set; }
-        public string DeliveryAddress { get; set; }
-        public string Designation { get; set; }
-        public decimal DiscountPercent { get; set; }
-        public string Email1 { get; set; }
-        public string Email2 { get; set; }
-        public string ETicketNo { get; set; }
-        public bool ExceptionsToDiscountOnly { get; set; }
-        public string Fax { get; set; }
-        public string FirstName { get; set; }
-        public string FullName { get; set; }
-        public decimal InvoiceDiscountPercent { get; set; }
-        public int? InvoiceDueDays { get; set; }
-        public bool InvoicePerDeliveryList { get; set; }
-        public int InvoiceReportType { get; set; }
-        public bool? IsVatPayer { get; set; }
-        public string LastName { get; set; }
-        public string LoginName { get; set; }
-        public string LoginPassword { get; set; }
-        public DateTime? Modified { get; set; }
-        public int ModifiedBy_FK { get; set; }
-        public bool NoEET { get; set; }
-        public int OriginDepartmentID { get; set; }
-        public int? ParentContact_FK { get; set; }
-        public int? ParentDepartment_FK { get; set; }
-        public int? ParentStock_FK { get; set; }
-        public string PartnerNo { get; set; }
-        public int PaymentType { get; set; }
-        public string Phone1 { get; set; }
-        public string Phone2 { get; set; }
-        public int? PriceLevel { get; set; }
-        public int? ProductionPaymentPeriod { get; set; }
-        public int? ProductionPaymentType { get; set; }
-        public string RegistrationNo { get; set; }
-        public string Street { get; set; }
-        public bool UseTurnoverDiscount { get; set; }
-        public string VatNo { get; set; }
-        public DateTime? VIPStartDate { get; set; }
-        public string Zip { get; set; }
+        private int? _countOfCopyOfInvoice;
+        public int? CountOfCopyOfInvoice { get { return _countOfCopyOfInvoice; } set { ReportPropertyChanging("CountOfCopyOfInvoice"); _countOfCopyOfInvoice = value; ReportPropertyChanged("CountOfCopyOfInvoice"); } }
+        private string _country;
+        public string Country { get { return _country; } set { ReportPropertyChanging("Country"); _country = value; ReportPropertyChanged("Country"); } }
+        private DateTime? _created;
+        public DateTime? Created { get { return _created; } set { ReportPropertyChanging("Created"); _created = value; ReportPropertyChanged("Created"); } }
+        private int _createdBy_FK;
+        public int CreatedBy_FK { get { return _createdBy_FK; } set { ReportPropertyChanging("CreatedBy_FK"); _createdBy_FK = value; ReportPropertyChanged("CreatedBy_FK"); } }
+        private decimal _creditAmount;
+        public decimal CreditAmount { get { return _creditAmount; } set { ReportPropertyChanging("CreditAmount"); _creditAmount = value; ReportPropertyChanged("CreditAmount"); } }
+        private string _customerNo;
+        public string CustomerNo { get { return _customerNo; } set { ReportPropertyChanging("CustomerNo"); _customerNo = value; ReportPropertyChanged("CustomerNo"); } }
+        private DateTime? _dateOfActivation;
+        public DateTime? DateOfActivation { get { return _dateOfActivation; } set { ReportPropertyChanging("DateOfActivation"); _dateOfActivation = value; ReportPropertyChanged("DateOfActivation"); } }
+        private int? _defaultPaymentType;
+        public int? DefaultPaymentType { get { return _defaultPaymentType; } set { ReportPropertyChanging("DefaultPaymentType"); _defaultPaymentType = value; ReportPropertyChanged("DefaultPaymentType"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private string _deliveryAddress;
+        public string DeliveryAddress { get { return _deliveryAddress; } set { ReportPropertyChanging("DeliveryAddress"); _deliveryAddress = value; ReportPropertyChanged("DeliveryAddress"); } }
+        private string _designation;
+        public string Designation { get { return _designation; } set { ReportPropertyChanging("Designation"); _designation = value; ReportPropertyChanged("Designation"); } }
+        private decimal _discountPercent;
+        public decimal DiscountPercent { get { return _discountPercent; } set { ReportPropertyChanging("DiscountPercent"); _discountPercent = value; ReportPropertyChanged("DiscountPercent"); } }
+        private string _email1;
+        public string Email1 { get { return _email1; } set { ReportPropertyChanging("Email1"); _email1 = value; ReportPropertyChanged("Email1"); } }
+        private string _email2;
+        public string Email2 { get { return _email2; } set { ReportPropertyChanging("Email2"); _email2 = value; ReportPropertyChanged("Email2"); } }
+        private string _eTicketNo;
+        public string ETicketNo { get { return _eTicketNo; } set { ReportPropertyChanging("ETicketNo"); _eTicketNo = value; ReportPropertyChanged("ETicketNo"); } }
+        private bool _exceptionsToDiscountOnly;
+        public bool ExceptionsToDiscountOnly { get { return _exceptionsToDiscountOnly; } set { ReportPropertyChanging("ExceptionsToDiscountOnly"); _exceptionsToDiscountOnly = value; ReportPropertyChanged("ExceptionsToDiscountOnly"); } }
+        private string _fax;
+        public string Fax { get { return _fax; } set { ReportPropertyChanging("Fax"); _fax = value; ReportPropertyChanged("Fax"); } }
+        private string _firstName;
+        public string FirstName { get { return _firstName; } set { ReportPropertyChanging("FirstName"); _firstName = value; ReportPropertyChanged("FirstName"); } }
+        private string _fullName;
+        public string FullName { get { return _fullName; } set { ReportPropertyChanging("FullName"); _fullName = value; ReportPropertyChanged("FullName"); } }
+        private decimal _invoiceDiscountPercent;
+        public decimal InvoiceDiscountPercent { get { return _invoiceDiscountPercent; } set { ReportPropertyChanging("InvoiceDiscountPercent"); _invoiceDiscountPercent = value; ReportPropertyChanged("InvoiceDiscountPercent"); } }
+        private int? _invoiceDueDays;
+        public int? InvoiceDueDays { get { return _invoiceDueDays; } set { ReportPropertyChanging("InvoiceDueDays"); _invoiceDueDays = value; ReportPropertyChanged("InvoiceDueDays"); } }
+        private bool _invoicePerDeliveryList;
+        public bool InvoicePerDeliveryList { get { return _invoicePerDeliveryList; } set { ReportPropertyChanging("InvoicePerDeliveryList"); _invoicePerDeliveryList = value; ReportPropertyChanged("InvoicePerDeliveryList"); } }
+        private int _invoiceReportType;
+        public int InvoiceReportType { get { return _invoiceReportType; } set { ReportPropertyChanging("InvoiceReportType"); _invoiceReportType = value; ReportPropertyChanged("InvoiceReportType"); } }
+        private bool? _isVatPayer;
+        public bool? IsVatPayer { get { return _isVatPayer; } set { ReportPropertyChanging("IsVatPayer"); _isVatPayer = value; ReportPropertyChanged("IsVatPayer"); } }
+        private string _lastName;
+        public string LastName { get { return _lastName; } set { ReportPropertyChanging("LastName"); _lastName = value; ReportPropertyChanged("LastName"); } }
+        private string _loginName;
+        public string LoginName { get { return _loginName; } set { ReportPropertyChanging("LoginName"); _loginName = value; ReportPropertyChanged("LoginName"); } }
+        private string _loginPassword;
+        public string LoginPassword { get { return _loginPassword; } set { ReportPropertyChanging("LoginPassword"); _loginPassword = value; ReportPropertyChanged("LoginPassword"); } }
+        private DateTime? _modified;
+        public DateTime? Modified { get { return _modified; } set { ReportPropertyChanging("Modified"); _modified = value; ReportPropertyChanged("Modified"); } }
+        private int _modifiedBy_FK;
+        public int ModifiedBy_FK { get { return _modifiedBy_FK; } set { ReportPropertyChanging("ModifiedBy_FK"); _modifiedBy_FK = value; ReportPropertyChanged("ModifiedBy_FK"); } }
+        private bool _noEET;
+        public bool NoEET { get { return _noEET; } set { ReportPropertyChanging("NoEET"); _noEET = value; ReportPropertyChanged("NoEET"); } }
+        private int _originDepartmentID;
+        public int OriginDepartmentID { get { return _originDepartmentID; } set { ReportPropertyChanging("OriginDepartmentID"); _originDepartmentID = value; ReportPropertyChanged("OriginDepartmentID"); } }
+        private int? _parentContact_FK;
+        public int? ParentContact_FK { get { return _parentContact_FK; } set { ReportPropertyChanging("ParentContact_FK"); _parentContact_FK = value; ReportPropertyChanged("ParentContact_FK"); } }
+        private int? _parentDepartment_FK;
+        public int? ParentDepartment_FK { get { return _parentDepartment_FK; } set { ReportPropertyChanging("ParentDepartment_FK"); _parentDepartment_FK = value; ReportPropertyChanged("ParentDepartment_FK"); } }
+        private int? _parentStock_FK;
+        public int? ParentStock_FK { get { return _parentStock_FK; } set { ReportPropertyChanging("ParentStock_FK"); _parentStock_FK = value; ReportPropertyChanged("ParentStock_FK"); } }
+        private string _partnerNo;
+        public string PartnerNo { get { return _partnerNo; } set { ReportPropertyChanging("PartnerNo"); _partnerNo = value; ReportPropertyChanged("PartnerNo"); } }
+        private int _paymentType;
+        public int PaymentType { get { return _paymentType; } set { ReportPropertyChanging("PaymentType"); _paymentType = value; ReportPropertyChanged("PaymentType"); } }
+        private string _phone1;
+        public string Phone1 { get { return _phone1; } set { ReportPropertyChanging("Phone1"); _phone1 = value; ReportPropertyChanged("Phone1"); } }
+        private string _phone2;
+        public string Phone2 { get { return _phone2; } set { ReportPropertyChanging("Phone2"); _phone2 = value; ReportPropertyChanged("Phone2"); } }
+        private int? _priceLevel;
+        public int? PriceLevel { get { return _priceLevel; } set { ReportPropertyChanging("PriceLevel"); _priceLevel = value; ReportPropertyChanged("PriceLevel"); } }
+        private int? _productionPaymentPeriod;
+        public int? ProductionPaymentPeriod { get { return _productionPaymentPeriod; } set { ReportPropertyChanging("ProductionPaymentPeriod"); _productionPaymentPeriod = value; ReportPropertyChanged("ProductionPaymentPeriod"); } }
+        private int? _productionPaymentType;
+        public int? ProductionPaymentType { get { return _productionPaymentType; } set { ReportPropertyChanging("ProductionPaymentType"); _productionPaymentType = value; ReportPropertyChanged("ProductionPaymentType"); } }
+        private string _registrationNo;
+        public string RegistrationNo { get { return _registrationNo; } set { ReportPropertyChanging("RegistrationNo"); _registrationNo = value; ReportPropertyChanged("RegistrationNo"); } }
+        private string _street;
+        public string Street { get { return _street; } set { ReportPropertyChanging("Street"); _street = value; ReportPropertyChanged("Street"); } }
+        private bool _useTurnoverDiscount;
+        public bool UseTurnoverDiscount { get { return _useTurnoverDiscount; } set { ReportPropertyChanging("UseTurnoverDiscount"); _useTurnoverDiscount = value; ReportPropertyChanged("UseTurnoverDiscount"); } }
+        private string _vatNo;
+        public string VatNo { get { return _vatNo; } set { ReportPropertyChanging("VatNo"); _vatNo = value; ReportPropertyChanged("VatNo"); } }
+        private DateTime? _vipStartDate;
+        public DateTime? VIPStartDate { get { return _vipStartDate; } set { ReportPropertyChanging("VIPStartDate"); _vipStartDate = value; ReportPropertyChanged("VIPStartDate"); } }
+        private string _zip;
+        public string Zip { get { return _zip; } set { ReportPropertyChanging("Zip"); _zip = value; ReportPropertyChanged("Zip"); } }
 
         public class ContactMetadata
         {

@@ -8,17 +8,28 @@ namespace POS.DataService.Model
     [MetadataType(typeof(ContactCreditTransactionMetadata))]
     public partial class ContactCreditTransaction : EntityObject
     {
-        public int pkID { get; set; }
-        public Contact Contact { get; set; }
-        public int Contact_FK { get; set; }
-        public DateTime? Created { get; set; }
-        public int CreatedBy_FK { get; set; }
-        public DateTime? Modified { get; set; }
-        public int ModifiedBy_FK { get; set; }
-        public string Note { get; set; }
-        public int OriginID { get; set; }
-        public decimal TransactionAmount { get; set; }
-        public DateTime TransactionDate { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private Contact _contact;
+        public Contact Contact { get { return _contact; } set { ReportPropertyChanging("Contact"); _contact = value; ReportPropertyChanged("Contact"); } }
+        private int _contact_FK;
+        public int Contact_FK { get { return _contact_FK; } set { ReportPropertyChanging("Contact_FK"); _contact_FK = value; ReportPropertyChanged("Contact_FK"); } }
+        private DateTime? _created;
+        public DateTime? Created { get { return _created; } set { ReportPropertyChanging("Created"); _created = value; ReportPropertyChanged("Created"); } }
+        private int _createdBy_FK;
+        public int CreatedBy_FK { get { return _createdBy_FK; } set { ReportPropertyChanging("CreatedBy_FK"); _createdBy_FK = value; ReportPropertyChanged("CreatedBy_FK"); } }
+        private DateTime? _modified;
+        public DateTime? Modified { get { return _modified; } set { ReportPropertyChanging("Modified"); _modified = value; ReportPropertyChanged("Modified"); } }
+        private int _modifiedBy_FK;
+        public int ModifiedBy_FK { get { return _modifiedBy_FK; } set { ReportPropertyChanging("ModifiedBy_FK"); _modifiedBy_FK = value; ReportPropertyChanged("ModifiedBy_FK"); } }
+        private string _note;
+        public string Note { get { return _note; } set { ReportPropertyChanging("Note"); _note = value; ReportPropertyChanged("Note"); } }
+        private int _originID;
+        public int OriginID { get { return _originID; } set { ReportPropertyChanging("OriginID"); _originID = value; ReportPropertyChanged("OriginID"); } }
+        private decimal _transactionAmount;
+        public decimal TransactionAmount { get { return _transactionAmount; } set { ReportPropertyChanging("TransactionAmount"); _transactionAmount = value; ReportPropertyChanged("TransactionAmount"); } }
+        private DateTime _transactionDate;
+        public DateTime TransactionDate { get { return _transactionDate; } set { ReportPropertyChanging("TransactionDate"); _transactionDate = value; ReportPropertyChanged("TransactionDate"); } }
 
         public class ContactCreditTransactionMetadata
         {

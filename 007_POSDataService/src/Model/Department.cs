@@ -8,9 +8,12 @@ namespace POS.DataService.Model
     [MetadataType(typeof(DepartmentMetadata))]
     public partial class Department : EntityObject
     {
-        public int pkID { get; set; }
-        public bool Deleted { get; set; }
-        public string Name { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
 
         public class DepartmentMetadata
         {

@@ -8,16 +8,26 @@ namespace POS.DataService.Model
     [MetadataType(typeof(DepartmentTransactionQueueItemMetadata))]
     public partial class DepartmentTransactionQueueItem : EntityObject
     {
-        public int pkID { get; set; }
-        public int DepartmentTransactionQueue_FK { get; set; }
-        public decimal Quantity { get; set; }
-        public StockItem StockItem { get; set; }
-        public int StockItem_FK { get; set; }
-        public decimal TotalPrice { get; set; }
-        public decimal TotalPriceWithVat { get; set; }
-        public decimal UnitPrice { get; set; }
-        public decimal UnitPriceWithVat { get; set; }
-        public decimal VatRate { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private int _departmentTransactionQueue_FK;
+        public int DepartmentTransactionQueue_FK { get { return _departmentTransactionQueue_FK; } set { ReportPropertyChanging("DepartmentTransactionQueue_FK"); _departmentTransactionQueue_FK = value; ReportPropertyChanged("DepartmentTransactionQueue_FK"); } }
+        private decimal _quantity;
+        public decimal Quantity { get { return _quantity; } set { ReportPropertyChanging("Quantity"); _quantity = value; ReportPropertyChanged("Quantity"); } }
+        private StockItem _stockItem;
+        public StockItem StockItem { get { return _stockItem; } set { ReportPropertyChanging("StockItem"); _stockItem = value; ReportPropertyChanged("StockItem"); } }
+        private int _stockItem_FK;
+        public int StockItem_FK { get { return _stockItem_FK; } set { ReportPropertyChanging("StockItem_FK"); _stockItem_FK = value; ReportPropertyChanged("StockItem_FK"); } }
+        private decimal _totalPrice;
+        public decimal TotalPrice { get { return _totalPrice; } set { ReportPropertyChanging("TotalPrice"); _totalPrice = value; ReportPropertyChanged("TotalPrice"); } }
+        private decimal _totalPriceWithVat;
+        public decimal TotalPriceWithVat { get { return _totalPriceWithVat; } set { ReportPropertyChanging("TotalPriceWithVat"); _totalPriceWithVat = value; ReportPropertyChanged("TotalPriceWithVat"); } }
+        private decimal _unitPrice;
+        public decimal UnitPrice { get { return _unitPrice; } set { ReportPropertyChanging("UnitPrice"); _unitPrice = value; ReportPropertyChanged("UnitPrice"); } }
+        private decimal _unitPriceWithVat;
+        public decimal UnitPriceWithVat { get { return _unitPriceWithVat; } set { ReportPropertyChanging("UnitPriceWithVat"); _unitPriceWithVat = value; ReportPropertyChanged("UnitPriceWithVat"); } }
+        private decimal _vatRate;
+        public decimal VatRate { get { return _vatRate; } set { ReportPropertyChanging("VatRate"); _vatRate = value; ReportPropertyChanged("VatRate"); } }
 
         public class DepartmentTransactionQueueItemMetadata
         {

@@ -8,11 +8,16 @@ namespace POS.DataService.Model
     [MetadataType(typeof(DiscountStockItemConditionMetadata))]
     public partial class DiscountStockItemCondition : EntityObject
     {
-        public int pkID { get; set; }
-        public bool Deleted { get; set; }
-        public int DiscountDefinition_FK { get; set; }
-        public StockItem StockItem { get; set; }
-        public int StockItem_FK { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private int _discountDefinition_FK;
+        public int DiscountDefinition_FK { get { return _discountDefinition_FK; } set { ReportPropertyChanging("DiscountDefinition_FK"); _discountDefinition_FK = value; ReportPropertyChanged("DiscountDefinition_FK"); } }
+        private StockItem _stockItem;
+        public StockItem StockItem { get { return _stockItem; } set { ReportPropertyChanging("StockItem"); _stockItem = value; ReportPropertyChanged("StockItem"); } }
+        private int _stockItem_FK;
+        public int StockItem_FK { get { return _stockItem_FK; } set { ReportPropertyChanging("StockItem_FK"); _stockItem_FK = value; ReportPropertyChanged("StockItem_FK"); } }
 
         public class DiscountStockItemConditionMetadata
         {

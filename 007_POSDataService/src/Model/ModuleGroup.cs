@@ -8,10 +8,14 @@ namespace POS.DataService.Model
     [MetadataType(typeof(ModuleGroupMetadata))]
     public partial class ModuleGroup : EntityObject
     {
-        public int pkID { get; set; }
-        public byte[] Image { get; set; }
-        public bool IsFunctionGroup { get; set; }
-        public string Name { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private byte[] _image;
+        public byte[] Image { get { return _image; } set { ReportPropertyChanging("Image"); _image = value; ReportPropertyChanged("Image"); } }
+        private bool _isFunctionGroup;
+        public bool IsFunctionGroup { get { return _isFunctionGroup; } set { ReportPropertyChanging("IsFunctionGroup"); _isFunctionGroup = value; ReportPropertyChanged("IsFunctionGroup"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
 
         public class ModuleGroupMetadata
         {

@@ -8,15 +8,24 @@ namespace POS.DataService.Model
     [MetadataType(typeof(OrderItemMetadata))]
     public partial class OrderItem : EntityObject
     {
-        public int pkID { get; set; }
-        public decimal? ConfirmedQuantity { get; set; }
-        public bool Deleted { get; set; }
-        public int Order_FK { get; set; }
-        public decimal Quantity { get; set; }
-        public StockItem StockItem { get; set; }
-        public int StockItem_FK { get; set; }
-        public decimal UnitPrice { get; set; }
-        public decimal VatRate { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private decimal? _confirmedQuantity;
+        public decimal? ConfirmedQuantity { get { return _confirmedQuantity; } set { ReportPropertyChanging("ConfirmedQuantity"); _confirmedQuantity = value; ReportPropertyChanged("ConfirmedQuantity"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private int _order_FK;
+        public int Order_FK { get { return _order_FK; } set { ReportPropertyChanging("Order_FK"); _order_FK = value; ReportPropertyChanged("Order_FK"); } }
+        private decimal _quantity;
+        public decimal Quantity { get { return _quantity; } set { ReportPropertyChanging("Quantity"); _quantity = value; ReportPropertyChanged("Quantity"); } }
+        private StockItem _stockItem;
+        public StockItem StockItem { get { return _stockItem; } set { ReportPropertyChanging("StockItem"); _stockItem = value; ReportPropertyChanged("StockItem"); } }
+        private int _stockItem_FK;
+        public int StockItem_FK { get { return _stockItem_FK; } set { ReportPropertyChanging("StockItem_FK"); _stockItem_FK = value; ReportPropertyChanged("StockItem_FK"); } }
+        private decimal _unitPrice;
+        public decimal UnitPrice { get { return _unitPrice; } set { ReportPropertyChanging("UnitPrice"); _unitPrice = value; ReportPropertyChanged("UnitPrice"); } }
+        private decimal _vatRate;
+        public decimal VatRate { get { return _vatRate; } set { ReportPropertyChanging("VatRate"); _vatRate = value; ReportPropertyChanged("VatRate"); } }
 
         public class OrderItemMetadata
         {

@@ -8,10 +8,14 @@ namespace POS.DataService.Model
     [MetadataType(typeof(ProductionOrderMetadata))]
     public partial class ProductionOrder : EntityObject
     {
-        public int pkID { get; set; }
-        public decimal? DatePlan { get; set; }
-        public StockItem StockItem { get; set; }
-        public int StockItem_FK { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private decimal? _datePlan;
+        public decimal? DatePlan { get { return _datePlan; } set { ReportPropertyChanging("DatePlan"); _datePlan = value; ReportPropertyChanged("DatePlan"); } }
+        private StockItem _stockItem;
+        public StockItem StockItem { get { return _stockItem; } set { ReportPropertyChanging("StockItem"); _stockItem = value; ReportPropertyChanged("StockItem"); } }
+        private int _stockItem_FK;
+        public int StockItem_FK { get { return _stockItem_FK; } set { ReportPropertyChanging("StockItem_FK"); _stockItem_FK = value; ReportPropertyChanged("StockItem_FK"); } }
 
         public class ProductionOrderMetadata
         {

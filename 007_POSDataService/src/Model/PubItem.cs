@@ -7,9 +7,13 @@ namespace POS.DataService.Model
 {
     public partial class PubItem : EntityObject
     {
-        public int pkID { get; set; }
-        public bool Deleted { get; set; }
-        public string Name { get; set; }
-        public int PubArea_FK { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
+        private int _pubArea_FK;
+        public int PubArea_FK { get { return _pubArea_FK; } set { ReportPropertyChanging("PubArea_FK"); _pubArea_FK = value; ReportPropertyChanged("PubArea_FK"); } }
     }
 }

@@ -8,16 +8,26 @@ namespace POS.DataService.Model
     [MetadataType(typeof(StepMetadata))]
     public partial class Step : EntityObject
     {
-        public int pkID { get; set; }
-        public bool Deleted { get; set; }
-        public int MaxValues { get; set; }
-        public int MinValues { get; set; }
-        public string Name { get; set; }
-        public int? NextStepLevel { get; set; }
-        public int PrintOrder { get; set; }
-        public string StepDescription { get; set; }
-        public int StepLevel { get; set; }
-        public string StepName { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private int _maxValues;
+        public int MaxValues { get { return _maxValues; } set { ReportPropertyChanging("MaxValues"); _maxValues = value; ReportPropertyChanged("MaxValues"); } }
+        private int _minValues;
+        public int MinValues { get { return _minValues; } set { ReportPropertyChanging("MinValues"); _minValues = value; ReportPropertyChanged("MinValues"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
+        private int? _nextStepLevel;
+        public int? NextStepLevel { get { return _nextStepLevel; } set { ReportPropertyChanging("NextStepLevel"); _nextStepLevel = value; ReportPropertyChanged("NextStepLevel"); } }
+        private int _printOrder;
+        public int PrintOrder { get { return _printOrder; } set { ReportPropertyChanging("PrintOrder"); _printOrder = value; ReportPropertyChanged("PrintOrder"); } }
+        private string _stepDescription;
+        public string StepDescription { get { return _stepDescription; } set { ReportPropertyChanging("StepDescription"); _stepDescription = value; ReportPropertyChanged("StepDescription"); } }
+        private int _stepLevel;
+        public int StepLevel { get { return _stepLevel; } set { ReportPropertyChanging("StepLevel"); _stepLevel = value; ReportPropertyChanged("StepLevel"); } }
+        private string _stepName;
+        public string StepName { get { return _stepName; } set { ReportPropertyChanging("StepName"); _stepName = value; ReportPropertyChanged("StepName"); } }
 
         public class StepMetadata
         {

@@ -8,14 +8,22 @@ namespace POS.DataService.Model
     [MetadataType(typeof(StepValueMetadata))]
     public partial class StepValue : EntityObject
     {
-        public int pkID { get; set; }
-        public bool Deleted { get; set; }
-        public bool IsDummy { get; set; }
-        public bool IsResearch { get; set; }
-        public int? NextStepLevel { get; set; }
-        public decimal Price { get; set; }
-        public int PrintOrder { get; set; }
-        public string ValueName { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private bool _isDummy;
+        public bool IsDummy { get { return _isDummy; } set { ReportPropertyChanging("IsDummy"); _isDummy = value; ReportPropertyChanged("IsDummy"); } }
+        private bool _isResearch;
+        public bool IsResearch { get { return _isResearch; } set { ReportPropertyChanging("IsResearch"); _isResearch = value; ReportPropertyChanged("IsResearch"); } }
+        private int? _nextStepLevel;
+        public int? NextStepLevel { get { return _nextStepLevel; } set { ReportPropertyChanging("NextStepLevel"); _nextStepLevel = value; ReportPropertyChanged("NextStepLevel"); } }
+        private decimal _price;
+        public decimal Price { get { return _price; } set { ReportPropertyChanging("Price"); _price = value; ReportPropertyChanged("Price"); } }
+        private int _printOrder;
+        public int PrintOrder { get { return _printOrder; } set { ReportPropertyChanging("PrintOrder"); _printOrder = value; ReportPropertyChanged("PrintOrder"); } }
+        private string _valueName;
+        public string ValueName { get { return _valueName; } set { ReportPropertyChanging("ValueName"); _valueName = value; ReportPropertyChanged("ValueName"); } }
 
         public class StepValueMetadata
         {

@@ -8,14 +8,22 @@ namespace POS.DataService.Model
     [MetadataType(typeof(StockItemVolumeMetadata))]
     public partial class StockItemVolume : EntityObject
     {
-        public int pkID { get; set; }
-        public bool Deleted { get; set; }
-        public decimal EmptyWeight { get; set; }
-        public decimal FullWeight { get; set; }
-        public string Name { get; set; }
-        public StockItem StockItem { get; set; }
-        public int StockItem_FK { get; set; }
-        public decimal Volume { get; set; }
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private decimal _emptyWeight;
+        public decimal EmptyWeight { get { return _emptyWeight; } set { ReportPropertyChanging("EmptyWeight"); _emptyWeight = value; ReportPropertyChanged("EmptyWeight"); } }
+        private decimal _fullWeight;
+        public decimal FullWeight { get { return _fullWeight; } set { ReportPropertyChanging("FullWeight"); _fullWeight = value; ReportPropertyChanged("FullWeight"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
+        private StockItem _stockItem;
+        public StockItem StockItem { get { return _stockItem; } set { ReportPropertyChanging("StockItem"); _stockItem = value; ReportPropertyChanged("StockItem"); } }
+        private int _stockItem_FK;
+        public int StockItem_FK { get { return _stockItem_FK; } set { ReportPropertyChanging("StockItem_FK"); _stockItem_FK = value; ReportPropertyChanged("StockItem_FK"); } }
+        private decimal _volume;
+        public decimal Volume { get { return _volume; } set { ReportPropertyChanging("Volume"); _volume = value; ReportPropertyChanged("Volume"); } }
 
         public class StockItemVolumeMetadata
         {
