@@ -64,8 +64,6 @@ namespace POS.DataService.Model
         public string Fax { get { return _fax; } set { ReportPropertyChanging("Fax"); _fax = value; ReportPropertyChanged("Fax"); } }
         private string _firstName;
         public string FirstName { get { return _firstName; } set { ReportPropertyChanging("FirstName"); _firstName = value; ReportPropertyChanged("FirstName"); } }
-        private string _fullName;
-        public string FullName { get { return _fullName; } set { ReportPropertyChanging("FullName"); _fullName = value; ReportPropertyChanged("FullName"); } }
         private decimal _invoiceDiscountPercent;
         public decimal InvoiceDiscountPercent { get { return _invoiceDiscountPercent; } set { ReportPropertyChanging("InvoiceDiscountPercent"); _invoiceDiscountPercent = value; ReportPropertyChanged("InvoiceDiscountPercent"); } }
         private int? _invoiceDueDays;

@@ -49,6 +49,15 @@ namespace POS.DataService.Model
         }
     }
 
+    public partial class Contact
+    {
+        /// <summary>First name, last name and company name, as the contact lists show a contact.</summary>
+        public string FullName
+        {
+            get { return string.Join(" ", new[] { FirstName, LastName, CompanyName }.Where(p => !string.IsNullOrWhiteSpace(p)).Select(p => p.Trim())); }
+        }
+    }
+
     public partial class Invoice
     {
         public decimal TotalRoundedAmountWithVat { get { return Math.Round(TotalAmountWithVat, 0, MidpointRounding.AwayFromZero); } }

@@ -74,8 +74,8 @@ namespace POS.DataService.Model
         public int PlanNo { get { return _planNo; } set { ReportPropertyChanging("PlanNo"); _planNo = value; ReportPropertyChanged("PlanNo"); } }
         private string _registrationNo;
         public string RegistrationNo { get { return _registrationNo; } set { ReportPropertyChanging("RegistrationNo"); _registrationNo = value; ReportPropertyChanged("RegistrationNo"); } }
-        private int _stockDocument_FK;
-        public int StockDocument_FK { get { return _stockDocument_FK; } set { ReportPropertyChanging("StockDocument_FK"); _stockDocument_FK = value; ReportPropertyChanged("StockDocument_FK"); } }
+        private int? _stockDocument_FK;
+        public int? StockDocument_FK { get { return _stockDocument_FK; } set { ReportPropertyChanging("StockDocument_FK"); _stockDocument_FK = value; ReportPropertyChanged("StockDocument_FK"); } }
         private string _street;
         public string Street { get { return _street; } set { ReportPropertyChanging("Street"); _street = value; ReportPropertyChanged("Street"); } }
         private bool _toSendEET;
