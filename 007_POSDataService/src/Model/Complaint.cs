@@ -14,6 +14,8 @@ namespace POS.DataService.Model
         public DateTime ComplaintDate { get { return _complaintDate; } set { ReportPropertyChanging("ComplaintDate"); _complaintDate = value; ReportPropertyChanged("ComplaintDate"); } }
         private int _complaintState;
         public int ComplaintState { get { return _complaintState; } set { ReportPropertyChanging("ComplaintState"); _complaintState = value; ReportPropertyChanged("ComplaintState"); } }
+        private Contact _contact;
+        public Contact Contact { get { return _contact; } set { ReportPropertyChanging("Contact"); _contact = value; ReportPropertyChanged("Contact"); } }
         private int? _contact_FK;
         public int? Contact_FK { get { return _contact_FK; } set { ReportPropertyChanging("Contact_FK"); _contact_FK = value; ReportPropertyChanged("Contact_FK"); } }
         private DateTime? _created;

@@ -22,8 +22,14 @@ namespace POS.DataService.Model
         public StockItem StockItem { get { return _stockItem; } set { ReportPropertyChanging("StockItem"); _stockItem = value; ReportPropertyChanged("StockItem"); } }
         private int _stockItem_FK;
         public int StockItem_FK { get { return _stockItem_FK; } set { ReportPropertyChanging("StockItem_FK"); _stockItem_FK = value; ReportPropertyChanged("StockItem_FK"); } }
+        private decimal _totalPrice;
+        public decimal TotalPrice { get { return _totalPrice; } set { ReportPropertyChanging("TotalPrice"); _totalPrice = value; ReportPropertyChanged("TotalPrice"); } }
+        private decimal _totalPriceWithVat;
+        public decimal TotalPriceWithVat { get { return _totalPriceWithVat; } set { ReportPropertyChanging("TotalPriceWithVat"); _totalPriceWithVat = value; ReportPropertyChanged("TotalPriceWithVat"); } }
         private decimal _unitPrice;
         public decimal UnitPrice { get { return _unitPrice; } set { ReportPropertyChanging("UnitPrice"); _unitPrice = value; ReportPropertyChanged("UnitPrice"); } }
+        private decimal _unitPriceWithVat;
+        public decimal UnitPriceWithVat { get { return _unitPriceWithVat; } set { ReportPropertyChanging("UnitPriceWithVat"); _unitPriceWithVat = value; ReportPropertyChanged("UnitPriceWithVat"); } }
         private decimal _vatRate;
         public decimal VatRate { get { return _vatRate; } set { ReportPropertyChanging("VatRate"); _vatRate = value; ReportPropertyChanged("VatRate"); } }
 

@@ -50,6 +50,8 @@ namespace POS.DataService.Model
         public string EETFIK { get { return _eETFIK; } set { ReportPropertyChanging("EETFIK"); _eETFIK = value; ReportPropertyChanged("EETFIK"); } }
         private string _eETPKP;
         public string EETPKP { get { return _eETPKP; } set { ReportPropertyChanging("EETPKP"); _eETPKP = value; ReportPropertyChanged("EETPKP"); } }
+        private DateTime? _erpDateOfSend;
+        public DateTime? ERPDateOfSend { get { return _erpDateOfSend; } set { ReportPropertyChanging("ERPDateOfSend"); _erpDateOfSend = value; ReportPropertyChanged("ERPDateOfSend"); } }
         private decimal _exchangeRate;
         public decimal ExchangeRate { get { return _exchangeRate; } set { ReportPropertyChanging("ExchangeRate"); _exchangeRate = value; ReportPropertyChanged("ExchangeRate"); } }
         private EntityCollection<DiscountVoucher> _generatedVouchers;

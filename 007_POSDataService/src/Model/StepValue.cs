@@ -22,6 +22,12 @@ namespace POS.DataService.Model
         public decimal Price { get { return _price; } set { ReportPropertyChanging("Price"); _price = value; ReportPropertyChanged("Price"); } }
         private int _printOrder;
         public int PrintOrder { get { return _printOrder; } set { ReportPropertyChanging("PrintOrder"); _printOrder = value; ReportPropertyChanged("PrintOrder"); } }
+        private int _step_FK;
+        public int Step_FK { get { return _step_FK; } set { ReportPropertyChanging("Step_FK"); _step_FK = value; ReportPropertyChanged("Step_FK"); } }
+        private StockItem _stockItem;
+        public StockItem StockItem { get { return _stockItem; } set { ReportPropertyChanging("StockItem"); _stockItem = value; ReportPropertyChanged("StockItem"); } }
+        private int? _stockItem_FK;
+        public int? StockItem_FK { get { return _stockItem_FK; } set { ReportPropertyChanging("StockItem_FK"); _stockItem_FK = value; ReportPropertyChanged("StockItem_FK"); } }
         private string _valueName;
         public string ValueName { get { return _valueName; } set { ReportPropertyChanging("ValueName"); _valueName = value; ReportPropertyChanged("ValueName"); } }
 

@@ -10,6 +10,10 @@ namespace POS.DataService.Model
     {
         private int _pkID;
         public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private Contact _contact;
+        public Contact Contact { get { return _contact; } set { ReportPropertyChanging("Contact"); _contact = value; ReportPropertyChanged("Contact"); } }
+        private int? _contact_FK;
+        public int? Contact_FK { get { return _contact_FK; } set { ReportPropertyChanging("Contact_FK"); _contact_FK = value; ReportPropertyChanged("Contact_FK"); } }
         private DateTime? _created;
         public DateTime? Created { get { return _created; } set { ReportPropertyChanging("Created"); _created = value; ReportPropertyChanged("Created"); } }
         private int _createdBy_FK;
@@ -50,6 +54,12 @@ namespace POS.DataService.Model
         public int Stock_FK { get { return _stock_FK; } set { ReportPropertyChanging("Stock_FK"); _stock_FK = value; ReportPropertyChanged("Stock_FK"); } }
         private EntityCollection<StockTransaction> _stockTransaction;
         public EntityCollection<StockTransaction> StockTransaction { get { return _stockTransaction ?? (_stockTransaction = new EntityCollection<StockTransaction>()); } set { _stockTransaction = value; } }
+        private decimal _totalAmount;
+        public decimal TotalAmount { get { return _totalAmount; } set { ReportPropertyChanging("TotalAmount"); _totalAmount = value; ReportPropertyChanged("TotalAmount"); } }
+        private decimal _totalAmountWithVat;
+        public decimal TotalAmountWithVat { get { return _totalAmountWithVat; } set { ReportPropertyChanging("TotalAmountWithVat"); _totalAmountWithVat = value; ReportPropertyChanged("TotalAmountWithVat"); } }
+        private decimal _totalVat;
+        public decimal TotalVat { get { return _totalVat; } set { ReportPropertyChanging("TotalVat"); _totalVat = value; ReportPropertyChanged("TotalVat"); } }
 
         public class StockDocumentMetadata
         {

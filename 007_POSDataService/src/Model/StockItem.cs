@@ -14,6 +14,8 @@ namespace POS.DataService.Model
         public int? Allergens { get { return _allergens; } set { ReportPropertyChanging("Allergens"); _allergens = value; ReportPropertyChanged("Allergens"); } }
         private decimal _averagePrice;
         public decimal AveragePrice { get { return _averagePrice; } set { ReportPropertyChanging("AveragePrice"); _averagePrice = value; ReportPropertyChanged("AveragePrice"); } }
+        private decimal _averagePriceInSalePrice;
+        public decimal AveragePriceInSalePrice { get { return _averagePriceInSalePrice; } set { ReportPropertyChanging("AveragePriceInSalePrice"); _averagePriceInSalePrice = value; ReportPropertyChanged("AveragePriceInSalePrice"); } }
         private decimal? _batchQuantity;
         public decimal? BatchQuantity { get { return _batchQuantity; } set { ReportPropertyChanging("BatchQuantity"); _batchQuantity = value; ReportPropertyChanged("BatchQuantity"); } }
         private int? _batchTime;
@@ -102,6 +104,8 @@ namespace POS.DataService.Model
         public EntityCollection<StockProductItem> RefProduct { get { return _refProduct ?? (_refProduct = new EntityCollection<StockProductItem>()); } set { _refProduct = value; } }
         private bool _returnable;
         public bool Returnable { get { return _returnable; } set { ReportPropertyChanging("Returnable"); _returnable = value; ReportPropertyChanged("Returnable"); } }
+        private decimal _salePrice;
+        public decimal SalePrice { get { return _salePrice; } set { ReportPropertyChanging("SalePrice"); _salePrice = value; ReportPropertyChanged("SalePrice"); } }
         private string _shortName;
         public string ShortName { get { return _shortName; } set { ReportPropertyChanging("ShortName"); _shortName = value; ReportPropertyChanged("ShortName"); } }
         private Stock _stock;
@@ -134,6 +138,8 @@ namespace POS.DataService.Model
         public decimal TotalAmount { get { return _totalAmount; } set { ReportPropertyChanging("TotalAmount"); _totalAmount = value; ReportPropertyChanged("TotalAmount"); } }
         private decimal _totalAmountInSalePrice;
         public decimal TotalAmountInSalePrice { get { return _totalAmountInSalePrice; } set { ReportPropertyChanging("TotalAmountInSalePrice"); _totalAmountInSalePrice = value; ReportPropertyChanged("TotalAmountInSalePrice"); } }
+        private decimal _totalQuantity;
+        public decimal TotalQuantity { get { return _totalQuantity; } set { ReportPropertyChanging("TotalQuantity"); _totalQuantity = value; ReportPropertyChanged("TotalQuantity"); } }
         private bool _unspecifiedItem;
         public bool UnspecifiedItem { get { return _unspecifiedItem; } set { ReportPropertyChanging("UnspecifiedItem"); _unspecifiedItem = value; ReportPropertyChanged("UnspecifiedItem"); } }
         private int _vatRate_FK;

@@ -10,6 +10,8 @@ namespace POS.DataService.ModelView
         public string ItemNo { get; set; }
         public string Name { get; set; }
         public string ShortName { get; set; }
+        public string Ean1 { get; set; }
+        public string Ean2 { get; set; }
         public int StockCategory_FK { get; set; }
         public string StockCategoryName { get; set; }
         public string StockCategoryFullName { get; set; }
