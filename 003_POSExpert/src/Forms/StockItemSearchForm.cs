@@ -12,7 +12,6 @@ using Telerik.WinControls;
 using POS.Expert.Modules;
 using POS.DataService.Code;
 using POS.DataService.ModelView;
-using POS.DataService.Linq;
 
 namespace POS.Expert.Forms
 {
