@@ -189,5 +189,6 @@ namespace Telerik.WinControls.UI
     /// <summary>A lightweight element that paints text and image.</summary>
     public class LightVisualElement : RadItem
     {
+        public bool ShowHorizontalLine { get; set; }
     }
 }
