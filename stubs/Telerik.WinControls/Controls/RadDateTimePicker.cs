@@ -20,6 +20,41 @@ namespace Telerik.WinControls.UI
         /// <summary>The date that stands for "no date".</summary>
         public DateTime NullDate { get; set; }
 
+        public event EventHandler NullableValueChanged;
+
+        /// <summary>The date, or null when the picker's check box is off.</summary>
+        [Bindable(true)]
+        public DateTime? NullableValue
+        {
+            get { return ShowCheckBox && !Checked ? (DateTime?)null : Value; }
+            set
+            {
+                if (value.HasValue)
+                {
+                    Value = value.Value;
+                    Checked = true;
+                }
+                else if (ShowCheckBox)
+                {
+                    Checked = false;
+                }
+                OnNullableValueChanged();
+            }
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            base.OnValueChanged(eventargs);
+            OnNullableValueChanged();
+        }
+
+        private void OnNullableValueChanged()
+        {
+            EventHandler handler = NullableValueChanged;
+            if (handler != null)
+                handler(this, EventArgs.Empty);
+        }
+
         void ISupportInitialize.BeginInit()
         {
         }

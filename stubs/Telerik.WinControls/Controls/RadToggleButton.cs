@@ -11,6 +11,7 @@ namespace Telerik.WinControls.UI
     public class RadToggleButton : CheckBox, ISupportInitialize
     {
         private RootRadElement rootElement;
+        private ToggleState lastState = ToggleState.Off;
 
         public event StateChangedEventHandler ToggleStateChanged;
 
@@ -67,12 +68,40 @@ namespace Telerik.WinControls.UI
             set { ThreeState = value; }
         }
 
+        /// <summary>Raised once for each change of the state, however it was made.</summary>
+        public new event EventHandler CheckStateChanged;
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            SyncToggleState();
+        }
+
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
+            SyncToggleState();
+        }
+
+        /// <summary>Called once for each change of the state, before the events.</summary>
+        protected virtual void OnToggleStateChanged(ToggleState state)
+        {
+        }
+
+        // CheckBox does not raise both of its events for every change, so the state is compared here.
+        private void SyncToggleState()
+        {
+            ToggleState state = ToggleState;
+            if (state == lastState)
+                return;
+            lastState = state;
+            OnToggleStateChanged(state);
+            EventHandler checkHandler = CheckStateChanged;
+            if (checkHandler != null)
+                checkHandler(this, EventArgs.Empty);
             StateChangedEventHandler handler = ToggleStateChanged;
             if (handler != null)
-                handler(this, new StateChangedEventArgs(ToggleState));
+                handler(this, new StateChangedEventArgs(state));
         }
 
         void ISupportInitialize.BeginInit()
@@ -105,9 +134,9 @@ namespace Telerik.WinControls.UI
             base.OnClick(e);
         }
 
-        protected override void OnCheckStateChanged(EventArgs e)
+        protected override void OnToggleStateChanged(ToggleState state)
         {
-            if (Checked && Parent != null)
+            if (state == ToggleState.On && Parent != null)
             {
                 foreach (Control sibling in Parent.Controls)
                 {
@@ -116,7 +145,6 @@ namespace Telerik.WinControls.UI
                         other.Checked = false;
                 }
             }
-            base.OnCheckStateChanged(e);
             Invalidate();
         }
 
