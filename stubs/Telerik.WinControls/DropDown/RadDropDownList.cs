@@ -57,6 +57,36 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>The ValueMember of the selected item; for unbound items (Items) the item's Value.</summary>
+        [Bindable(true)]
+        [Browsable(false)]
+        public new object SelectedValue
+        {
+            get
+            {
+                if (DataSource != null)
+                    return base.SelectedValue;
+                RadListDataItem item = base.SelectedItem as RadListDataItem;
+                return item != null ? item.Value : null;
+            }
+            set
+            {
+                if (DataSource != null)
+                {
+                    base.SelectedValue = value;
+                    return;
+                }
+                int index = -1;
+                for (int i = 0; i < items.Count && index < 0; i++)
+                {
+                    object itemValue = items[i].Value;
+                    if (Equals(itemValue, value) || (itemValue != null && value != null && itemValue.ToString() == value.ToString()))
+                        index = i;
+                }
+                SelectedIndex = index;
+            }
+        }
+
         public string FilterExpression { get; set; }
 
         public RadListElement ListElement
