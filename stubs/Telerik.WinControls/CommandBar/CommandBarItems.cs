@@ -51,10 +51,20 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>Adds the items; ItemsChanged is raised once.</summary>
         public void AddRange(params RadCommandBarBaseItem[] items)
         {
-            foreach (RadCommandBarBaseItem item in items)
-                Add(item);
+            adding = true;
+            try
+            {
+                foreach (RadCommandBarBaseItem item in items)
+                    Add(item);
+            }
+            finally
+            {
+                adding = false;
+            }
+            OnItemsChanged();
         }
 
         protected override void InsertItem(int index, RadCommandBarBaseItem item)
@@ -81,8 +91,12 @@ namespace Telerik.WinControls.UI
             OnItemsChanged();
         }
 
+        private bool adding;
+
         private void OnItemsChanged()
         {
+            if (adding)
+                return;
             EventHandler handler = ItemsChanged;
             if (handler != null)
                 handler(this, EventArgs.Empty);

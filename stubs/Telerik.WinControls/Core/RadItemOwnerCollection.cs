@@ -21,10 +21,20 @@ namespace Telerik.WinControls
 
         public event EventHandler ItemsChanged;
 
+        /// <summary>Adds the items; ItemsChanged is raised once.</summary>
         public void AddRange(params RadItem[] items)
         {
-            foreach (RadItem item in items)
-                Add(item);
+            adding = true;
+            try
+            {
+                foreach (RadItem item in items)
+                    Add(item);
+            }
+            finally
+            {
+                adding = false;
+            }
+            OnItemsChanged();
         }
 
         protected override void InsertItem(int index, RadItem item)
@@ -64,8 +74,12 @@ namespace Telerik.WinControls
                 menuItem.HierarchyParent = parent;
         }
 
+        private bool adding;
+
         private void OnItemsChanged()
         {
+            if (adding)
+                return;
             EventHandler handler = ItemsChanged;
             if (handler != null)
                 handler(this, EventArgs.Empty);
