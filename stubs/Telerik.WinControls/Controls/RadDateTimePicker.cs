@@ -1,6 +1,7 @@
 // Stand-in for Telerik UI for WinForms: RadDateTimePicker and RadTimePicker, over DateTimePicker.
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
@@ -16,6 +17,18 @@ namespace Telerik.WinControls.UI
 
         [DefaultValue("")]
         public string ThemeName { get; set; }
+
+        /// <summary>The shown date; a text that is no date (the designer writes the picker's name) leaves the value as it is.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                DateTime parsed;
+                if (string.IsNullOrEmpty(value) || DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed))
+                    base.Text = value;
+            }
+        }
 
         /// <summary>The date that stands for "no date".</summary>
         public DateTime NullDate { get; set; }
@@ -83,6 +96,18 @@ namespace Telerik.WinControls.UI
 
         [DefaultValue("")]
         public string ThemeName { get; set; }
+
+        /// <summary>The shown date; a text that is no date (the designer writes the picker's name) leaves the value as it is.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                DateTime parsed;
+                if (string.IsNullOrEmpty(value) || DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed))
+                    base.Text = value;
+            }
+        }
 
         public new DateTime? Value
         {
