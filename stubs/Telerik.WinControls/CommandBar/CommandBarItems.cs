@@ -132,7 +132,6 @@ namespace Telerik.WinControls.UI
         private ToggleState toggleState = ToggleState.Off;
 
         public event StateChangingEventHandler ToggleStateChanging;
-        public event StateChangedEventHandler ToggleStateChanged;
 
         public bool IsThreeState { get; set; }
 
@@ -145,15 +144,12 @@ namespace Telerik.WinControls.UI
                     return;
                 toggleState = value;
                 OnPropertyChanged("ToggleState");
-                StateChangedEventHandler handler = ToggleStateChanged;
-                if (handler != null)
-                    handler(this, new StateChangedEventArgs(value));
             }
         }
 
         public CheckState CheckState
         {
-            get { return (CheckState)(toggleState == ToggleState.On ? 1 : toggleState == ToggleState.Indeterminate ? 2 : 0); }
+            get { return toggleState == ToggleState.On ? CheckState.Checked : toggleState == ToggleState.Indeterminate ? CheckState.Indeterminate : CheckState.Unchecked; }
             set { ToggleState = value == CheckState.Checked ? ToggleState.On : value == CheckState.Indeterminate ? ToggleState.Indeterminate : ToggleState.Off; }
         }
 

@@ -70,11 +70,6 @@ namespace Telerik.WinControls
             set { SetValue(ref toolTipText, value, "ToolTipText"); }
         }
 
-        public IList<RadElement> Children
-        {
-            get { return children.AsReadOnly(); }
-        }
-
         public RadElement GetChildAt(int index)
         {
             return index >= 0 && index < children.Count ? children[index] : null;
@@ -154,10 +149,6 @@ namespace Telerik.WinControls
     /// <summary>The root element of a control: the designer sets its look, the control keeps it.</summary>
     public class RootRadElement : RadItem
     {
-        public RootRadElement()
-        {
-        }
-
         public RootRadElement(Control control)
         {
             Control = control;

@@ -88,11 +88,6 @@ namespace Telerik.WinControls.UI
             get { return owner.GetValue(index); }
         }
 
-        public string Text
-        {
-            get { return owner.GetItemText(DataBoundItem); }
-        }
-
         public ToggleState CheckState
         {
             get

@@ -78,11 +78,6 @@ namespace Telerik.WinControls.UI
             get { return dropDown.Items; }
         }
 
-        public RadDropDownMenu DropDown
-        {
-            get { return dropDown; }
-        }
-
         public void Show(Control control, Point location)
         {
             dropDown.Show(control, location);

@@ -79,11 +79,6 @@ namespace Telerik.WinControls.UI
         public SizingMode DropDownSizingMode { get; set; }
         public RadDropDownStyle DropDownStyle { get; set; }
 
-        public object SelectedItem
-        {
-            get { return selectedItem; }
-        }
-
         public object SelectedValue
         {
             get { return selectedItem != null ? GridDataAccess.GetValue(selectedItem, ValueMember) : null; }
@@ -120,7 +115,7 @@ namespace Telerik.WinControls.UI
         }
 
         /// <summary>The text shown for the selected item (its DisplayMember).</summary>
-        public string SelectedText
+        internal string SelectedText
         {
             get
             {
@@ -130,7 +125,7 @@ namespace Telerik.WinControls.UI
         }
 
         /// <summary>Filters the rows shown by the text typed (see the class summary).</summary>
-        public void ApplyFilterText(string text)
+        internal void ApplyFilterText(string text)
         {
             FilterDescriptorCollection filters = editorControl.FilterDescriptors;
             if (AutoFilter && filters.Count == 0 && !string.IsNullOrEmpty(DisplayMember))
@@ -264,24 +259,11 @@ namespace Telerik.WinControls.UI
             set { element.DisplayMember = value; }
         }
 
-        public string ValueMember
-        {
-            get { return element.ValueMember; }
-            set { element.ValueMember = value; }
-        }
-
         [Browsable(false)]
         public object SelectedValue
         {
             get { return element.SelectedValue; }
             set { element.SelectedValue = value; }
-        }
-
-        [Browsable(false)]
-        public int SelectedIndex
-        {
-            get { return element.SelectedIndex; }
-            set { element.SelectedIndex = value; }
         }
 
         public override string Text

@@ -87,11 +87,6 @@ namespace Telerik.WinControls.UI
             get { return Owner != null && Index < Owner.Count - 1 ? Owner[Index + 1] : null; }
         }
 
-        public bool Expanded
-        {
-            get { return treeNode.IsExpanded; }
-        }
-
         public ToggleState CheckState
         {
             get { return checkState; }
@@ -141,11 +136,6 @@ namespace Telerik.WinControls.UI
         public void Expand()
         {
             treeNode.Expand();
-        }
-
-        public void Collapse()
-        {
-            treeNode.Collapse();
         }
 
         public void Remove()
