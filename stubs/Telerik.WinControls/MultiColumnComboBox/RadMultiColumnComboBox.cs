@@ -183,6 +183,22 @@ namespace Telerik.WinControls.UI
         }
     }
 
+    /// <summary>A borderless window that shows the drop-down grid without taking the focus from the text box.</summary>
+    internal class DropDownForm : Form
+    {
+        public DropDownForm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.Manual;
+        }
+
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
+        }
+    }
+
     /// <summary>
     /// A text box with a drop-down grid. Typing filters the grid and opens it; Down moves through the rows,
     /// Enter or a click picks one, Escape closes it.
@@ -192,7 +208,7 @@ namespace Telerik.WinControls.UI
         private readonly RadMultiColumnComboBoxElement element = new RadMultiColumnComboBoxElement();
         private readonly TextBox textBox = new TextBox();
         private readonly Button arrow = new Button();
-        private readonly ToolStripDropDown popup = new ToolStripDropDown();
+        private readonly DropDownForm popup = new DropDownForm();
         private int updateCount;
         private bool valueChangedWhileSuspended;
         private bool settingText;
@@ -212,10 +228,8 @@ namespace Telerik.WinControls.UI
             Controls.Add(arrow);
             Size = new Size(150, textBox.PreferredHeight);
 
-            ToolStripControlHost host = new ToolStripControlHost(element.EditorControl) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-            popup.Items.Add(host);
-            popup.Padding = Padding.Empty;
-            popup.AutoClose = true;
+            element.EditorControl.Dock = DockStyle.Fill;
+            popup.Controls.Add(element.EditorControl);
 
             textBox.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
             textBox.KeyDown += TextBox_KeyDown;
@@ -223,15 +237,20 @@ namespace Telerik.WinControls.UI
             arrow.Click += delegate
             {
                 if (popup.Visible)
-                    popup.Close();
+                    popup.Hide();
                 else
                     ShowDropDown();
             };
             element.SelectedValueChanged += Element_SelectedValueChanged;
             element.ItemChosen += delegate
             {
-                popup.Close();
+                popup.Hide();
                 textBox.Focus();
+            };
+            textBox.LostFocus += delegate
+            {
+                if (!popup.ContainsFocus)
+                    popup.Hide();
             };
         }
 
@@ -356,7 +375,7 @@ namespace Telerik.WinControls.UI
                     }
                     break;
                 case Keys.Escape:
-                    popup.Close();
+                    popup.Hide();
                     break;
             }
         }
@@ -376,8 +395,10 @@ namespace Telerik.WinControls.UI
                 width = Math.Max(width, columns);
             }
             int height = Math.Max(150, element.DropDownMinSize.Height);
-            popup.Items[0].Size = new Size(width, height);
-            popup.Show(this, new Point(0, Height));
+            popup.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), new Size(width, height));
+            if (!popup.Visible)
+                popup.Show(FindForm());
+            textBox.Focus();
         }
 
         protected override void Dispose(bool disposing)
