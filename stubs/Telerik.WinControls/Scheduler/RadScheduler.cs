@@ -27,6 +27,7 @@ namespace Telerik.WinControls.UI
         private readonly SchedulerEventStorage appointments = new SchedulerEventStorage();
         private SchedulerViewType activeViewType = SchedulerViewType.Week;
         private DateTime startDate = DateTime.Today;
+        private DateTime currentDate = DateTime.Today;
         private CultureInfo culture = CultureInfo.CurrentCulture;
         private bool showWeekend = true;
         private IEvent selected;
@@ -36,6 +37,8 @@ namespace Telerik.WinControls.UI
         private TimeSpan grabOffset;
         private Point dragOrigin;
         private RadDropDownMenu contextMenu;
+        private readonly VScrollBar scrollBar = new VScrollBar { Dock = DockStyle.Right };
+        private bool scrolledToMorning;
 
         public event EventHandler<SchedulerAppointmentEventArgs> AppointmentAdded;
         public event EventHandler<SchedulerAppointmentEventArgs> AppointmentDeleted;
@@ -52,7 +55,8 @@ namespace Telerik.WinControls.UI
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
                 | ControlStyles.Selectable | ControlStyles.UserPaint, true);
             BackColor = SystemColors.Window;
-            AutoScroll = true;
+            scrollBar.ValueChanged += delegate { Invalidate(); };
+            Controls.Add(scrollBar);
             appointments.Changed += delegate { Invalidate(); };
             HeaderFormat = "dd dddd";
             AccessibleInterval = new DateTimeInterval();
@@ -85,7 +89,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 culture = value ?? CultureInfo.CurrentCulture;
-                StartDate = startDate;
+                StartDate = currentDate;
             }
         }
 
@@ -96,7 +100,7 @@ namespace Telerik.WinControls.UI
             {
                 activeViewType = value;
                 UpdateScrollSize();
-                StartDate = startDate;
+                StartDate = currentDate;
             }
         }
 
@@ -117,6 +121,7 @@ namespace Telerik.WinControls.UI
             set
             {
                 DateTime day = value.Date;
+                currentDate = day;
                 switch (activeViewType)
                 {
                     case SchedulerViewType.Week:
@@ -161,9 +166,8 @@ namespace Telerik.WinControls.UI
         /// <summary>Moves the view forward (or back with a negative count) by the given step.</summary>
         public void Navigate(NavigationStepTypes step, int count)
         {
-            DateTime target = step == NavigationStepTypes.Day ? startDate.AddDays(count)
-                : step == NavigationStepTypes.Week ? startDate.AddDays(7 * count)
-                : (activeViewType == SchedulerViewType.Month ? startDate.AddDays(7) : startDate).AddMonths(count);
+            DateTime target = step == NavigationStepTypes.Day ? currentDate.AddDays(count)
+                : step == NavigationStepTypes.Week ? currentDate.AddDays(7 * count) : currentDate.AddMonths(count);
             if (!AccessibleInterval.Contains(target))
                 return;
             StartDate = target;
@@ -182,16 +186,38 @@ namespace Telerik.WinControls.UI
             get { return activeViewType != SchedulerViewType.Month; }
         }
 
+        /// <summary>The day and week views scroll through the 24 hours; the month view fits the control.</summary>
         private void UpdateScrollSize()
         {
-            AutoScrollMinSize = TimeView ? new Size(0, HeaderHeight + SlotsPerDay * SlotHeight) : Size.Empty;
+            int content = SlotsPerDay * SlotHeight;
+            int visible = Math.Max(1, ClientSize.Height - HeaderHeight);
+            scrollBar.Visible = TimeView;
+            scrollBar.Minimum = 0;
+            scrollBar.Maximum = Math.Max(0, content - 1);
+            scrollBar.LargeChange = Math.Min(content, visible);
+            scrollBar.SmallChange = SlotHeight;
+            if (scrollBar.Value > Math.Max(0, content - visible))
+                scrollBar.Value = Math.Max(0, content - visible);
+            if (TimeView && !scrolledToMorning && ClientSize.Height > HeaderHeight)
+            {
+                scrolledToMorning = true;
+                scrollBar.Value = Math.Min(Math.Max(0, content - visible), 8 * 60 / SlotMinutes * SlotHeight);
+            }
         }
 
-        protected override void OnLayout(LayoutEventArgs levent)
+        protected override void OnSizeChanged(EventArgs e)
         {
-            base.OnLayout(levent);
-            if (TimeView && AutoScrollPosition.Y == 0 && Height > 0)
-                AutoScrollPosition = new Point(0, 8 * 60 / SlotMinutes * SlotHeight);
+            base.OnSizeChanged(e);
+            UpdateScrollSize();
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (!TimeView)
+                return;
+            int max = Math.Max(0, scrollBar.Maximum - scrollBar.LargeChange + 1);
+            scrollBar.Value = Math.Max(0, Math.Min(max, scrollBar.Value - Math.Sign(e.Delta) * 3 * SlotHeight));
         }
 
         #region Geometry
@@ -202,7 +228,8 @@ namespace Telerik.WinControls.UI
             {
                 int days = activeViewType == SchedulerViewType.Month ? 7 : VisibleDays.Count;
                 int left = TimeView ? TimeColumnWidth : 0;
-                return Math.Max(1f, (ClientSize.Width - left) / (float)Math.Max(1, days));
+                int right = scrollBar.Visible ? scrollBar.Width : 0;
+                return Math.Max(1f, (ClientSize.Width - left - right) / (float)Math.Max(1, days));
             }
         }
 
@@ -213,11 +240,11 @@ namespace Telerik.WinControls.UI
 
         private int ScrollY
         {
-            get { return AutoScrollPosition.Y; }
+            get { return TimeView ? -scrollBar.Value : 0; }
         }
 
         /// <summary>The rectangles (in client coordinates) of an event in the view, one per day it touches.</summary>
-        private IEnumerable<RectangleF> Bounds(IEvent e, Dictionary<IEvent, Tuple<int, int>> lanes)
+        private IEnumerable<RectangleF> Bounds(IEvent e, Dictionary<Tuple<IEvent, DateTime>, Tuple<int, int>> lanes)
         {
             IList<DateTime> days = VisibleDays;
             for (int i = 0; i < days.Count; i++)
@@ -230,7 +257,7 @@ namespace Telerik.WinControls.UI
                 if (TimeView)
                 {
                     Tuple<int, int> lane;
-                    if (!lanes.TryGetValue(e, out lane))
+                    if (!lanes.TryGetValue(Tuple.Create(e, day), out lane))
                         lane = Tuple.Create(0, 1);
                     float w = (DayWidth - 6) / lane.Item2;
                     float x = TimeColumnWidth + i * DayWidth + 1 + lane.Item1 * w;
@@ -250,37 +277,41 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        /// <summary>Side-by-side places of overlapping events: (lane, lanes) per event.</summary>
-        private Dictionary<IEvent, Tuple<int, int>> Lanes()
+        /// <summary>Side-by-side places of overlapping events, per day: (lane, lanes) per event and day.</summary>
+        private Dictionary<Tuple<IEvent, DateTime>, Tuple<int, int>> Lanes()
         {
-            Dictionary<IEvent, Tuple<int, int>> result = new Dictionary<IEvent, Tuple<int, int>>();
-            List<IEvent> sorted = appointments.OrderBy(a => a.Start).ThenByDescending(a => a.End).ToList();
-            List<List<IEvent>> groups = new List<List<IEvent>>();
-            foreach (IEvent e in sorted)
+            Dictionary<Tuple<IEvent, DateTime>, Tuple<int, int>> result = new Dictionary<Tuple<IEvent, DateTime>, Tuple<int, int>>();
+            foreach (DateTime day in VisibleDays)
             {
-                List<IEvent> group = groups.LastOrDefault();
-                if (group == null || group.Max(g => g.End) <= e.Start)
-                    groups.Add(group = new List<IEvent>());
-                group.Add(e);
-            }
-            foreach (List<IEvent> group in groups)
-            {
-                List<DateTime> laneEnds = new List<DateTime>();
-                Dictionary<IEvent, int> lane = new Dictionary<IEvent, int>();
-                foreach (IEvent e in group)
+                List<IEvent> sorted = appointments.Where(a => a.Start < day.AddDays(1) && a.End > day)
+                    .OrderBy(a => a.Start).ThenByDescending(a => a.End).ToList();
+                List<List<IEvent>> groups = new List<List<IEvent>>();
+                foreach (IEvent e in sorted)
                 {
-                    int l = laneEnds.FindIndex(end => end <= e.Start);
-                    if (l < 0)
-                    {
-                        laneEnds.Add(e.End);
-                        l = laneEnds.Count - 1;
-                    }
-                    else
-                        laneEnds[l] = e.End;
-                    lane[e] = l;
+                    List<IEvent> group = groups.LastOrDefault();
+                    if (group == null || group.Max(g => g.End) <= e.Start)
+                        groups.Add(group = new List<IEvent>());
+                    group.Add(e);
                 }
-                foreach (IEvent e in group)
-                    result[e] = Tuple.Create(lane[e], laneEnds.Count);
+                foreach (List<IEvent> group in groups)
+                {
+                    List<DateTime> laneEnds = new List<DateTime>();
+                    Dictionary<IEvent, int> lane = new Dictionary<IEvent, int>();
+                    foreach (IEvent e in group)
+                    {
+                        int l = laneEnds.FindIndex(end => end <= e.Start);
+                        if (l < 0)
+                        {
+                            laneEnds.Add(e.End);
+                            l = laneEnds.Count - 1;
+                        }
+                        else
+                            laneEnds[l] = e.End;
+                        lane[e] = l;
+                    }
+                    foreach (IEvent e in group)
+                        result[Tuple.Create(e, day)] = Tuple.Create(lane[e], laneEnds.Count);
+                }
             }
             return result;
         }
@@ -288,7 +319,7 @@ namespace Telerik.WinControls.UI
         private IEvent EventAt(Point p, out bool onLowerEdge)
         {
             onLowerEdge = false;
-            Dictionary<IEvent, Tuple<int, int>> lanes = Lanes();
+            Dictionary<Tuple<IEvent, DateTime>, Tuple<int, int>> lanes = Lanes();
             foreach (IEvent e in appointments.Reverse())
             {
                 foreach (RectangleF r in Bounds(e, lanes))
@@ -369,7 +400,7 @@ namespace Telerik.WinControls.UI
                     }
                 }
 
-                Dictionary<IEvent, Tuple<int, int>> lanes = Lanes();
+                Dictionary<Tuple<IEvent, DateTime>, Tuple<int, int>> lanes = Lanes();
                 foreach (IEvent ev in appointments)
                 {
                     foreach (RectangleF r in Bounds(ev, lanes))
