@@ -111,6 +111,7 @@ namespace POS.Expert.Controls
         /// </summary>
         public Contact SelectedContact
         {
+            get { return _selectedContact; }
             set { cboContact.SuspendUpdate();
                     _selectedContact=value;
                     cboContact.SelectedValue = _selectedContact==null?(int?)null:_selectedContact.pkID;
@@ -167,6 +168,19 @@ namespace POS.Expert.Controls
         private void cmdReset_Click(object sender, EventArgs e)
         {
             SelectedContact = null;
+        }
+
+        /// <summary>
+        /// Vyber v seznamu: polozka se najde podle hodnoty v nactenem seznamu.
+        /// </summary>
+        private void cboContact_SelectedValueChanged(object sender, EventArgs e)
+        {
+            var items = cboContact.DataSource as IEnumerable<Contact>;
+            var id = cboContact.SelectedValue as int?;
+            if (items != null && (id == null || items.Any(i => i.pkID == id)))
+                _selectedContact = id == null ? null : items.First(i => i.pkID == id);
+            if (OnSelectedValueChanged != null)
+                OnSelectedValueChanged(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)

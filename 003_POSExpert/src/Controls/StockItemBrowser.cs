@@ -131,6 +131,7 @@ namespace POS.Expert.Controls
         /// </summary>
         public StockItem SelectedStockItem
         {
+            get { return _selectedStockItem; }
             set { 
                     cboStockItem.SuspendUpdate();
                     _selectedStockItem=value;
@@ -192,6 +193,28 @@ namespace POS.Expert.Controls
         private void cmdReset_Click(object sender, EventArgs e)
         {
             SelectedStockItem = null;
+        }
+
+        /// <summary>
+        /// Vyber v seznamu: polozka se najde podle hodnoty v nactenem seznamu.
+        /// </summary>
+        private void cboStockItem_SelectedValueChanged(object sender, EventArgs e)
+        {
+            var items = cboStockItem.DataSource as IEnumerable<StockItem>;
+            var id = cboStockItem.SelectedValue as int?;
+            if (items != null && (id == null || items.Any(i => i.pkID == id)))
+                _selectedStockItem = id == null ? null : items.First(i => i.pkID == id);
+            if (OnSelectedValueChanged != null)
+                OnSelectedValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Klik do seznamu potvrzuje vyber jako Enter.
+        /// </summary>
+        private void EditorControl_CellClick(object sender, GridViewCellEventArgs e)
+        {
+            if (OnSelectedValueConfirmed != null)
+                OnSelectedValueConfirmed(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)

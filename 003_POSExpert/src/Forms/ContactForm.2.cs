@@ -24,7 +24,7 @@ namespace POS.Expert.Forms
             if (existingContact != null
                 && existingContact.pkID != _contact.pkID)
             {
-                errorProvider1.SetError(txtCustomerNo, ContactModule.CustomerNoAlreadyExists);
+                errorProvider1.SetError(txtCustomerNo, Localization.ContactModule.CustomerNoAlreadyExists);
                 return false;
             }
             return true;

@@ -220,6 +220,26 @@ namespace POS.Expert.Forms
             grdItems.UserDeletingRow += grdItems_UserDeletingRow;
         }
 
+        /// <summary>
+        /// Smazany radek zustane v inventure oznaceny Deleted (filtr ho skryje); ulozene polozky se smazou pri ulozeni.
+        /// </summary>
+        private void grdItems_UserDeletingRow(object sender, GridViewRowCancelEventArgs e)
+        {
+            e.Cancel = true;
+            foreach (var row in e.Rows)
+            {
+                var item = (InventoryCheckItem)row.DataBoundItem;
+                item.Deleted = true;
+                if (item.pkID > 0)
+                {
+                    if (_removedItems == null)
+                        _removedItems = new List<InventoryCheckItem>();
+                    _removedItems.Add(item);
+                }
+            }
+            grdItems.RefreshView();
+        }
+
         private void GrdItems_CommandCellClick(object sender, GridViewCellEventArgs e)
         {
             // EndEdit commits any pending cell edit, and setting Position makes the clicked row
@@ -426,7 +446,7 @@ namespace POS.Expert.Forms
             grdItems.FilterDescriptors.Add("Deleted", Telerik.WinControls.Data.FilterOperator.IsEqualTo, false);
             // The search form excludes products flagged NoInventory, the same rule that cell
             // validation enforces.
-            _searchForm = new StockItemSearchForm(_inventoryCheck.Stock_FK, StockDocumentType.InventoryCheck, _inventoryCheck.CheckDate, filter: p => !(p.IsProduct && p.NoInventory));
+            _searchForm = new StockItemSearchForm(_inventoryCheck.Stock_FK, StockDocumentType.InventoryCheck, _inventoryCheck.CheckDate, pred: p => !(p.IsProduct && p.NoInventory));
             _searchForm.SimpleSelect = false;
             _searchForm.OnStockItemInserting += _searchForm_OnStockItemInserting;
             // Once a stock document exists, saving, browsing and importing are disabled.

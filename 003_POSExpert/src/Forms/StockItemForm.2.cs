@@ -340,6 +340,16 @@ namespace POS.Expert.Forms
             this.stockItemValidationProvider.PerformValidation(this.txtItemNo);
         }
 
+        /// <summary>
+        /// Editor jednotky polozky bez jednotky nabidne jednotku odkazovane skladove polozky.
+        /// </summary>
+        private void grdProductItems_CellEditorInitialized(object sender, GridViewCellEventArgs e)
+        {
+            var item = e.Row == null ? null : e.Row.DataBoundItem as StockProductItem;
+            if (e.Column == _cboProductUnit && item != null && item.StockUnit_FK == 0 && item.RefStockItem != null)
+                grdProductItems.ActiveEditor.Value = item.RefStockItem.StockUnit_FK;
+        }
+
         private void grdProductItems_CellValidating(object sender, CellValidatingEventArgs e)
         {
             // A - ProductItems item no changed

@@ -45,7 +45,7 @@ namespace POS.Expert.Forms {
 
             // Clearing first keeps designer-defined columns from showing next to these.
             grdStockContent.Columns.Clear();
-            grdStockContent.Columns.AddRange(new[] {
+            grdStockContent.Columns.AddRange(new GridViewDataColumn[] {
                 new GridViewTextBoxColumn("ItemNo") { HeaderText = typeof(StockItem.StockItemMetadata).GetDisplayName("ItemNo"), ReadOnly = true, Width = 90 },
                 new GridViewTextBoxColumn("Name") { HeaderText = typeof(StockItem.StockItemMetadata).GetDisplayName("Name"), ReadOnly = true, Width = 250 },
                 show_parent_category ? 

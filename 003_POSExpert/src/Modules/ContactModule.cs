@@ -157,7 +157,7 @@ namespace POS.Expert.Modules
             }
             // The form receives the active category filter so a new contact can be created in the
             // category being viewed.
-            ContactForm frm = new ContactForm(_categoriesFilter, isNew:true);
+            ContactForm frm = new ContactForm(_categoriesFilter, generateCustomerNo:true);
             if (frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 // Only the returned contact is appended; the list is not reloaded, so sorting and

@@ -292,6 +292,43 @@ namespace POS.Expert.Modules
             }
         }
 
+        /// <summary>
+        /// Nova nebo zmenena skupina se ulozi, odebrana se oznaci jako smazana.
+        /// </summary>
+        private void grdDeliveryGroup_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
+        {
+            foreach (var row in e.NewItems)
+            {
+                var group = (DeliveryGroup)row.DataBoundItem;
+                group.Deleted = e.Action == NotifyCollectionChangedAction.Remove;
+                if (group.Deleted || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+                    group.pkID = _prodService.SaveDeliveryGroup(group).pkID;
+            }
+        }
+
+        /// <summary>
+        /// Novy kontakt patri do vybrane skupiny, dne a planu; zmeny se ulozi a poradi se precisluje.
+        /// </summary>
+        private void grdDeliveryGroupContact_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
+        {
+            foreach (var row in e.NewItems)
+            {
+                var contact = (DeliveryGroupContact)row.DataBoundItem;
+                if (e.Action == NotifyCollectionChangedAction.Add)
+                {
+                    contact.DeliveryGroup_FK = _currentGroup.pkID;
+                    contact.DayOfWeek = _currentDayOfWeek;
+                    contact.PlanNo = _currentPlanNo;
+                    contact.ContactOrder = _contactList.Count;
+                }
+                contact.Deleted = e.Action == NotifyCollectionChangedAction.Remove;
+                if (contact.Deleted || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+                    _prodService.SaveDeliveryGroupContact(contact);
+            }
+            if (e.Action == NotifyCollectionChangedAction.Remove)
+                ReIndexDeliveryGroupContacts();
+        }
+
         private void grdDeliveryGroup_UserDeletingRow(object sender, GridViewRowCancelEventArgs e)
         {
             if (!DeleteDeliveryGroupConfirmation())

@@ -11,6 +11,7 @@ using POS.Expert.Forms;
 using POS.Expert.Localization;
 using POS.Expert.Properties;
 using POS.Security;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Xml;
 using CommonServiceLocator;
@@ -208,6 +209,15 @@ namespace POS.Expert.Modules
           form.Dispose();
         }
       }
+    }
+    /// <summary>
+    /// Smazany radek inventury smaze inventuru v databazi.
+    /// </summary>
+    private void grdInventoryCheck_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
+    {
+      if (e.Action == NotifyCollectionChangedAction.Remove)
+        foreach (var row in e.NewItems)
+          _stockService.DeleteInventoryCheck((InventoryCheck)row.DataBoundItem);
     }
     private void DeleteItem_Click(object sender, EventArgs args)
     {

@@ -242,6 +242,21 @@ namespace POS.Expert.Modules
 
 		#region Toolbuttonklicks
 
+		/// <summary>
+		/// Novy nebo zmeneny sklad se ulozi, odebrany smaze.
+		/// </summary>
+		private void grdStock_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
+		{
+			foreach (var row in e.NewItems)
+			{
+				var stock = (Stock)row.DataBoundItem;
+				if (e.Action == NotifyCollectionChangedAction.Remove)
+					_stockService.DeleteStock(stock);
+				else if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+					stock.pkID = _stockService.SaveStock(stock).pkID;
+			}
+		}
+
 		private void DeleteStock_Click(object sender, EventArgs e)
 		{
 			if (DeleteStockConfirmation())

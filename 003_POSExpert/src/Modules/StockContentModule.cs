@@ -572,6 +572,21 @@ namespace POS.Expert.Modules
             OpenItem_Click(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Zmena radku (viditelnost, limit) se ulozi, odebrany radek smaze skladovou polozku.
+        /// </summary>
+        void grdStockContent_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
+        {
+            foreach (var row in e.NewItems)
+            {
+                var item = (StockItem)row.DataBoundItem;
+                if (e.Action == NotifyCollectionChangedAction.Remove)
+                    _stockService.DeleteStockItem(item);
+                else if (e.Action == NotifyCollectionChangedAction.ItemChanged)
+                    _stockService.SaveStockItem(item);
+            }
+        }
+
         void DeleteItem_Click(object sender, EventArgs e)
         {
             if (this.CheckPermission(POS.Security.AccessRight.Delete))

@@ -102,8 +102,8 @@ namespace POS.Expert.Modules
                 new CommandBarButton()
                 {
                     Name = "NewStockItem",
-                    Text = StockContentModule.NewStockItem,
-                    ToolTipText = StockContentModule.NewStockItemToolTip,
+                    Text = Localization.StockContentModule.NewStockItem,
+                    ToolTipText = Localization.StockContentModule.NewStockItemToolTip,
                     Image = global::POS.Expert.Properties.Resources.General_NewRecord,
                 },
 
@@ -112,45 +112,45 @@ namespace POS.Expert.Modules
                 new CommandBarButton()
                 {
                     Name = "NewProduct",
-                    Text = StockContentModule.NewStockItemProduct,
-                    ToolTipText = StockContentModule.NewStockItemProductToolTip,
+                    Text = Localization.StockContentModule.NewStockItemProduct,
+                    ToolTipText = Localization.StockContentModule.NewStockItemProductToolTip,
                     Image = global::POS.Expert.Properties.Resources.Stock_NewProduct
                 },
 
                 new CommandBarButton()
                 {
                     Name = "CloneItem",
-                    Text = StockContentModule.CloneStockItem,
-                    ToolTipText = StockContentModule.CloneStockItemToolTip,
+                    Text = Localization.StockContentModule.CloneStockItem,
+                    ToolTipText = Localization.StockContentModule.CloneStockItemToolTip,
                     Image = global::POS.Expert.Properties.Resources.Stock_NewProduct,
                 },
 
                 new CommandBarButton()
                 {
                     Name = "Edit",
-                    Text = StockContentModule.EditStockItem,
-                    ToolTipText = StockContentModule.EditStockItemToolTip,
+                    Text = Localization.StockContentModule.EditStockItem,
+                    ToolTipText = Localization.StockContentModule.EditStockItemToolTip,
                     Image = global::POS.Expert.Properties.Resources.General_EditRecord
                 },
                 new CommandBarButton()
                 {
                     Name = "Transaction",
-                    Text = StockContentModule.ShowTransaction,
-                    ToolTipText = StockContentModule.ShowTransactionToolTip,
+                    Text = Localization.StockContentModule.ShowTransaction,
+                    ToolTipText = Localization.StockContentModule.ShowTransactionToolTip,
                     Image = global::POS.Expert.Properties.Resources.Stock_ShowTransaction
                 },
                 new CommandBarButton()
                 {
                     Name = "Delete",
-                    Text = StockContentModule.DeleteStockItem,
-                    ToolTipText = StockContentModule.DeleteStockItemToolTip,
+                    Text = Localization.StockContentModule.DeleteStockItem,
+                    ToolTipText = Localization.StockContentModule.DeleteStockItemToolTip,
                     Image = global::POS.Expert.Properties.Resources.General_DeleteRecord
                 },
                  new CommandBarButton()
                 {
                     Name = "ImportStockItems",
-                    Text = StockContentModule.ImportStockItems,
-                    ToolTipText = StockContentModule.ImportStockItemsToolTip,
+                    Text = Localization.StockContentModule.ImportStockItems,
+                    ToolTipText = Localization.StockContentModule.ImportStockItemsToolTip,
                     Image = global::POS.Expert.Properties.Resources.Down
                 }
             });
@@ -296,7 +296,7 @@ namespace POS.Expert.Modules
             }
             else
             {
-                MessageBox.Show(StockContentModule.StockItemHasValue, Properties.Resources.Information, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Localization.StockContentModule.StockItemHasValue, Properties.Resources.Information, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return result;
         }

@@ -24,5 +24,6 @@ namespace POS.DataService.Services
         void CopyDeliveryGroup(int deliveryGroupId, int dayOfWeek, IList<int> destinationDays);
         IList<DeliveryGroupView> GetDeliveryGroupListByContact(int contactId);
         void SaveDeliveryGroupList(int contactId, IList<DeliveryGroupView> list);
+        DeliveryGroup SaveDeliveryGroup(DeliveryGroup group);
     }
 }

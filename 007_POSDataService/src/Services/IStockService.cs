@@ -88,5 +88,8 @@ namespace POS.DataService.Services
         void SaveStepValues(List<StockItemStepView> values);
 
         void SendMail(string to, string subject, string body, IList<string> attachments);
+        void DeleteInventoryCheck(InventoryCheck inventoryCheck);
+        Stock SaveStock(Stock stock);
+        void DeleteStock(Stock stock);
     }
 }

@@ -31,5 +31,6 @@ namespace POS.DataService.Services
         public void CopyDeliveryGroup(int deliveryGroupId, int dayOfWeek, IList<int> destinationDays) { throw new NotImplementedException(); }
         public IList<DeliveryGroupView> GetDeliveryGroupListByContact(int contactId) { throw new NotImplementedException(); }
         public void SaveDeliveryGroupList(int contactId, IList<DeliveryGroupView> list) { throw new NotImplementedException(); }
+        public DeliveryGroup SaveDeliveryGroup(DeliveryGroup group) { throw new NotImplementedException(); }
     }
 }

@@ -85,5 +85,8 @@ namespace POS.DataService.Services
         public IEnumerable<StockItemStepView> GetStepValuesByStockItem(int stockItemId) { throw new NotImplementedException(); }
         public void SaveStepValues(List<StockItemStepView> values) { throw new NotImplementedException(); }
         public void SendMail(string to, string subject, string body, IList<string> attachments) { throw new NotImplementedException(); }
+        public void DeleteInventoryCheck(InventoryCheck inventoryCheck) { throw new NotImplementedException(); }
+        public Stock SaveStock(Stock stock) { throw new NotImplementedException(); }
+        public void DeleteStock(Stock stock) { throw new NotImplementedException(); }
     }
 }
