@@ -10,9 +10,14 @@ namespace POS.Hardware
     /// </summary>
     public class Scale
     {
+        /// <summary>
+        /// Typy vah z nastaveni pokladny; vsechny odpovidaji stejnym formatem.
+        /// </summary>
         public enum ScaleType
         {
-            Default
+            CAS,
+            Mettler,
+            WincorNixdorf
         }
 
         private readonly SerialPort _port;

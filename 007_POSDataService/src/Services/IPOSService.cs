@@ -40,5 +40,7 @@ namespace POS.DataService.Services
         void SaveDiscountStockCategoryConditions(int discountId, IList<DiscountStockCategoryConditionView> list);
         void SaveDiscountVoucher(DiscountVoucher voucher);
         string GenerateVoucher(int length);
+        POSConfig GetPOSConfig(int posConfigId);
+        POSConfig SavePOSConfig(POSConfig config);
     }
 }

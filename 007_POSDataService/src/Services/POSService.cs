@@ -43,5 +43,7 @@ namespace POS.DataService.Services
         public void SaveDiscountStockCategoryConditions(int discountId, IList<DiscountStockCategoryConditionView> list) { throw new NotImplementedException(); }
         public void SaveDiscountVoucher(DiscountVoucher voucher) { throw new NotImplementedException(); }
         public string GenerateVoucher(int length) { throw new NotImplementedException(); }
+        public POSConfig GetPOSConfig(int posConfigId) { throw new NotImplementedException(); }
+        public POSConfig SavePOSConfig(POSConfig config) { throw new NotImplementedException(); }
     }
 }
