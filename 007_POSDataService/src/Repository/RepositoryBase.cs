@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.EntityClient;
+using System.Data.Objects.DataClasses;
+using System.Linq;
+using System.Reflection;
+using Dapper;
+using Npgsql;
+
+namespace POS.DataService.Repository
+{
+    /// <summary>
+    /// Shared base of the repositories: one PostgreSQL connection (Npgsql) per repository, opened on first use from
+    /// the provider string inside the EF connection string SollaViaEntities, and Dapper queries on it. Every value
+    /// goes in as a parameter. Tables and columns carry the names of the entities and their scalar properties;
+    /// they are unquoted in db/schema.sql (so lower case in the database), only reserved words are quoted.
+    /// </summary>
+    public abstract class RepositoryBase : IDisposable
+    {
+        public const string ConnectionStringName = "SollaViaEntities";
+
+        private static readonly HashSet<string> ReservedWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "user", "order", "limit", "group", "default", "check", "column", "table", "desc", "asc", "offset", "from", "to"
+        };
+
+        private NpgsqlConnection _connection;
+
+        /// <summary>The Npgsql connection string: the provider connection string of SollaViaEntities.</summary>
+        public static string ConnectionString
+        {
+            get
+            {
+                ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings[ConnectionStringName];
+                if (settings == null)
+                {
+                    throw new ConfigurationErrorsException("Connection string " + ConnectionStringName + " is missing.");
+                }
+                return new EntityConnectionStringBuilder(settings.ConnectionString).ProviderConnectionString;
+            }
+        }
+
+        protected NpgsqlConnection Connection
+        {
+            get
+            {
+                if (_connection == null)
+                {
+                    _connection = new NpgsqlConnection(ConnectionString);
+                    _connection.Open();
+                }
+                return _connection;
+            }
+        }
+
+        /// <summary>Starts a transaction; the commands of this repository run in it until Commit or Dispose.</summary>
+        public NpgsqlTransaction BeginTransaction()
+        {
+            return Connection.BeginTransaction();
+        }
+
+        public IList<T> Query<T>(string sql, object param = null)
+        {
+            return Connection.Query<T>(sql, param).ToList();
+        }
+
+        public T QueryFirstOrDefault<T>(string sql, object param = null)
+        {
+            return Connection.QueryFirstOrDefault<T>(sql, param);
+        }
+
+        public int Execute(string sql, object param = null)
+        {
+            return Connection.Execute(sql, param);
+        }
+
+        public T ExecuteScalar<T>(string sql, object param = null)
+        {
+            return Connection.ExecuteScalar<T>(sql, param);
+        }
+
+        /// <summary>Name of an identifier in SQL: quoted (lower case) when it is a reserved word.</summary>
+        public static string Name(string identifier)
+        {
+            return ReservedWords.Contains(identifier) ? "\"" + identifier.ToLowerInvariant() + "\"" : identifier;
+        }
+
+        public static string TableName(Type entityType)
+        {
+            return Name(entityType.Name);
+        }
+
+        /// <summary>
+        /// The properties stored in the entity's table: those marked EdmScalarProperty or, for a type without such
+        /// marks, the public read/write properties of simple types declared below EntityObject.
+        /// </summary>
+        public static IList<PropertyInfo> Columns(Type entityType)
+        {
+            PropertyInfo[] props = entityType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0
+                    && p.DeclaringType != typeof(EntityObject) && p.DeclaringType != typeof(StructuralObject))
+                .ToArray();
+            PropertyInfo[] marked = props.Where(p => p.IsDefined(typeof(EdmScalarPropertyAttribute), true)).ToArray();
+            return (marked.Length > 0 ? marked : props.Where(p => IsSimple(p.PropertyType))).ToList();
+        }
+
+        public static bool IsSimple(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+                || type == typeof(DateTime) || type == typeof(Guid) || type == typeof(byte[]) || type == typeof(TimeSpan);
+        }
+
+        public T GetById<T>(int id)
+        {
+            return Connection.QueryFirstOrDefault<T>("SELECT * FROM " + TableName(typeof(T)) + " WHERE pkID = @id", new { id });
+        }
+
+        /// <summary>Rows of T's table; <paramref name="where"/> and <paramref name="orderBy"/> are SQL with @parameters.</summary>
+        public IList<T> GetList<T>(string where = null, object param = null, string orderBy = null)
+        {
+            string sql = "SELECT * FROM " + TableName(typeof(T))
+                + (where != null ? " WHERE " + where : "")
+                + " ORDER BY " + (orderBy ?? "pkID");
+            return Connection.Query<T>(sql, param).ToList();
+        }
+
+        /// <summary>Inserts the entity (every column but pkID) and sets its new pkID.</summary>
+        public T Insert<T>(T entity)
+        {
+            Type type = typeof(T);
+            List<PropertyInfo> cols = Columns(type).Where(p => p.Name != "pkID").ToList();
+            string sql = "INSERT INTO " + TableName(type)
+                + " (" + string.Join(", ", cols.Select(p => Name(p.Name))) + ")"
+                + " VALUES (" + string.Join(", ", cols.Select(p => "@" + p.Name)) + ") RETURNING pkID";
+            int id = Connection.ExecuteScalar<int>(sql, Parameters(entity, cols));
+            PropertyInfo key = type.GetProperty("pkID");
+            if (key != null)
+            {
+                key.SetValue(entity, id, null);
+            }
+            return entity;
+        }
+
+        /// <summary>Writes every column of the entity to the row with its pkID.</summary>
+        public T Update<T>(T entity)
+        {
+            Type type = typeof(T);
+            List<PropertyInfo> cols = Columns(type).Where(p => p.Name != "pkID").ToList();
+            string sql = "UPDATE " + TableName(type)
+                + " SET " + string.Join(", ", cols.Select(p => Name(p.Name) + " = @" + p.Name))
+                + " WHERE pkID = @pkID";
+            cols.Add(type.GetProperty("pkID"));
+            Connection.Execute(sql, Parameters(entity, cols));
+            return entity;
+        }
+
+        /// <summary>Inserts an entity whose pkID is 0, updates any other.</summary>
+        public T Save<T>(T entity)
+        {
+            return (int)typeof(T).GetProperty("pkID").GetValue(entity, null) == 0 ? Insert(entity) : Update(entity);
+        }
+
+        public int Delete<T>(int id)
+        {
+            return Connection.Execute("DELETE FROM " + TableName(typeof(T)) + " WHERE pkID = @id", new { id });
+        }
+
+        private static DynamicParameters Parameters(object entity, IEnumerable<PropertyInfo> cols)
+        {
+            DynamicParameters parameters = new DynamicParameters();
+            foreach (PropertyInfo p in cols)
+            {
+                object value = p.GetValue(entity, null);
+                if (value != null && (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).IsEnum)
+                {
+                    value = Convert.ToInt32(value);
+                }
+                parameters.Add(p.Name, value);
+            }
+            return parameters;
+        }
+
+        public virtual void Dispose()
+        {
+            if (_connection != null)
+            {
+                _connection.Dispose();
+                _connection = null;
+            }
+        }
+    }
+}
