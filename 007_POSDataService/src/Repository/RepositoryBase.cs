@@ -2,19 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.EntityClient;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Data.Objects.DataClasses;
 using System.Linq;
 using System.Reflection;
 using Dapper;
 using Npgsql;
+using POS.DataService.Model;
+using POS.DataService.Services;
 
 namespace POS.DataService.Repository
 {
     /// <summary>
-    /// Shared base of the repositories: one PostgreSQL connection (Npgsql) per repository, opened on first use from
-    /// the provider string inside the EF connection string SollaViaEntities, and Dapper queries on it. Every value
-    /// goes in as a parameter. Tables and columns carry the names of the entities and their scalar properties;
-    /// they are unquoted in db/schema.sql (so lower case in the database), only reserved words are quoted.
+    /// Shared base of the services and repositories: one PostgreSQL connection (Npgsql) per instance, opened on first
+    /// use from the provider string inside the EF connection string SollaViaEntities, Dapper queries on it, and the
+    /// methods every service offers (IBaseService). Every value goes in as a parameter. Tables and columns carry the
+    /// names of the entities and their scalar properties; they are unquoted in db/schema.sql (so lower case in the
+    /// database), only reserved words are quoted.
     /// </summary>
     public abstract class RepositoryBase : IDisposable
     {
@@ -165,6 +171,62 @@ namespace POS.DataService.Repository
         public int Delete<T>(int id)
         {
             return Connection.Execute("DELETE FROM " + TableName(typeof(T)) + " WHERE pkID = @id", new { id });
+        }
+
+        /// <summary>The AppConfig row of the key converted to the CLR type its dataType names (null when it has no value).</summary>
+        public virtual object GetConfigValue(ConfigKey key)
+        {
+            AppConfig cfg = Connection.QueryFirstOrDefault<AppConfig>("SELECT * FROM AppConfig WHERE itemKey = @key", new { key = key.ToString() });
+            if (cfg == null)
+            {
+                throw new ApplicationException(string.Format("Konfigurační hodnota {0} není v databázi.", key));
+            }
+            if (cfg.value == null)
+            {
+                return null;
+            }
+            // the same conversions as the configuration dialog (Forms/Configuration.cs) that writes the values
+            if (cfg.dataType == typeof(Bitmap).ToString())
+            {
+                using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(cfg.value)))
+                using (Image image = Image.FromStream(ms))
+                {
+                    return new Bitmap(image);
+                }
+            }
+            if (cfg.dataType == typeof(TimeSpan).ToString())
+            {
+                return TimeSpan.Parse(cfg.value);
+            }
+            return Convert.ChangeType(cfg.value, Type.GetType(cfg.dataType, true));
+        }
+
+        public virtual T GetConfigValue<T>(ConfigKey key)
+        {
+            return (T)GetConfigValue(key);
+        }
+
+        /// <summary>
+        /// The entries of a list of values in their order, key to text. Keys are of <paramref name="keyType"/>; without
+        /// it they are int, or string for lists with other keys (country codes).
+        /// </summary>
+        public virtual IDictionary<object, string> GetEnumeration(EnumerationType type, Type keyType = null, object filter = null)
+        {
+            IDictionary<object, string> result = new Dictionary<object, string>();
+            int intKey;
+            foreach (var item in Connection.Query<(string Key, string Value)>("SELECT ItemKey, ItemValue FROM Enumeration WHERE EnumerationType = @type ORDER BY ListOrder, pkID",
+                new { type = type.ToString() }))
+            {
+                string key = item.Key;
+                Type kt = keyType ?? (int.TryParse(key, NumberStyles.Integer, CultureInfo.InvariantCulture, out intKey) ? typeof(int) : typeof(string));
+                result.Add(Convert.ChangeType(key, kt, CultureInfo.InvariantCulture), item.Value);
+            }
+            return result;
+        }
+
+        public virtual Contact GetContact(int contactId)
+        {
+            return GetById<Contact>(contactId);
         }
 
         private static DynamicParameters Parameters(object entity, IEnumerable<PropertyInfo> cols)
