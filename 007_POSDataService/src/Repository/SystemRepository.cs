@@ -10,8 +10,16 @@ namespace POS.DataService.Repository
         {
         }
 
-        public IQueryable<AppConfig> GetConfigurations() { throw new NotImplementedException(); }
+        /// <summary>All configuration rows, by category and key.</summary>
+        public IQueryable<AppConfig> GetConfigurations()
+        {
+            return Query<AppConfig>("SELECT * FROM AppConfig ORDER BY configCategory, itemKey").AsQueryable();
+        }
 
-        public void SaveConfiguration(AppConfig cfg) { throw new NotImplementedException(); }
+        /// <summary>Stores the value of one configuration row (the configuration dialog edits only values).</summary>
+        public void SaveConfiguration(AppConfig cfg)
+        {
+            Execute("UPDATE AppConfig SET value = @value WHERE itemKey = @itemKey", new { cfg.value, cfg.itemKey });
+        }
     }
 }
