@@ -111,6 +111,19 @@ namespace POS.Tests.DataService
         }
 
         [Fact]
+        public void BackupWritesAPgDumpArchiveToTheChosenFile()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "POSExpert_" + Guid.NewGuid().ToString("N") + ".bak");
+            using (var service = new SystemService(new SystemRepository()))
+            {
+                service.BackupDatabase(file);
+            }
+            byte[] head = System.IO.File.ReadAllBytes(file).Take(5).ToArray();
+            System.IO.File.Delete(file);
+            Assert.Equal("PGDMP", System.Text.Encoding.ASCII.GetString(head));
+        }
+
+        [Fact]
         public void AccessCheckRefusesWhatTheUserHasNoRightTo()
         {
             ServiceLocator.SetLocatorProvider(() => new Locator());
