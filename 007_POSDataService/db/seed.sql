@@ -2,8 +2,8 @@
 -- Keys are given explicitly; the identity counters are moved past them at the end.
 
 -- The own company (main contact), a department and its stock.
-INSERT INTO Contact (pkID, CompanyName, FullName, Street, City, Zip, Country, RegistrationNo, VatNo, IsVatPayer) VALUES
-    (1, 'Moje firma s.r.o.', 'Moje firma s.r.o.', 'Hlavní 1', 'Praha', '110 00', 'CZ', '12345678', 'CZ12345678', true);
+INSERT INTO Contact (pkID, CompanyName, Street, City, Zip, Country, RegistrationNo, VatNo, IsVatPayer) VALUES
+    (1, 'Moje firma s.r.o.', 'Hlavní 1', 'Praha', '110 00', 'CZ', '12345678', 'CZ12345678', true);
 INSERT INTO Department (pkID, Name) VALUES (1, 'Provozovna');
 INSERT INTO Stock (pkID, Name, Department_FK) VALUES (1, 'Hlavní sklad', 1);
 
