@@ -22,6 +22,10 @@ pg() { runuser -u postgres -- "$@"; }
 psql_su() { "$PGBIN/psql" -h "$SOCK" -p "$PORT" -U postgres -v ON_ERROR_STOP=1 -q "$@"; }
 
 mkdir -p "$B"
+if ! runuser -u postgres -- test -x "$B"; then
+    echo "The user postgres can't reach $B; set POS_BUILD_DIR to a folder it can reach (e.g. /tmp/pos-build)." >&2
+    exit 1
+fi
 install -d -o postgres -g postgres "$SOCK"
 
 if [ "$1" = stop ]; then
