@@ -111,6 +111,22 @@ namespace POS.Tests.DataService
         }
 
         [Fact]
+        public void EveryEntityColumnIsInTheSchema()
+        {
+            using (var repository = new SystemRepository())
+            {
+                var columns = new HashSet<string>(repository.Query<string>(
+                    "SELECT table_name || '.' || column_name FROM information_schema.columns WHERE table_schema = 'public'"));
+                var missing = typeof(User).Assembly.GetTypes()
+                    .Where(t => t.Namespace == "POS.DataService.Model" && t.IsSubclassOf(typeof(System.Data.Objects.DataClasses.EntityObject))
+                        && t.GetProperty("pkID") != null)
+                    .SelectMany(t => RepositoryBase.Columns(t).Select(p => (t.Name + "." + p.Name).ToLowerInvariant()))
+                    .Where(c => !columns.Contains(c));
+                Assert.Empty(missing);
+            }
+        }
+
+        [Fact]
         public void BackupWritesAPgDumpArchiveToTheChosenFile()
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "POSExpert_" + Guid.NewGuid().ToString("N") + ".bak");
