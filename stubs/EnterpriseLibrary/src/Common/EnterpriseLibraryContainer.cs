@@ -21,22 +21,18 @@ namespace Microsoft.Practices.EnterpriseLibrary.Common.Configuration
 
         private class ConfiguredServiceLocator : ServiceLocatorImplBase
         {
-            private readonly object _sync = new object();
             private LogWriter _logWriter;
             private ExceptionManager _exceptionManager;
 
             protected override object DoGetInstance(Type serviceType, string key)
             {
-                lock (_sync)
+                if (serviceType == typeof(LogWriter))
                 {
-                    if (serviceType == typeof(LogWriter))
-                    {
-                        return _logWriter ?? (_logWriter = new LogWriter(XmlConfigurationSection.Load("loggingConfiguration")));
-                    }
-                    if (serviceType == typeof(ExceptionManager))
-                    {
-                        return _exceptionManager ?? (_exceptionManager = new ExceptionManager(XmlConfigurationSection.Load("exceptionHandling")));
-                    }
+                    return _logWriter ?? (_logWriter = new LogWriter(XmlConfigurationSection.Load("loggingConfiguration")));
+                }
+                if (serviceType == typeof(ExceptionManager))
+                {
+                    return _exceptionManager ?? (_exceptionManager = new ExceptionManager(XmlConfigurationSection.Load("exceptionHandling")));
                 }
                 throw new ActivationException("The type " + serviceType + " is not served by the Enterprise Library container.");
             }
