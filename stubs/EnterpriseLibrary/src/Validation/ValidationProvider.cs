@@ -13,8 +13,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WinForms
     /// <summary>
     /// Validates each control's value against the validation attributes of the property named by
     /// SetSourcePropertyName on the type named by SourceTypeName (attributes on the property and
-    /// on its [MetadataType] class), when the control is validated and when asked, and shows the
-    /// messages in the ErrorProvider. The control's value is read from SetValidatedProperty's
+    /// on its [MetadataType] class, named in messages by their [DisplayName]), when the control is
+    /// validated and when asked, and shows the messages in the ErrorProvider. The control's value is read from SetValidatedProperty's
     /// property, else from the property bound to the source property, else from Text.
     /// </summary>
     public class ValidationProvider : Component
@@ -120,7 +120,13 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WinForms
                 if (TryGetValue(control, item, property.PropertyType, out value))
                 {
                     var results = new List<ValidationResult>();
-                    var context = new ValidationContext(control, null, null) { MemberName = property.Name, DisplayName = property.Name };
+                    var displayName = new[] { metadataMember, property }.Where(m => m != null)
+                        .Select(m => m.GetCustomAttribute<DisplayNameAttribute>(true)).FirstOrDefault(a => a != null);
+                    var context = new ValidationContext(control, null, null)
+                    {
+                        MemberName = property.Name,
+                        DisplayName = displayName != null ? displayName.DisplayName : property.Name
+                    };
                     Validator.TryValidateValue(value, context, results, attributes);
                     errors.AddRange(results.Select(r => r.ErrorMessage));
                 }
