@@ -157,15 +157,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WinForms
             var raw = TypeDescriptor.GetProperties(control)[propertyName].GetValue(control);
             var type = Nullable.GetUnderlyingType(targetType) ?? targetType;
 
-            value = raw;
-            if (raw == null || type.IsInstanceOfType(raw))
+            value = raw is string && ((string)raw).Length == 0 && type != typeof(string) ? null : raw;
+            if (value == null || type.IsInstanceOfType(value))
             {
-                return raw != null || !targetType.IsValueType || type != targetType;
-            }
-            if (raw is string && ((string)raw).Length == 0)
-            {
-                value = null;
-                return !targetType.IsValueType || type != targetType;
+                return value != null || !targetType.IsValueType || type != targetType;
             }
             try
             {
