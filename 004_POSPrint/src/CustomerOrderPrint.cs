@@ -1,7 +1,6 @@
 using POS.DataService.ModelView;
 using System.Drawing.Printing;
 using POS.DataService.Model;
-using POS.DataService.DataAccess;
 using POS.DataService.Services;
 
 namespace POS.Print

@@ -2,7 +2,6 @@ using CommonServiceLocator;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
-using POS.DataService.Services.Implementation;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;

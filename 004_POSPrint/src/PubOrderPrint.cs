@@ -3,7 +3,6 @@ using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;
-using POS.DataService.Services.Implementation;
 using POS.Security;
 using System;
 using System.Drawing;

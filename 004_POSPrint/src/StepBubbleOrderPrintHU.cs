@@ -1,5 +1,4 @@
 using CommonServiceLocator;
-using POS.DataService.Enums;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using POS.DataService.Model;
 using System.IO;
-using POS.Print.PrintModel;
 using System.Windows.Forms;
 using POS.DataService.Services;
 
@@ -209,7 +208,7 @@ namespace POS.Print
             memStrm.Position = 0;
             memStrm.Read(b, 0, (int)memStrm.Length);
 
-            char rets = VoucherPrint.DirectSendToVarosFiscal(_bill.POSConfig, b);
+            char rets = DirectSendToVarosFiscal(_bill.POSConfig, b);
 
             strm.Close();
             memStrm.Close();

@@ -119,7 +119,7 @@ namespace POS.Expert.Forms
             {
                 // Margins from the dialog are scaled by 10 before use, e.g. 1.5 becomes 15.
                 Print.LabelsPrint labelsPrint = new Print.LabelsPrint(form.CountOfColumns, form.CountOfRows,
-                    (float)form.XMargin * 10, (float)form.YMargin * 10, form.PrintName,
+                    form.XMargin * 10, form.YMargin * 10, form.PrintName,
                     form.PrintOriginPrice, form.PrintQuantityPrice,form.PriceLevel,
                     form.PrintBorders,form.LabelsPerItem,form.LabelsToSkip);
                 // The list is passed as is, so an empty grid still opens a preview.
@@ -148,7 +148,7 @@ namespace POS.Expert.Forms
                 if (strItems.Count > 0)
                 {
                     POS.Print.BarCodePrint barCodePrint = new Print.BarCodePrint(form.CountOfColumns, form.CountOfRows,
-                        (float)(form.XMargin * 10), (float)(form.YMargin * 10), form.PrintName,
+                        form.XMargin * 10, form.YMargin * 10, form.PrintName,
                         form.PrintCode, form.PrintPrice, form.PrintBorders, form.PrintPLU, form.ItemToPrint, form.LabelsToSkip);
                     barCodePrint.StockItems = strItems;
                     using (PrintPreviewDialog2 printPreviewDialog = new PrintPreviewDialog2())

@@ -53,6 +53,7 @@ namespace POS.Print.Fiscal
             VoidLastOper = 53,
             AllVoid = 56,
             Returns = 57,
+            Cancel = Returns,
             SecurityDeposit = 65,
             DiscountFoundation = 66
         }
@@ -64,7 +65,8 @@ namespace POS.Print.Fiscal
         {
             Zakladni = 1,
             Snizena = 2,
-            BezDPH = 3
+            BezDPH = 3,
+            StandardVat = Zakladni, ReducedVat = Snizena, NoVat = BezDPH
         }
 
         /// <summary>
