@@ -5,7 +5,7 @@
 custom: reads frames STX, 2-digit sequence, 0x30, 4-char command, payload, 2-digit checksum, ETX. The checksum is
         the byte sum of everything after STX up to the payload's end, mod 100. A valid frame is answered with ACK and
         the frame's sequence digits, an invalid one with NAK and the same. Each frame is logged as one line:
-        "<seq> <command> <payload in cp852> OK|BADSUM".
+        "<seq> <command> <payload in cp852> <checksum> OK|BADSUM".
 varos:  swallows the receipt bytes (logged as cp1250 text) until the status request ESC ! s, which it answers with
         35 CRLF lines; the third character of the first is the status: 'C' after a cash deposit (ESC V), 'D' after a
         withdrawal (ESC v), 'B' otherwise.
@@ -43,8 +43,9 @@ def custom(fd, logpath):
             frame, buf = buf[start:end + 1], buf[end + 1:]
             seq = frame[1:3]
             ok = len(frame) >= 11 and frame[-3:-1] == b'%02d' % (sum(frame[1:-3]) % 100)
-            log(logpath, '%s %s %s %s' % (seq.decode('ascii', 'replace'), frame[4:8].decode('ascii', 'replace'),
-                                          frame[8:-3].decode('cp852', 'replace'), 'OK' if ok else 'BADSUM'))
+            log(logpath, '%s %s %s %s %s' % (seq.decode('ascii', 'replace'), frame[4:8].decode('ascii', 'replace'),
+                                             frame[8:-3].decode('cp852', 'replace'), frame[-3:-1].decode('ascii', 'replace'),
+                                             'OK' if ok else 'BADSUM'))
             os.write(fd, bytes([ACK if ok else NAK]) + seq)
 
 
