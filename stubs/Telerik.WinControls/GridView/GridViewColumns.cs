@@ -379,14 +379,32 @@ namespace Telerik.WinControls.UI
         }
     }
 
+    /// <summary>A combo box column whose editor (the grid's ActiveEditor while a cell is edited) is a multi-column combo box element.</summary>
     public class GridViewMultiComboBoxColumn : GridViewComboBoxColumn
     {
+        private RadMultiColumnComboBoxElement editor;
+
         public GridViewMultiComboBoxColumn()
         {
         }
 
         public GridViewMultiComboBoxColumn(string fieldName) : base(fieldName)
         {
+        }
+
+        /// <summary>The editor of this column's cells, bound to the column's DataSource.</summary>
+        internal RadMultiColumnComboBoxElement Editor
+        {
+            get
+            {
+                if (editor == null)
+                    editor = new RadMultiColumnComboBoxElement();
+                if (editor.DataSource != DataSource)
+                    editor.DataSource = DataSource;
+                editor.DisplayMember = DisplayMember;
+                editor.ValueMember = ValueMember;
+                return editor;
+            }
         }
     }
 
