@@ -425,8 +425,17 @@ namespace Telerik.WinControls.UI
 
         public void AddRange(params GridViewDataColumn[] columns)
         {
-            foreach (GridViewDataColumn c in columns)
-                Add(c);
+            // The rows are filled once, after the last column.
+            owner.BeginUpdate();
+            try
+            {
+                foreach (GridViewDataColumn c in columns)
+                    Add(c);
+            }
+            finally
+            {
+                owner.EndUpdate();
+            }
         }
 
         public bool Contains(string name)
