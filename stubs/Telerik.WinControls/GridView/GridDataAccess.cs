@@ -1,9 +1,7 @@
 // Stand-in for Telerik UI for WinForms: reading and writing the grid's values on bound items (property paths, computed columns).
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Globalization;
-using System.Text.RegularExpressions;
 
 namespace Telerik.WinControls.UI
 {
@@ -108,38 +106,83 @@ namespace Telerik.WinControls.UI
             return Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
         }
 
-        private static readonly Regex Identifier = new Regex(@"\b[A-Za-z_][A-Za-z0-9_\.]*\b");
-
-        /// <summary>Evaluates arithmetic such as "(DatePlan+DatePlanCorrection)/BatchQuantity"; names are read by
-        /// the resolver. Null when a value is missing or the result can't be computed (e.g. division by zero).</summary>
+        /// <summary>Evaluates arithmetic (+ - * / and parentheses) such as "(DatePlan+DatePlanCorrection)/BatchQuantity";
+        /// names are read by the resolver. Null when a value is missing or the result can't be computed (e.g. division by zero).</summary>
         public static object Evaluate(string expression, Func<string, object> resolve)
         {
-            bool missing = false;
-            string text = Identifier.Replace(expression, m =>
-            {
-                object v = resolve(m.Value);
-                if (v == null)
-                {
-                    missing = true;
-                    return "0";
-                }
-                return Convert.ToDecimal(v, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-            });
-            if (missing)
-                return null;
             try
             {
-                using (DataTable table = new DataTable())
-                {
-                    table.Locale = CultureInfo.InvariantCulture;
-                    object result = table.Compute(text, null);
-                    return result == DBNull.Value ? null : (object)Convert.ToDecimal(result, CultureInfo.InvariantCulture);
-                }
+                int pos = 0;
+                decimal? result = Sum(expression, ref pos, resolve);
+                return pos < expression.Length ? null : (object)result;
             }
             catch (Exception)
             {
                 return null;
             }
+        }
+
+        private static decimal? Sum(string text, ref int pos, Func<string, object> resolve)
+        {
+            decimal? value = Product(text, ref pos, resolve);
+            while (Peek(text, ref pos) == '+' || Peek(text, ref pos) == '-')
+            {
+                char op = text[pos++];
+                decimal? right = Product(text, ref pos, resolve);
+                value = op == '+' ? value + right : value - right;
+            }
+            return value;
+        }
+
+        private static decimal? Product(string text, ref int pos, Func<string, object> resolve)
+        {
+            decimal? value = Operand(text, ref pos, resolve);
+            while (Peek(text, ref pos) == '*' || Peek(text, ref pos) == '/')
+            {
+                char op = text[pos++];
+                decimal? right = Operand(text, ref pos, resolve);
+                value = op == '*' ? value * right : value / right;
+            }
+            return value;
+        }
+
+        private static decimal? Operand(string text, ref int pos, Func<string, object> resolve)
+        {
+            char c = Peek(text, ref pos);
+            if (c == '(')
+            {
+                pos++;
+                decimal? inner = Sum(text, ref pos, resolve);
+                if (Peek(text, ref pos) != ')')
+                    throw new FormatException(text);
+                pos++;
+                return inner;
+            }
+            if (c == '-')
+            {
+                pos++;
+                return -Operand(text, ref pos, resolve);
+            }
+            int start = pos;
+            if (char.IsDigit(c))
+            {
+                while (pos < text.Length && (char.IsDigit(text[pos]) || text[pos] == '.'))
+                    pos++;
+                return decimal.Parse(text.Substring(start, pos - start), CultureInfo.InvariantCulture);
+            }
+            while (pos < text.Length && (char.IsLetterOrDigit(text[pos]) || text[pos] == '_' || text[pos] == '.'))
+                pos++;
+            if (pos == start)
+                throw new FormatException(text);
+            object v = resolve(text.Substring(start, pos - start));
+            return v == null ? (decimal?)null : Convert.ToDecimal(v, CultureInfo.InvariantCulture);
+        }
+
+        private static char Peek(string text, ref int pos)
+        {
+            while (pos < text.Length && char.IsWhiteSpace(text[pos]))
+                pos++;
+            return pos < text.Length ? text[pos] : '\0';
         }
     }
 }
