@@ -51,6 +51,8 @@ namespace POS.DataService.Services
         decimal CheckAvailableQuantity(int stockItemId, DateTime date, decimal quantity, int? stockDocumentId);
         StockTransaction GetLastTransaction(DateTime date, int stockItemId, StockDocumentType type);
 
+        /// <summary>Stores a stock document with its transactions and changes the stock of its items (other services post their documents through it).</summary>
+        StockDocument SaveStockDocument(StockDocument doc);
         IList<StockDocument> GetStockDocumentList(int stockId, StockDocumentType type, DateTime from, DateTime to);
         void DeleteStockDocument(StockDocument doc);
         IList<NonRecievedTransfers> GetNonRecievedTransfers(int? departmentId, int stockId);
