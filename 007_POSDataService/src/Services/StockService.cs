@@ -174,6 +174,23 @@ namespace POS.DataService.Services
                 new { departmentId }, "Name, pkID");
         }
 
+        public Stock SaveStock(Stock stock)
+        {
+            Validate(stock);
+            return Save(stock);
+        }
+
+        /// <summary>Marks the stock deleted; refused while it holds stock items.</summary>
+        public void DeleteStock(Stock stock)
+        {
+            if (ContainsStockItems(stock.pkID))
+            {
+                throw new ApplicationException(string.Format("Sklad {0} obsahuje položky a nelze ho smazat.", stock.Name));
+            }
+            Execute("UPDATE Stock SET Deleted = true WHERE pkID = @pkID", new { stock.pkID });
+            stock.Deleted = true;
+        }
+
         public bool ContainsStockItems(int stockId)
         {
             return ExecuteScalar<bool>("SELECT EXISTS (SELECT 1 FROM StockItem WHERE Stock_FK = @stockId AND NOT Deleted)", new { stockId });
@@ -1095,6 +1112,22 @@ namespace POS.DataService.Services
                 tran.Commit();
             }
             return GetInventoryCheck(inventoryCheck.pkID);
+        }
+
+        /// <summary>Marks the check deleted; the stock document of a recorded check is deleted with it.</summary>
+        public void DeleteInventoryCheck(InventoryCheck inventoryCheck)
+        {
+            using (Scope tran = Begin())
+            {
+                Execute("UPDATE InventoryCheck SET Deleted = true, Modified = now() WHERE pkID = @pkID", new { inventoryCheck.pkID });
+                int? doc = ExecuteScalar<int?>("SELECT StockDocument_FK FROM InventoryCheck WHERE pkID = @pkID", new { inventoryCheck.pkID });
+                if (doc.HasValue)
+                {
+                    DeleteStockDocument(new StockDocument() { pkID = doc.Value });
+                }
+                tran.Commit();
+            }
+            inventoryCheck.Deleted = true;
         }
 
         public void DeleteInventoryCheckItems(List<InventoryCheckItem> items)
