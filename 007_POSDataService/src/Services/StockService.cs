@@ -757,14 +757,15 @@ namespace POS.DataService.Services
             return new StockTransaction() { StockItem_FK = item.pkID, StockItem = item, Quantity = quantity, UnitPrice = unitPrice, TotalPrice = Math.Round(quantity * unitPrice, 2, MidpointRounding.AwayFromZero) };
         }
 
-        /// <summary>The next number of the stock's series for the document type.</summary>
+        /// <summary>The next number of the stock's series for the document type: PR receipts, VY releases, PV transfers, IN inventory checks.</summary>
         private string NextDocNo(int stockId, int docType)
         {
             string column = docType == (int)StockDocumentType.Release || docType == (int)StockDocumentType.ReleaseByPOS ? "Seq_Release"
                 : docType == (int)StockDocumentType.Transfer ? "Seq_Transfer"
                 : docType == (int)StockDocumentType.InventoryCheck ? "Seq_InventoryCheck" : "Seq_Receipt";
             int seq = ExecuteScalar<int>("UPDATE Stock SET " + column + " = " + column + " + 1 WHERE pkID = @stockId RETURNING " + column, new { stockId });
-            return string.Format("{0}{1}-{2:D5}", column.Substring(4, 1), stockId, seq);
+            string prefix = column == "Seq_Release" ? "VY" : column == "Seq_Transfer" ? "PV" : column == "Seq_InventoryCheck" ? "IN" : "PR";
+            return string.Format("{0}{1}-{2:D5}", prefix, stockId, seq);
         }
 
         /// <summary>
