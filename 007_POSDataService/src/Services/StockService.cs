@@ -1191,36 +1191,39 @@ namespace POS.DataService.Services
 
         #region Invoices
 
+        /// <summary>Invoices of the type in the date range (of the contact when given), each complete as GetInvoice gives it.</summary>
         public IList<Invoice> GetInvoiceList(InvoiceType type, DateTime? from, DateTime? to, int? contactId)
         {
-            IList<Invoice> list = GetList<Invoice>("NOT Deleted AND InvoiceType = @type AND InvoiceDate >= COALESCE(@from::timestamp, '-infinity') AND InvoiceDate <= COALESCE(@to::timestamp, 'infinity') " +
-                "AND (@contactId::integer IS NULL OR Contact_FK = @contactId)", new { type = (int)type, from, to, contactId }, "InvoiceDate, pkID");
-            foreach (Invoice invoice in list)
-            {
-                invoice.Contact = invoice.Contact_FK.HasValue ? GetContact(invoice.Contact_FK.Value) : null;
-            }
-            return list;
+            return FillInvoices(GetList<Invoice>("NOT Deleted AND InvoiceType = @type AND InvoiceDate >= COALESCE(@from::timestamp, '-infinity') AND InvoiceDate <= COALESCE(@to::timestamp, 'infinity') " +
+                "AND (@contactId::integer IS NULL OR Contact_FK = @contactId)", new { type = (int)type, from, to, contactId }, "InvoiceDate, pkID"));
         }
 
         /// <summary>The invoice with its contact, the invoice it refers to (Invoice2) and its lines with their items.</summary>
         public Invoice GetInvoice(int invoiceId)
         {
-            Invoice invoice = GetById<Invoice>(invoiceId);
-            if (invoice == null)
+            return FillInvoices(GetList<Invoice>("pkID = @invoiceId", new { invoiceId })).FirstOrDefault();
+        }
+
+        private IList<Invoice> FillInvoices(IList<Invoice> invoices)
+        {
+            if (invoices.Count == 0)
             {
-                return null;
+                return invoices;
             }
-            invoice.Contact = invoice.Contact_FK.HasValue ? GetContact(invoice.Contact_FK.Value) : null;
-            invoice.Invoice2 = invoice.Invoice_FK.HasValue ? GetById<Invoice>(invoice.Invoice_FK.Value) : null;
-            IList<InvoiceItem> lines = GetList<InvoiceItem>("Invoice_FK = @invoiceId AND NOT Deleted", new { invoiceId });
-            int[] ids = lines.Where(p => p.StockItem_FK.HasValue).Select(p => p.StockItem_FK.Value).Distinct().ToArray();
-            Dictionary<int, StockItem> items = ids.Length > 0 ? LoadItems("pkID = ANY(@ids)", new { ids }, false).ToDictionary(p => p.pkID) : new Dictionary<int, StockItem>();
-            foreach (InvoiceItem line in lines)
+            ILookup<int, InvoiceItem> lines = GetList<InvoiceItem>("Invoice_FK = ANY(@ids) AND NOT Deleted", new { ids = invoices.Select(p => p.pkID).ToArray() }).ToLookup(p => p.Invoice_FK);
+            int[] itemIds = lines.SelectMany(p => p).Where(p => p.StockItem_FK.HasValue).Select(p => p.StockItem_FK.Value).Distinct().ToArray();
+            Dictionary<int, StockItem> items = itemIds.Length > 0 ? LoadItems("pkID = ANY(@itemIds)", new { itemIds }, false).ToDictionary(p => p.pkID) : new Dictionary<int, StockItem>();
+            foreach (Invoice invoice in invoices)
             {
-                line.StockItem = line.StockItem_FK.HasValue && items.ContainsKey(line.StockItem_FK.Value) ? items[line.StockItem_FK.Value] : null;
+                invoice.Contact = invoice.Contact_FK.HasValue ? GetContact(invoice.Contact_FK.Value) : null;
+                invoice.Invoice2 = invoice.Invoice_FK.HasValue ? GetById<Invoice>(invoice.Invoice_FK.Value) : null;
+                foreach (InvoiceItem line in lines[invoice.pkID])
+                {
+                    line.StockItem = line.StockItem_FK.HasValue && items.ContainsKey(line.StockItem_FK.Value) ? items[line.StockItem_FK.Value] : null;
+                }
+                invoice.InvoiceItem = Collection(lines[invoice.pkID]);
             }
-            invoice.InvoiceItem = Collection(lines);
-            return invoice;
+            return invoices;
         }
 
         /// <summary>
