@@ -80,9 +80,9 @@ namespace POS.DataService.Services
         }
 
         /// <summary>
-        /// Writes the stock document of the kind asked for (a receipt from the supplier, a release or a transfer to the
-        /// order's destination department) with the confirmed (else ordered) quantities, links it to the order and
-        /// marks the order processed.
+        /// Posts, through the stock service, the stock document of the kind asked for (a receipt from the supplier, a
+        /// release or a transfer to a stock of the order's destination department) with the confirmed (else ordered)
+        /// quantities, links it to the order and marks the order processed.
         /// </summary>
         public Order ProcessOrder(Order order, StockDocumentType docType, IStockService stockService)
         {
@@ -90,22 +90,28 @@ namespace POS.DataService.Services
             {
                 throw new ApplicationException("Z objednávky už byl vytvořen skladový doklad.");
             }
-            using (NpgsqlTransaction tran = BeginTransaction())
+            StockDocument doc = new StockDocument()
             {
-                StockDocument doc = StockDocuments.Create(this, docType, order.Stock_FK,
-                    docType == StockDocumentType.Transfer ? order.DestinationDepartment_FK : null, DateTime.Now,
-                    order.CustomOrderNo ?? order.Note,
-                    order.OrderItem.Where(p => !p.Deleted).Select(p => new StockTransaction()
-                    {
-                        StockItem_FK = p.StockItem_FK,
-                        Quantity = p.ConfirmedQuantity ?? p.Quantity,
-                        UnitPrice = p.UnitPrice,
-                        VatRate = p.VatRate
-                    }).ToList());
-                Execute("UPDATE \"order\" SET StockDocument_FK = @docId, OrderState = @state, Modified = now() WHERE pkID = @pkID",
-                    new { docId = doc.pkID, state = (int)OrderState.Processed, order.pkID });
-                tran.Commit();
+                DocType = (int)(docType == StockDocumentType.ReceiptFromSupplier ? StockDocumentType.Receipt : docType),
+                DocDate = DateTime.Now,
+                Stock_FK = order.Stock_FK,
+                Department_FK = ExecuteScalar<int?>("SELECT Department_FK FROM Stock WHERE pkID = @Stock_FK", new { order.Stock_FK }),
+                Contact_FK = order.Contact_FK,
+                CustomDocNo = order.CustomOrderNo,
+                Note = order.Note
+            };
+            if (docType == StockDocumentType.Transfer)
+            {
+                doc.DestinationDepartment_FK = order.DestinationDepartment_FK;
+                doc.DestinationStock_FK = ExecuteScalar<int?>("SELECT min(pkID) FROM Stock WHERE Department_FK = @DestinationDepartment_FK AND NOT Deleted", new { order.DestinationDepartment_FK });
             }
+            foreach (OrderItem item in order.OrderItem.Where(p => !p.Deleted))
+            {
+                doc.StockTransaction.Add(new StockTransaction() { StockItem_FK = item.StockItem_FK, Quantity = item.ConfirmedQuantity ?? item.Quantity, UnitPrice = item.UnitPrice, VatRate = item.VatRate });
+            }
+            doc = stockService.SaveStockDocument(doc);
+            Execute("UPDATE \"order\" SET StockDocument_FK = @docId, OrderState = @state, Modified = now() WHERE pkID = @pkID",
+                new { docId = doc.pkID, state = (int)OrderState.Processed, order.pkID });
             return GetOrder(order.pkID);
         }
 

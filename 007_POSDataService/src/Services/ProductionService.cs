@@ -93,8 +93,9 @@ namespace POS.DataService.Services
         }
 
         /// <summary>
-        /// Creates the saved production: one stock document of the kind Production that receives the products at their
-        /// prices and takes out their components at their average prices; the production points at it and is processed.
+        /// Creates the saved production: posts, through the stock service, one stock document of the kind Production that
+        /// receives the products at their prices and takes out their components at their average prices; the production
+        /// points at it and is processed.
         /// </summary>
         public Production CreateProduction(Production production, IStockService stockService)
         {
@@ -103,22 +104,26 @@ namespace POS.DataService.Services
             {
                 throw new ApplicationException("Výroba už byla vytvořena.");
             }
-            List<StockTransaction> items = new List<StockTransaction>();
+            StockDocument doc = new StockDocument()
+            {
+                DocType = (int)StockDocumentType.Production,
+                DocDate = saved.DocDate ?? DateTime.Now,
+                Stock_FK = saved.Stock_FK,
+                Department_FK = ExecuteScalar<int?>("SELECT Department_FK FROM Stock WHERE pkID = @Stock_FK", new { saved.Stock_FK }),
+                CustomDocNo = saved.DocNo,
+                Note = saved.Note
+            };
             foreach (ProductionItem item in saved.ProductionItem)
             {
-                items.Add(new StockTransaction() { StockItem_FK = item.StockItem_FK, Quantity = item.Quantity, UnitPrice = item.UnitPrice, VatRate = item.VatRate });
+                doc.StockTransaction.Add(new StockTransaction() { StockItem_FK = item.StockItem_FK, Quantity = item.Quantity, UnitPrice = item.UnitPrice, VatRate = item.VatRate });
                 foreach (StockTransaction component in Query<StockTransaction>(ComponentSql, new { stockItemId = item.StockItem_FK }))
                 {
                     component.Quantity = -component.Quantity * item.Quantity;
-                    items.Add(component);
+                    doc.StockTransaction.Add(component);
                 }
             }
-            using (NpgsqlTransaction tran = BeginTransaction())
-            {
-                StockDocument doc = StockDocuments.Create(this, StockDocumentType.Production, saved.Stock_FK, null, saved.DocDate ?? DateTime.Now, saved.DocNo, items);
-                Execute("UPDATE Production SET Receipt_FK = @docId, IsProcessed = true, Modified = now() WHERE pkID = @pkID", new { docId = doc.pkID, saved.pkID });
-                tran.Commit();
-            }
+            doc = stockService.SaveStockDocument(doc);
+            Execute("UPDATE Production SET Receipt_FK = @docId, IsProcessed = true, Modified = now() WHERE pkID = @pkID", new { docId = doc.pkID, saved.pkID });
             return GetProduction(production.pkID);
         }
 
@@ -233,6 +238,12 @@ namespace POS.DataService.Services
                 item.Contact = GetById<Contact>(item.Contact_FK);
             }
             return list;
+        }
+
+        /// <summary>Stores the group (one marked Deleted stays, marked).</summary>
+        public DeliveryGroup SaveDeliveryGroup(DeliveryGroup group)
+        {
+            return Save(group);
         }
 
         public void SaveDeliveryGroupContact(DeliveryGroupContact contact)

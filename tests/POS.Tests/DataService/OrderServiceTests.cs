@@ -24,6 +24,7 @@ namespace POS.Tests.DataService
         public void OrderIsProcessedIntoAReceiptOfItsConfirmedQuantities()
         {
             using (var service = new OrderService(new OrderRepository()))
+            using (var stock = new StockService(new StockRepository()))
             {
                 StockItem milk = TestData.NewStockItem(service, "Mléko"), bread = TestData.NewStockItem(service, "Chléb");
                 Order order = NewOrder(service, 1, OrderType.IssuedOrder, DateTime.Today, milk, bread);
@@ -31,14 +32,15 @@ namespace POS.Tests.DataService
                 order = service.SaveOrder(order);
                 Assert.Equal(40M, order.OrderItem.Single().TotalPrice);
 
-                Order processed = service.ProcessOrder(order, StockDocumentType.ReceiptFromSupplier, null);
+                Order processed = service.ProcessOrder(order, StockDocumentType.ReceiptFromSupplier, stock);
                 Assert.Equal((int)OrderState.Processed, processed.OrderState);
                 var doc = service.GetById<StockDocument>(processed.StockDocument_FK.Value);
                 Assert.Equal((int)StockDocumentType.Receipt, doc.DocType);
                 var trans = service.GetList<StockTransaction>("StockDocument_FK = @id", new { id = doc.pkID }).Single();
                 Assert.Equal(milk.pkID, trans.StockItem_FK);
                 Assert.Equal(8M, trans.Quantity);
-                Assert.Throws<ApplicationException>(() => service.ProcessOrder(processed, StockDocumentType.ReceiptFromSupplier, null));
+                Assert.Equal(8M, service.GetById<StockItem>(milk.pkID).Quantity);
+                Assert.Throws<ApplicationException>(() => service.ProcessOrder(processed, StockDocumentType.ReceiptFromSupplier, stock));
             }
         }
 

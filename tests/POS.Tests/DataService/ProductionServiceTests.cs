@@ -18,6 +18,7 @@ namespace POS.Tests.DataService
             using (var service = new ProductionService(new ProductionRepository()))
             using (var orders = new OrderService(new OrderRepository()))
             using (var accounts = new AccountService(new AccountRepository()))
+            using (var stock = new StockService(new StockRepository()))
             {
                 StockItem flour = TestData.NewStockItem(service, "Mouka", 20, 2);
                 StockItem bread = TestData.NewStockItem(service, "Chléb");
@@ -37,12 +38,13 @@ namespace POS.Tests.DataService
 
                 Production production = new Production() { DocDate = DateTime.Now, Stock_FK = 1, PlanNo = 1 };
                 production.ProductionItem.Add(new ProductionItem() { StockItem_FK = bread.pkID, Quantity = planned.DatePlan.Value, UnitPrice = service.CalculateProductBuyPrice(bread.pkID), VatRate = 12 });
-                Production created = service.SaveAndCreateProductions(new List<Production> { production }, null).Single();
+                Production created = service.SaveAndCreateProductions(new List<Production> { production }, stock).Single();
 
                 Assert.True(created.IsProcessed);
                 var moves = service.GetList<StockTransaction>("StockDocument_FK = @id", new { id = created.Receipt_FK.Value });
                 Assert.Equal(4M, moves.Single(p => p.StockItem_FK == bread.pkID).Quantity);
                 Assert.Equal(-2.2M, moves.Single(p => p.StockItem_FK == flour.pkID).Quantity);
+                Assert.Equal(4M, service.GetById<StockItem>(bread.pkID).Quantity);
                 Assert.Throws<ApplicationException>(() => service.SaveProduction(created));
             }
         }
