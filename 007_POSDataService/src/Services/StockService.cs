@@ -951,16 +951,16 @@ namespace POS.DataService.Services
         }
 
         /// <summary>
-        /// Releases what the entries still wait for, as far as the stock has it: one release per stock dated the given
-        /// date (or the entry's date), and the released quantity is added to ProcessedQuantity.
+        /// Releases what the entries (those dated up to the cut-off date, all without one) still wait for, as far as the
+        /// stock has it now: one release per stock, and the released quantity is added to ProcessedQuantity.
         /// </summary>
         public void ProcessTransactionQueue(IQueryable<StockTransactionQueue> queue, DateTime? date)
         {
             using (Scope tran = Begin())
             {
-                foreach (var group in queue.ToList().GroupBy(p => new { p.Stock_FK, Date = (date ?? p.Date).Date }))
+                foreach (var group in queue.ToList().Where(p => date == null || p.Date <= date).GroupBy(p => p.Stock_FK))
                 {
-                    StockDocument doc = new StockDocument() { DocType = (int)StockDocumentType.Release, Stock_FK = group.Key.Stock_FK, DocDate = date ?? group.Max(p => p.Date), Note = "Fronta skladových pohybů" };
+                    StockDocument doc = new StockDocument() { DocType = (int)StockDocumentType.Release, Stock_FK = group.Key, DocDate = DateTime.Now, Note = "Fronta skladových pohybů" };
                     Dictionary<int, decimal> available = new Dictionary<int, decimal>();
                     foreach (StockTransactionQueue entry in group)
                     {
@@ -972,7 +972,7 @@ namespace POS.DataService.Services
                         }
                         if (!available.ContainsKey(item.pkID))
                         {
-                            available[item.pkID] = GetQuantityOnTheDate(item.pkID, doc.DocDate);
+                            available[item.pkID] = item.Quantity;
                         }
                         decimal quantity = Math.Min(stored.QuantityToProcess - stored.ProcessedQuantity, available[item.pkID]);
                         if (quantity <= 0)

@@ -157,6 +157,24 @@ namespace POS.Tests.DataService
         }
 
         [Fact]
+        public void DeliveryNoteReleasesItsItemsUntilItIsDeleted()
+        {
+            using (StockService service = NewService())
+            {
+                StockItem item = NewItem(service, "Máslo");
+                Post(service, StockDocumentType.Receipt, DateTime.Today.AddDays(-1), item, 10M, 40M);
+                Invoice note = new Invoice() { InvoiceType = (int)InvoiceType.DeliveryNote, Contact_FK = 1, Department_FK = 1, InvoiceDate = DateTime.Now };
+                note.InvoiceItem.Add(new InvoiceItem() { StockItem_FK = item.pkID, ItemText = item.Name, Quantity = 3M, UnitPrice = 50M, VatRate = 21M });
+                note = service.SaveInvoice(note);
+
+                Assert.Equal(7M, service.GetStockItem(item.pkID).Quantity);
+                Assert.Equal(181.5M, service.GetInvoice(note.pkID).TotalAmountWithVat);
+                service.DeleteInvoice(note);
+                Assert.Equal(10M, service.GetStockItem(item.pkID).Quantity);
+            }
+        }
+
+        [Fact]
         public void DeleteIsRefusedForAnItemInUse()
         {
             using (StockService service = NewService())
