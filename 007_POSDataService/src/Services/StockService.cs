@@ -228,13 +228,21 @@ namespace POS.DataService.Services
             return all;
         }
 
-        /// <summary>Stores the category; its FullName is the path of names from the top category.</summary>
+        /// <summary>Stores the category; its FullName (and its sub-categories') is the path of names from the top category.</summary>
         public StockCategory SaveStockCategory(StockCategory category)
         {
             Validate(category);
             StockCategory parent = category.StockCategory_FK.HasValue ? GetById<StockCategory>(category.StockCategory_FK.Value) : null;
             category.FullName = parent != null ? parent.FullName + " / " + category.Name : category.Name;
-            return Save(category);
+            using (Scope tran = Begin())
+            {
+                Save(category);
+                Execute("WITH RECURSIVE sub (pkID, FullName) AS (SELECT pkID, FullName FROM StockCategory WHERE pkID = @pkID " +
+                    "UNION ALL SELECT c.pkID, sub.FullName || ' / ' || c.Name FROM StockCategory c JOIN sub ON c.StockCategory_FK = sub.pkID) " +
+                    "UPDATE StockCategory s SET FullName = sub.FullName FROM sub WHERE s.pkID = sub.pkID AND s.pkID <> @pkID", new { category.pkID });
+                tran.Commit();
+            }
+            return category;
         }
 
         public void DeleteStockCategory(StockCategory category)
@@ -429,6 +437,9 @@ namespace POS.DataService.Services
             copy.StockProductItems = Collection(item.StockProductItems.Where(p => !p.Deleted).Select(Copy));
             copy.StockItemVolume = Collection(item.StockItemVolume.Where(p => !p.Deleted).Select(Copy));
             copy.StockItemStep = new EntityCollection<StockItemStep>();
+            copy.StockTransaction = new EntityCollection<StockTransaction>();
+            copy.InventoryCheckItem = new EntityCollection<InventoryCheckItem>();
+            copy.RefProduct = new EntityCollection<StockProductItem>();
             copy.StockItemImage = item.StockItemImage != null ? new StockItemImage() { Photo = item.StockItemImage.Photo } : null;
             return copy;
         }
