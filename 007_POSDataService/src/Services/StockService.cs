@@ -26,10 +26,8 @@ namespace POS.DataService.Services
     {
         private readonly IStockRepository _repository;
 
-        /// <summary>Direction of a document type's movement: -1 for releases and transfers, +1 for the rest.</summary>
-        private const string SignSql = "(CASE WHEN d.DocType IN (2, 3, 6) THEN -1 ELSE 1 END)";
         private const string MovementSql =
-            "SELECT d.pkID AS DocId, d.DocType, d.DocDate, t.StockItem_FK AS StockItemId, t.Quantity, t.UnitPrice FROM StockTransaction t " +
+            "SELECT d.DocType, d.DocDate, t.StockItem_FK AS StockItemId, t.Quantity, t.UnitPrice FROM StockTransaction t " +
             "JOIN StockDocument d ON d.pkID = t.StockDocument_FK WHERE NOT d.Deleted ";
 
         private NpgsqlTransaction _transaction;
@@ -85,7 +83,6 @@ namespace POS.DataService.Services
 
         private class Movement
         {
-            public int DocId { get; set; }
             public int DocType { get; set; }
             public DateTime DocDate { get; set; }
             public int StockItemId { get; set; }
@@ -94,6 +91,7 @@ namespace POS.DataService.Services
             public decimal Signed { get { return IsRelease(DocType) ? -Quantity : Quantity; } }
         }
 
+        /// <summary>Releases and transfers lower the stock of their Stock_FK; the other documents raise it.</summary>
         private static bool IsRelease(int docType)
         {
             return docType == (int)StockDocumentType.Release || docType == (int)StockDocumentType.Transfer
