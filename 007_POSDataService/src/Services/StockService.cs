@@ -26,10 +26,8 @@ namespace POS.DataService.Services
     {
         private readonly IStockRepository _repository;
 
-        /// <summary>Direction of a document type's movement: -1 for releases and transfers, +1 for the rest.</summary>
-        private const string SignSql = "(CASE WHEN d.DocType IN (2, 3, 6) THEN -1 ELSE 1 END)";
         private const string MovementSql =
-            "SELECT d.pkID AS DocId, d.DocType, d.DocDate, t.StockItem_FK AS StockItemId, t.Quantity, t.UnitPrice FROM StockTransaction t " +
+            "SELECT d.DocType, d.DocDate, t.StockItem_FK AS StockItemId, t.Quantity, t.UnitPrice FROM StockTransaction t " +
             "JOIN StockDocument d ON d.pkID = t.StockDocument_FK WHERE NOT d.Deleted ";
 
         private NpgsqlTransaction _transaction;
@@ -85,7 +83,6 @@ namespace POS.DataService.Services
 
         private class Movement
         {
-            public int DocId { get; set; }
             public int DocType { get; set; }
             public DateTime DocDate { get; set; }
             public int StockItemId { get; set; }
@@ -94,6 +91,7 @@ namespace POS.DataService.Services
             public decimal Signed { get { return IsRelease(DocType) ? -Quantity : Quantity; } }
         }
 
+        /// <summary>Releases and transfers lower the stock of their Stock_FK; the other documents raise it.</summary>
         private static bool IsRelease(int docType)
         {
             return docType == (int)StockDocumentType.Release || docType == (int)StockDocumentType.Transfer
@@ -228,13 +226,21 @@ namespace POS.DataService.Services
             return all;
         }
 
-        /// <summary>Stores the category; its FullName is the path of names from the top category.</summary>
+        /// <summary>Stores the category; its FullName (and its sub-categories') is the path of names from the top category.</summary>
         public StockCategory SaveStockCategory(StockCategory category)
         {
             Validate(category);
             StockCategory parent = category.StockCategory_FK.HasValue ? GetById<StockCategory>(category.StockCategory_FK.Value) : null;
             category.FullName = parent != null ? parent.FullName + " / " + category.Name : category.Name;
-            return Save(category);
+            using (Scope tran = Begin())
+            {
+                Save(category);
+                Execute("WITH RECURSIVE sub (pkID, FullName) AS (SELECT pkID, FullName FROM StockCategory WHERE pkID = @pkID " +
+                    "UNION ALL SELECT c.pkID, sub.FullName || ' / ' || c.Name FROM StockCategory c JOIN sub ON c.StockCategory_FK = sub.pkID) " +
+                    "UPDATE StockCategory s SET FullName = sub.FullName FROM sub WHERE s.pkID = sub.pkID AND s.pkID <> @pkID", new { category.pkID });
+                tran.Commit();
+            }
+            return category;
         }
 
         public void DeleteStockCategory(StockCategory category)
@@ -429,6 +435,9 @@ namespace POS.DataService.Services
             copy.StockProductItems = Collection(item.StockProductItems.Where(p => !p.Deleted).Select(Copy));
             copy.StockItemVolume = Collection(item.StockItemVolume.Where(p => !p.Deleted).Select(Copy));
             copy.StockItemStep = new EntityCollection<StockItemStep>();
+            copy.StockTransaction = new EntityCollection<StockTransaction>();
+            copy.InventoryCheckItem = new EntityCollection<InventoryCheckItem>();
+            copy.RefProduct = new EntityCollection<StockProductItem>();
             copy.StockItemImage = item.StockItemImage != null ? new StockItemImage() { Photo = item.StockItemImage.Photo } : null;
             return copy;
         }
