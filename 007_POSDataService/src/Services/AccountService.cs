@@ -212,5 +212,13 @@ namespace POS.DataService.Services
             }
             base.Dispose();
         }
+
+        /// <summary>Contacts whose paid bills from the given time up to the end time add up to at least the turnover.</summary>
+        public IList<Contact> GetContactsByTurnover(DateTime from, DateTime to, decimal minTurnover)
+        {
+            return Query<Contact>("SELECT c.* FROM Contact c WHERE NOT c.Deleted AND (SELECT COALESCE(SUM(b.BillAmount), 0) FROM POSBill b " +
+                "WHERE b.Contact_FK = c.pkID AND b.State = @paid AND b.Closed >= @from AND b.Closed < @to) >= @minTurnover ORDER BY c.pkID",
+                new { paid = POSBillState.Paid, from, to, minTurnover }).ToList();
+        }
     }
 }

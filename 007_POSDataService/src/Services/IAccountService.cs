@@ -20,5 +20,6 @@ namespace POS.DataService.Services
         void ChangePriceLevel(List<Contact> contacts, int? priceLevel);
         IList<ContactCreditTransaction> GetContactCreditTransaction(Expression<Func<ContactCreditTransaction, bool>> predicate);
         void SaveContactCreditTransaction(ContactCreditTransaction transaction);
+        IList<Contact> GetContactsByTurnover(DateTime from, DateTime to, decimal minTurnover);
     }
 }

@@ -93,5 +93,7 @@ namespace POS.DataService.Services
         void DeleteInventoryCheck(InventoryCheck inventoryCheck);
         Stock SaveStock(Stock stock);
         void DeleteStock(Stock stock);
+        StepValue GetStepValue(int stepValueId);
+        StepValue SaveStepValue(StepValue stepValue);
     }
 }

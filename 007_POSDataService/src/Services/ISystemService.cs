@@ -42,5 +42,7 @@ namespace POS.DataService.Services
         /// <summary>Writes a backup of the database to the given file.</summary>
         void BackupDatabase(string fileName);
         void DeleteData(bool all);
+        Currency SaveCurrency(Currency currency);
+        Department SaveDepartment(Department department);
     }
 }

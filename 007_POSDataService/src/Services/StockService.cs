@@ -1442,5 +1442,15 @@ namespace POS.DataService.Services
             }
             base.Dispose();
         }
+
+        public StepValue GetStepValue(int stepValueId)
+        {
+            return GetById<StepValue>(stepValueId);
+        }
+
+        public StepValue SaveStepValue(StepValue stepValue)
+        {
+            return Save(stepValue);
+        }
     }
 }

@@ -241,5 +241,15 @@ namespace POS.DataService.Services
             }
             base.Dispose();
         }
+
+        public Currency SaveCurrency(Currency currency)
+        {
+            return Save(currency);
+        }
+
+        public Department SaveDepartment(Department department)
+        {
+            return Save(department);
+        }
     }
 }
