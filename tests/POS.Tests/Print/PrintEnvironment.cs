@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -76,6 +77,16 @@ namespace POS.Tests.Print
                 Thread.Sleep(100);
             }
             throw new TimeoutException("no PDF from queue " + queue);
+        }
+
+        /// <summary>The pages of a document as its print preview renders them (96 dpi bitmaps).</summary>
+        public static Bitmap[] Preview(PrintDocument document)
+        {
+            Assert.True(document.PrinterSettings.IsValid, "no printer " + document.PrinterSettings.PrinterName + ": run stubs/printers/start.sh");
+            var controller = new PreviewPrintController();
+            document.PrintController = controller;
+            document.Print();
+            return controller.GetPreviewPageInfo().Select(p => (Bitmap)p.Image).ToArray();
         }
 
         public static string Run(string file, string args)
