@@ -23,7 +23,7 @@ namespace POS.Print
                billPrinterPath = s.PrinterName;
             }
             
-            RawPrinterHelper.SendStringToPrinter(billPrinterPath, command);
+            RawPrinterHelper.SendBytesToPrinter(billPrinterPath, commandByte, commandByte.Length);
 
         }
     }

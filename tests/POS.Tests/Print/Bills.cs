@@ -33,7 +33,10 @@ namespace POS.Tests.Print
                 PaymentType = 1, Currency = Crown, ExchangeRate = 1M, BillAmount = billAmount, PaidAmount = 200M, ReturnedAmount = 200M - billAmount
             };
             foreach (var item in items)
+            {
+                item.POSBill = bill;
                 bill.POSBillItem.Add(item);
+            }
             return bill;
         }
 

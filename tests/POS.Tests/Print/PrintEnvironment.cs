@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -14,15 +13,14 @@ using Xunit;
 namespace POS.Tests.Print
 {
     /// <summary>
-    /// Where the print stand-ins write (stubs/winspool files, the CUPS PDF queues of stubs/printers/start.sh) and the
-    /// data services the print classes resolve through ServiceLocator.
+    /// Where the spooler stand-in (stubs/winspool) writes, the print preview (it needs the CUPS printers of
+    /// stubs/printers/start.sh), and the data services the print classes resolve through ServiceLocator.
     /// </summary>
     static class PrintEnvironment
     {
         public static readonly string Root = FindRoot();
         public static readonly string Work = Path.Combine(Path.GetTempPath(), "pos-print-tests-" + Guid.NewGuid().ToString("N"));
         public static readonly string Spool = Path.Combine(Work, "spool");
-        public static readonly string PdfOut = Environment.GetEnvironmentVariable("POS_PRINT_OUT") ?? "/tmp/pos-print";
 
         static PrintEnvironment()
         {
@@ -53,30 +51,11 @@ namespace POS.Tests.Print
         /// <summary>The raw documents the spooler stand-in wrote for a printer after the given count.</summary>
         public static byte[][] RawJobs(string printer, int after)
         {
+            Assert.False(string.IsNullOrEmpty(printer), "no default printer: run stubs/printers/start.sh");
             string dir = Path.Combine(Spool, printer);
             if (!Directory.Exists(dir))
                 return new byte[0][];
             return Directory.GetFiles(dir, "*.prn").OrderBy(p => p).Skip(after).Select(File.ReadAllBytes).ToArray();
-        }
-
-        /// <summary>Runs print, then waits for the PDF the CUPS queue writes and returns its path.</summary>
-        public static string PrintToPdf(string queue, Action print)
-        {
-            Assert.True(new PrinterSettings { PrinterName = queue }.IsValid, "no CUPS queue " + queue + ": run stubs/printers/start.sh");
-            string dir = Path.Combine(PdfOut, queue);
-            var before = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
-            print();
-            for (int i = 0; i < 300; i++)
-            {
-                var created = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").Except(before).ToArray() : new string[0];
-                if (created.Length > 0)
-                {
-                    Thread.Sleep(300);
-                    return created[0];
-                }
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException("no PDF from queue " + queue);
         }
 
         /// <summary>The pages of a document as its print preview renders them (96 dpi bitmaps).</summary>
@@ -87,19 +66,6 @@ namespace POS.Tests.Print
             document.PrintController = controller;
             document.Print();
             return controller.GetPreviewPageInfo().Select(p => (Bitmap)p.Image).ToArray();
-        }
-
-        public static string Run(string file, string args)
-        {
-            var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
-            string output = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return output;
-        }
-
-        public static string PdfText(string pdf)
-        {
-            return Run("pdftotext", "-layout \"" + pdf + "\" -");
         }
 
         private class Locator : ServiceLocatorImplBase
