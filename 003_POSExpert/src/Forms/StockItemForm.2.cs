@@ -4,14 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using POS.Data;
-using POS.DataService.BLL;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.Expert.Code;
 using POS.Expert.Localization;
-using POS.Expert.Report;
 using POS.Security;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
@@ -341,6 +338,16 @@ namespace POS.Expert.Forms
         {
             this._item.ItemNo = this._stockService.GenerateEAN(this._item.Stock_FK, EANCodes.EAN13);
             this.stockItemValidationProvider.PerformValidation(this.txtItemNo);
+        }
+
+        /// <summary>
+        /// Editor jednotky polozky bez jednotky nabidne jednotku odkazovane skladove polozky.
+        /// </summary>
+        private void grdProductItems_CellEditorInitialized(object sender, GridViewCellEventArgs e)
+        {
+            var item = e.Row == null ? null : e.Row.DataBoundItem as StockProductItem;
+            if (e.Column == _cboProductUnit && item != null && item.StockUnit_FK == 0 && item.RefStockItem != null)
+                grdProductItems.ActiveEditor.Value = item.RefStockItem.StockUnit_FK;
         }
 
         private void grdProductItems_CellValidating(object sender, CellValidatingEventArgs e)

@@ -6,14 +6,12 @@ using POS.DataService.Model;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Collections.Generic;
-using POS.DataService.Validation;
 using CommonServiceLocator;
 using POS.DataService.Services;
 using Telerik.WinControls;
 using POS.Expert.Modules;
 using POS.DataService.Code;
 using POS.DataService.ModelView;
-using POS.DataService.Linq;
 
 namespace POS.Expert.Forms
 {

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonServiceLocator;
-using POS.Expert.Src;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.DataService.Code;
@@ -46,7 +45,7 @@ namespace POS.Expert.Forms {
 
             // Clearing first keeps designer-defined columns from showing next to these.
             grdStockContent.Columns.Clear();
-            grdStockContent.Columns.AddRange(new[] {
+            grdStockContent.Columns.AddRange(new GridViewDataColumn[] {
                 new GridViewTextBoxColumn("ItemNo") { HeaderText = typeof(StockItem.StockItemMetadata).GetDisplayName("ItemNo"), ReadOnly = true, Width = 90 },
                 new GridViewTextBoxColumn("Name") { HeaderText = typeof(StockItem.StockItemMetadata).GetDisplayName("Name"), ReadOnly = true, Width = 250 },
                 show_parent_category ? 

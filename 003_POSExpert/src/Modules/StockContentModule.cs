@@ -14,9 +14,7 @@ using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using CommonServiceLocator;
-using POS.Client;
 using POS.Expert.Forms;
-using POS.Expert.Forms.OrderForm;
 using System.Threading;
 using POS.Expert.Properties;
 using POS.Expert.Code;
@@ -572,6 +570,21 @@ namespace POS.Expert.Modules
         void grdStockContent_CellDoubleClick(object sender, GridViewCellEventArgs e)
         {
             OpenItem_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Zmena radku (viditelnost, limit) se ulozi, odebrany radek smaze skladovou polozku.
+        /// </summary>
+        void grdStockContent_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
+        {
+            foreach (var row in e.NewItems)
+            {
+                var item = (StockItem)row.DataBoundItem;
+                if (e.Action == NotifyCollectionChangedAction.Remove)
+                    _stockService.DeleteStockItem(item);
+                else if (e.Action == NotifyCollectionChangedAction.ItemChanged)
+                    _stockService.SaveStockItem(item);
+            }
         }
 
         void DeleteItem_Click(object sender, EventArgs e)
