@@ -12,6 +12,12 @@ using Xunit;
 
 namespace POS.Tests.Print
 {
+    /// <summary>The print tests set the process's service locator, so they run apart from the tests that set it too.</summary>
+    [CollectionDefinition("Print", DisableParallelization = true)]
+    public class PrintCollection
+    {
+    }
+
     /// <summary>
     /// Where the spooler stand-in (stubs/winspool) writes, the print preview (it needs the CUPS printers of
     /// stubs/printers/start.sh), and the data services the print classes resolve through ServiceLocator.
