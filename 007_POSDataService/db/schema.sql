@@ -141,7 +141,7 @@ CREATE TABLE PlugIn_StockItemCheck (
     Created timestamp NOT NULL,
     ModifiedBy_FK integer NOT NULL,
     Modified timestamp NOT NULL,
-    StockItem_FK integer NOT NULL REFERENCES StockItem (pkID) DEFERRABLE INITIALLY DEFERRED,
+    StockItem_FK integer NOT NULL,
     Quantity integer NOT NULL,
     Status integer NOT NULL
 );
@@ -1066,3 +1066,4 @@ ALTER TABLE StockTransaction ADD FOREIGN KEY (StockItem_FK) REFERENCES StockItem
 ALTER TABLE StockTransactionQueue ADD FOREIGN KEY (Stock_FK) REFERENCES Stock (pkID) DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE StockTransactionQueue ADD FOREIGN KEY (StockItem_FK) REFERENCES StockItem (pkID) DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "user" ADD FOREIGN KEY (Contact_FK) REFERENCES Contact (pkID) DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE PlugIn_StockItemCheck ADD FOREIGN KEY (StockItem_FK) REFERENCES StockItem (pkID) DEFERRABLE INITIALLY DEFERRED;
