@@ -417,6 +417,7 @@ CREATE TABLE POSBill (
     EETPKP text,
     ERPDateOfSend timestamp,
     ExchangeRate numeric NOT NULL DEFAULT 0,
+    Invoice_FK integer,
     Modified timestamp,
     ModifiedBy_FK integer NOT NULL DEFAULT 0,
     OrderNo text,

@@ -8,6 +8,8 @@ namespace POS.DataService.Services
     public interface IPOSService : IBaseService
     {
         IList<POSConfig> GetPOSConfigList();
+        POSConfig GetPOSConfig(int posConfigId);
+        POSConfig SavePOSConfig(POSConfig config);
         IDictionary<int, string> GetPriceLevels(bool includeEmpty, bool includeNames);
 
         IList<POSBill> GetPOSBillList(int posId, DateTime? from, DateTime to, BillStateForList state, int? contactId);
