@@ -14,6 +14,10 @@ namespace POS.DataService.Model
         public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
         private string _name;
         public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
+        private EntityCollection<POSPubArea> _posPubArea;
+        public EntityCollection<POSPubArea> POSPubArea { get { return _posPubArea ?? (_posPubArea = new EntityCollection<POSPubArea>()); } set { _posPubArea = value; } }
+        private EntityCollection<PubItem> _pubItem;
+        public EntityCollection<PubItem> PubItem { get { return _pubItem ?? (_pubItem = new EntityCollection<PubItem>()); } set { _pubItem = value; } }
 
         public class PubAreaMetadata
         {
