@@ -8,8 +8,6 @@ namespace POS.DataService.Services
     public interface IPOSService : IBaseService
     {
         IList<POSConfig> GetPOSConfigList();
-        POSConfig GetPOSConfig(int posConfigId);
-        POSConfig SavePOSConfig(POSConfig config);
         IDictionary<int, string> GetPriceLevels(bool includeEmpty, bool includeNames);
 
         IList<POSBill> GetPOSBillList(int posId, DateTime? from, DateTime to, BillStateForList state, int? contactId);
@@ -42,5 +40,7 @@ namespace POS.DataService.Services
         void SaveDiscountStockCategoryConditions(int discountId, IList<DiscountStockCategoryConditionView> list);
         void SaveDiscountVoucher(DiscountVoucher voucher);
         string GenerateVoucher(int length);
+        POSConfig GetPOSConfig(int posConfigId);
+        POSConfig SavePOSConfig(POSConfig config);
     }
 }
