@@ -248,7 +248,7 @@ namespace POS.DataService.Services
                 new { posId, shiftId });
         }
 
-        /// <summary>Items (with stock items, their categories and production places), contacts, tills, currencies and discounts of the bills.</summary>
+        /// <summary>Items (with stock items, their units, categories and production places), contacts with their credit, tills, currencies, tables and discounts of the bills.</summary>
         private void LoadBills(IList<POSBill> bills)
         {
             IList<POSBillItem> items = GetList<POSBillItem>("POSBill_FK = ANY(@ids)", new { ids = bills.Select(b => b.pkID).ToArray() }, "POSBill_FK, pkID");
@@ -257,6 +257,12 @@ namespace POS.DataService.Services
             IDictionary<int, Contact> contacts = ByKeys<Contact>(bills.Select(b => b.Contact_FK));
             IDictionary<int, POSConfig> configs = ByKeys<POSConfig>(bills.Select(b => (int?)b.POSConfig_FK));
             IDictionary<int, Currency> currencies = ByKeys<Currency>(bills.Select(b => b.Currency_FK));
+            IDictionary<int, PubItem> tables = ByKeys<PubItem>(bills.Select(b => b.PubItem_FK));
+            foreach (ContactCreditTransaction credit in GetList<ContactCreditTransaction>("Contact_FK = ANY(@ids)", new { ids = contacts.Keys.ToArray() }))
+            {
+                credit.Contact = contacts[credit.Contact_FK];
+                credit.Contact.ContactCreditTransaction.Add(credit);
+            }
             IDictionary<int, POSBill> byId = bills.ToDictionary(b => b.pkID);
             foreach (POSBill bill in bills)
             {
@@ -264,6 +270,7 @@ namespace POS.DataService.Services
                 bill.POSConfig = Find(configs, bill.POSConfig_FK);
                 bill.Currency = Find(currencies, bill.Currency_FK);
                 bill.DiscountDefinition = Find(discounts, bill.DiscountDefinition_FK);
+                bill.PubItem = Find(tables, bill.PubItem_FK);
             }
             foreach (POSBillItem item in items)
             {
@@ -274,11 +281,12 @@ namespace POS.DataService.Services
             }
         }
 
-        /// <summary>Stock items with their category and the category's production places.</summary>
+        /// <summary>Stock items with their unit, their category and the category's production places.</summary>
         private IDictionary<int, StockItem> LoadStockItems(IEnumerable<int?> ids)
         {
             IDictionary<int, StockItem> stockItems = ByKeys<StockItem>(ids);
             IDictionary<int, StockCategory> categories = ByKeys<StockCategory>(stockItems.Values.Select(s => (int?)s.StockCategory_FK));
+            IDictionary<int, StockUnit> units = ByKeys<StockUnit>(stockItems.Values.Select(s => (int?)s.StockUnit_FK));
             IDictionary<int, PubProduction> productions = GetList<PubProduction>().ToDictionary(p => p.pkID);
             foreach (PubProductionCategory link in GetList<PubProductionCategory>("NOT Deleted AND StockCategory_FK = ANY(@ids)", new { ids = categories.Keys.ToArray() }))
             {
@@ -288,6 +296,7 @@ namespace POS.DataService.Services
             foreach (StockItem stockItem in stockItems.Values)
             {
                 stockItem.StockCategory = Find(categories, stockItem.StockCategory_FK);
+                stockItem.StockUnit = Find(units, stockItem.StockUnit_FK);
             }
             return stockItems;
         }
