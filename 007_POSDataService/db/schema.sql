@@ -770,7 +770,8 @@ CREATE TABLE StockDocument (
     Stock_FK integer NOT NULL DEFAULT 0,
     TotalAmount numeric NOT NULL DEFAULT 0,
     TotalAmountWithVat numeric NOT NULL DEFAULT 0,
-    TotalVat numeric NOT NULL DEFAULT 0
+    TotalVat numeric NOT NULL DEFAULT 0,
+    TransferReceipt_FK integer -- the receipt that took over this transfer (CreateReceiptFromTransfer)
 );
 
 CREATE TABLE StockItem (
@@ -833,6 +834,13 @@ CREATE TABLE StockItem (
     Weight numeric,
     Weighted boolean NOT NULL DEFAULT false,
     Workflow text
+);
+
+-- Departments where a stock item is not offered (GetStockItemVisiblities).
+CREATE TABLE StockItemHiddenDepartment (
+    StockItem_FK integer NOT NULL,
+    Department_FK integer NOT NULL,
+    PRIMARY KEY (StockItem_FK, Department_FK)
 );
 
 CREATE TABLE StockItemImage (
