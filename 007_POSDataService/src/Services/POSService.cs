@@ -160,9 +160,6 @@ namespace POS.DataService.Services
                     TotalPriceWithVat = withVat
                 });
             }
-            invoice.TotalAmountWithVat = invoice.InvoiceItem.Sum(i => i.TotalPriceWithVat);
-            invoice.TotalAmount = invoice.InvoiceItem.Sum(i => i.TotalPrice);
-            invoice.TotalVat = invoice.TotalAmountWithVat - invoice.TotalAmount;
             invoice = stockService.SaveInvoice(invoice);
             Execute("UPDATE POSBill SET Invoice_FK = @invoiceId WHERE pkID = ANY(@ids)",
                 new { invoiceId = invoice.pkID, ids = bills.Select(b => b.pkID).ToArray() });

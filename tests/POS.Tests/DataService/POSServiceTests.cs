@@ -94,7 +94,7 @@ namespace POS.Tests.DataService
         }
 
         [Fact]
-        public void ProcessingAShiftQueuesTheItemsOfItsPaidBills()
+        public void ProcessingAShiftWritesItsPaidBillsOffTheStock()
         {
             using (var service = NewService())
             {
@@ -108,6 +108,38 @@ namespace POS.Tests.DataService
                 var queued = service.GetList<StockTransactionQueue>("StockItem_FK = @pkID", new { item.pkID });
                 Assert.Equal(2M, queued.Single().QuantityToProcess);
                 Assert.Equal(1, queued.Single().Stock_FK);
+
+                using (var stockService = new StockService(new StockRepository()))
+                {
+                    var receipt = new StockDocument() { DocType = (int)StockDocumentType.Receipt, Stock_FK = 1, DocDate = Day.AddDays(-1) };
+                    receipt.StockTransaction.Add(new StockTransaction() { StockItem_FK = item.pkID, Quantity = 10, UnitPrice = 20 });
+                    stockService.SaveStockDocument(receipt);
+                    stockService.ProcessTransactionQueue(queued.AsQueryable(), null);
+                    Assert.Equal(8M, stockService.GetById<StockItem>(item.pkID).Quantity);
+                }
+            }
+        }
+
+        [Fact]
+        public void InvoiceIsCreatedOnceFromTheContactsBillsOnInvoice()
+        {
+            using (var service = NewService())
+            using (var stockService = new StockService(new StockRepository()))
+            {
+                POSConfig till = NewTill(service);
+                Contact contact = service.Insert(new Contact() { CompanyName = "Hospoda " + Guid.NewGuid().ToString("N").Substring(0, 6), City = "Brno" });
+                NewBill(service, till, BillState.Closed, 8, 121, Day, null, contact.pkID);
+                NewBill(service, till, BillState.Printed, 8, 242, Day.AddHours(2), null, contact.pkID);
+                NewBill(service, till, BillState.Closed, 1, 50, Day, null, contact.pkID);
+
+                service.CreateInvoiceFromPOSBills(contact, Day.Date, Day.Date, stockService);
+                service.CreateInvoiceFromPOSBills(contact, Day.Date, Day.Date, stockService);
+
+                Invoice invoice = stockService.GetInvoiceList(InvoiceType.Issued, null, null, contact.pkID).Single();
+                Assert.Equal("Brno", invoice.City);
+                Assert.Equal(2, invoice.InvoiceItem.Count);
+                Assert.Equal(363M, invoice.TotalAmountWithVat);
+                Assert.Equal(300M, invoice.TotalAmount);
             }
         }
 
