@@ -1,15 +1,19 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Drawing.Printing;
 using System.Linq;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Repository;
 using POS.DataService.Services;
+using POS.Print;
+using POS.Tests.Print;
 using Xunit;
 
 namespace POS.Tests.DataService
 {
     /// <summary>IPOSService against the database of 007_POSDataService/db/start-db.sh (connection string in App.config).</summary>
+    [Collection("Print")]
     public class POSServiceTests
     {
         private static readonly DateTime Day = new DateTime(2026, 3, 10, 12, 0, 0);
@@ -21,7 +25,10 @@ namespace POS.Tests.DataService
 
         private static POSConfig NewTill(POSService service)
         {
-            return service.SavePOSConfig(new POSConfig() { Name = "Pokladna " + Guid.NewGuid().ToString("N").Substring(0, 6), StockItemSource_FK = 1 });
+            return service.SavePOSConfig(new POSConfig()
+            {
+                Name = "Pokladna " + Guid.NewGuid().ToString("N").Substring(0, 6), StockItemSource_FK = 1, BillFont = "DejaVu Sans", BillFontSizeRatio = 1M, BillMarginLeft = 4
+            });
         }
 
         private static StockItem NewStockItem(POSService service, string name)
@@ -90,6 +97,29 @@ namespace POS.Tests.DataService
                 var listed = service.GetPOSShiftList(till.pkID, Day.Date, Day.Date.AddDays(1)).Single();
                 Assert.Equal(till.Name, listed.POSConfig.Name);
                 Assert.Equal(4, listed.POSBill.Count);
+            }
+        }
+
+        [Fact]
+        public void ShiftReportPrintsAListedShift()
+        {
+            using (var service = NewService())
+            using (var system = new SystemService(new SystemRepository()))
+            {
+                POSConfig till = NewTill(service);
+                var shift = service.Insert(new POSShift() { Pos_FK = till.pkID, Created = Day, ShiftBegin = Day, ShiftEnd = Day, ModifiedBy_FK = 1 });
+                var discount = service.SaveDiscountDefinition(new DiscountDefinition() { Name = "Štamgast" });
+                POSBill bill = NewBill(service, till, BillState.Closed, 1, 100, Day, shift.pkID);
+                service.Execute("UPDATE POSBill SET DiscountDefinition_FK = @discountId WHERE pkID = @billId", new { discountId = discount.pkID, billId = bill.pkID });
+
+                PrintEnvironment.Services(system, service);
+                var print = new ShiftReportPrint() { PrintExtendedShiftReport = true, PrintDiscountOnShiftReport = true };
+                print.Shift = service.GetPOSShiftList(till.pkID, Day.Date, Day.Date.AddDays(1)).Single();
+                print.ShiftCash = service.GetCashSummaryByShift(shift.pkID);
+                var preview = new PreviewPrintController();
+                print.Document.PrintController = preview;
+                print.Document.Print();
+                Assert.Single(preview.GetPreviewPageInfo());
             }
         }
 
