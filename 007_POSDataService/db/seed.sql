@@ -6,6 +6,7 @@ INSERT INTO Contact (pkID, CompanyName, Street, City, Zip, Country, Registration
     (1, 'Moje firma s.r.o.', 'Hlavní 1', 'Praha', '110 00', 'CZ', '12345678', 'CZ12345678', true);
 INSERT INTO Department (pkID, Name) VALUES (1, 'Provozovna');
 INSERT INTO Stock (pkID, Name, Department_FK) VALUES (1, 'Hlavní sklad', 1);
+INSERT INTO POSConfig (pkID, Name, Number, StockItemSource_FK, ProductSource_FK, FiscalType, PriceLevel, CountOfBillCopy) VALUES (1, 'Pokladna 1', '1', 1, 1, 0, 1, 1);
 
 -- The first user: login admin, password admin, all rights on every module.
 INSERT INTO "user" (pkID, Contact_FK, FirstName, LastName, LoginName, LoginPassword, LoginDate) VALUES
