@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -39,7 +38,6 @@ namespace POS.Pub.Controls
         }
 
         /// <summary>Zobrazena oblast; jeji neodstranene polozky (PubItem) jsou objekty plochy.</summary>
-        [Browsable(false)]
         public PubArea Area
         {
             get { return _area; }
