@@ -93,5 +93,13 @@ namespace POS.DataService.Services
         void DeleteInventoryCheck(InventoryCheck inventoryCheck);
         Stock SaveStock(Stock stock);
         void DeleteStock(Stock stock);
+
+        /// <summary>The document with its transactions (each with its StockItem and unit), Stock, Stock1 and Contact.</summary>
+        StockDocument GetStockDocument(int stockDocumentId);
+        /// <summary>The transactions of the item, each with its StockDocument, by document date.</summary>
+        IList<StockTransaction> GetStockItemTransactions(int stockItemId);
+        /// <summary>Locks (sets locked) the documents of the type (all types for Standard) dated up to the date.</summary>
+        void LockStockDocuments(StockDocumentType type, DateTime to);
+        StockCategory GetStockCategory(int stockCategoryId);
     }
 }

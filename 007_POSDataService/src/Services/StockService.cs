@@ -1442,5 +1442,10 @@ namespace POS.DataService.Services
             }
             base.Dispose();
         }
+
+        public StockDocument GetStockDocument(int stockDocumentId) { throw new NotImplementedException(); }
+        public IList<StockTransaction> GetStockItemTransactions(int stockItemId) { throw new NotImplementedException(); }
+        public void LockStockDocuments(StockDocumentType type, DateTime to) { throw new NotImplementedException(); }
+        public StockCategory GetStockCategory(int stockCategoryId) { throw new NotImplementedException(); }
     }
 }
