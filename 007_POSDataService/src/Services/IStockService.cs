@@ -93,6 +93,8 @@ namespace POS.DataService.Services
         void DeleteInventoryCheck(InventoryCheck inventoryCheck);
         Stock SaveStock(Stock stock);
         void DeleteStock(Stock stock);
+        StepValue GetStepValue(int stepValueId);
+        StepValue SaveStepValue(StepValue stepValue);
 
         /// <summary>The document with its transactions (each with its StockItem and unit), Stock, Stock1 and Contact.</summary>
         StockDocument GetStockDocument(int stockDocumentId);

@@ -1443,6 +1443,16 @@ namespace POS.DataService.Services
             base.Dispose();
         }
 
+        public StepValue GetStepValue(int stepValueId)
+        {
+            return GetById<StepValue>(stepValueId);
+        }
+
+        public StepValue SaveStepValue(StepValue stepValue)
+        {
+            return Save(stepValue);
+        }
+
         public StockDocument GetStockDocument(int stockDocumentId) { throw new NotImplementedException(); }
         public IList<StockTransaction> GetStockItemTransactions(int stockItemId) { throw new NotImplementedException(); }
         public void LockStockDocuments(StockDocumentType type, DateTime to) { throw new NotImplementedException(); }
