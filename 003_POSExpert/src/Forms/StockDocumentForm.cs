@@ -177,7 +177,8 @@ namespace POS.Expert.Forms
             txtNote.Text = _document.Note;
             dtpDocDate.Value = _document.DocDate;
             cboStock.SelectedValue = _document.Stock_FK;
-            cboDestinationStock.SelectedValue = _document.DestinationStock_FK;
+            if (_document.DestinationStock_FK.HasValue)
+                cboDestinationStock.SelectedValue = _document.DestinationStock_FK;
             cboContact.SelectedContactID = _document.Contact_FK;
 
             _items = new BindingList<StockTransaction>(_document.StockTransaction.OrderBy(p => p.printOrder).ToList());
