@@ -59,5 +59,20 @@ namespace POS.Tests.Print
             Assert.Contains("   21%      74,88     15,72        90,60", lines);
             Assert.Contains("   12%      31,34      3,76        35,10", lines);
         }
+
+        [Fact]
+        public void GroupedReceiptMergesLinesOfTheSameItemAndPrice()
+        {
+            var cfg = Bills.Config();
+            cfg.BillGroupItems = true;
+            var pivo = Bills.Item("Pivo", 1M, 45M, 21M);
+            var again = Bills.Item("Pivo", 1M, 45M, 21M);
+            again.StockItem = pivo.StockItem;
+            byte[] cut;
+            var lines = RawPrint(Bills.Bill(cfg, 125M, pivo, Bills.Item("Limonáda", 1M, 35M, 12M), again), out cut);
+
+            Assert.Contains(lines, l => Line(l, "2x45,00 - Pivo", "90,00 Kc"));
+            Assert.DoesNotContain(lines, l => Line(l, "Pivo", "45,00 Kc"));
+        }
     }
 }

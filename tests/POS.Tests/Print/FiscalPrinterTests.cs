@@ -1,0 +1,113 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using POS.Print;
+using Xunit;
+
+namespace POS.Tests.Print
+{
+    /// <summary>
+    /// A fiscal printer stand-in (stubs/fiscal-printers/fiscal_device.py) on a socat pty pair; the till's end needs
+    /// stubs/fakemodem preloaded (LD_PRELOAD), as .ci/run starts the tests.
+    /// </summary>
+    sealed class FiscalDevice : IDisposable
+    {
+        private readonly string _dir = Path.Combine(PrintEnvironment.Work, "fiscal-" + Guid.NewGuid().ToString("N"));
+        private readonly Process _socat;
+        private readonly Process _device;
+
+        public FiscalDevice(string kind)
+        {
+            Directory.CreateDirectory(_dir);
+            _socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/till pty,raw,echo=0,link={0}/printer", _dir));
+            for (int i = 0; i < 50 && !File.Exists(_dir + "/printer"); i++)
+                Thread.Sleep(100);
+            _device = Process.Start("python3", string.Format("{0}/stubs/fiscal-printers/fiscal_device.py {1} {2}/printer {2}/device.log", PrintEnvironment.Root, kind, _dir));
+            Thread.Sleep(500);
+        }
+
+        public string Port
+        {
+            get { return _dir + "/till"; }
+        }
+
+        public string[] Received()
+        {
+            return File.ReadAllLines(_dir + "/device.log");
+        }
+
+        public void Dispose()
+        {
+            _device.Kill();
+            _socat.Kill();
+        }
+    }
+
+    [Collection("Print")]
+    public class FiscalPrinterTests
+    {
+        public FiscalPrinterTests()
+        {
+            PrintEnvironment.Czech();
+            Bills.UseServices();
+        }
+
+        private static POS.DataService.Model.POSConfig Config(int fiscalType, FiscalDevice device)
+        {
+            var cfg = Bills.Config();
+            cfg.FiscalType = fiscalType;
+            cfg.FiscalPrinterPort = device.Port;
+            cfg.FiscalPrinterParity = 0;
+            cfg.FiscalPrinterStopbits = 1;
+            return cfg;
+        }
+
+        [Fact]
+        public void BillGoesToTheCustomPrinterAsFramesOfItemsAndPayment()
+        {
+            using (var device = new FiscalDevice("custom"))
+            {
+                var print = new BillPrint();
+                print.Bill = Bills.Bill(Config(6, device), 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M));
+
+                Assert.True(print.FiscalPrint(), print.LastFiscalError);
+                var frames = device.Received();
+                Assert.All(frames, f => Assert.EndsWith(" OK", f));
+                Assert.Equal(Enumerable.Range(0, frames.Length).Select(i => i.ToString("00")), frames.Select(f => f.Substring(0, 2)));
+                Assert.Equal(new[] { "3101 10104Pivo000009000", "3002 1102ks x45,00", "3101 10208Limonáda000003500", "3002 1101ks x35,00",
+                                     "3007 010100000020000", "3011 ", "3013 " },
+                             frames.Select(f => f.Substring(3, f.Length - 3 - " NN OK".Length)));
+            }
+        }
+
+        [Fact]
+        public void CustomChecksumIsTheByteSumAfterStxModuloHundredInTwoDigits()
+        {
+            using (var device = new FiscalDevice("custom"))
+            {
+                // "00" + "0" + "7007" + the two 20-character lines add up to 2200.
+                Assert.True(new BillPrint().FiscalShowLine(Config(6, device), "Celkem", "119 Kc"));
+                Assert.Equal(new[] { "00 7007 " + "Celkem".PadRight(20) + "119 Kc".PadRight(20) + " 00 OK" }, device.Received());
+            }
+        }
+
+        [Fact]
+        public void BillGoesToTheVarosPrinterWhichReportsTheReceiptDone()
+        {
+            using (var device = new FiscalDevice("varos"))
+            {
+                var print = new BillPrint();
+                print.Bill = Bills.Bill(Config(1, device), 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M));
+
+                Assert.True(print.FiscalPrint(), print.LastFiscalError);
+                string received = string.Join("\n", device.Received());
+                Assert.StartsWith("\u001bb", received);
+                Assert.Contains("Pivo", received);
+                Assert.Contains("Limonáda", received);
+                Assert.EndsWith("\u001be\nSTATUS B", received);
+            }
+        }
+    }
+}
