@@ -109,5 +109,44 @@ namespace POS.Tests.Print
                 Assert.EndsWith("\u001be\nSTATUS B", received);
             }
         }
+
+        [Fact]
+        public void BillGoesToTheElcomRegisterThroughComm32()
+        {
+            string log = Path.Combine(PrintEnvironment.Work, "comm32-" + Guid.NewGuid().ToString("N") + ".log");
+            Environment.SetEnvironmentVariable("COMM32_LOG", log);
+            var cfg = Bills.Config();
+            cfg.FiscalType = 3;
+            cfg.FiscalPrinterPort = "COM3";
+            var print = new BillPrint();
+            print.Bill = Bills.Bill(cfg, 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M));
+
+            Assert.True(print.FiscalPrint(), print.LastFiscalError);
+            Assert.Equal(new[] { "InitComm 3 38400", "InitEcrEx 1 76 27", "SendData 0x51 1;Pivo;0;1;1;4500;2000;0",
+                                 "SendData 0x51 1;Limonada;0;1;2;3500;1000;0", "SendData 0x51 5;20000;0;0;0;0", "CloseComm" },
+                         File.ReadAllLines(log));
+        }
+
+        [Fact]
+        public void BillGoesToTheBowaModuleWhichGivesTheReceiptItsDeviceCode()
+        {
+            string log = Path.Combine(PrintEnvironment.Work, "fm-" + Guid.NewGuid().ToString("N") + ".log");
+            Environment.SetEnvironmentVariable("FMINTERFACE_LOG", log);
+            var cfg = Bills.Config();
+            cfg.FiscalType = 5;
+            cfg.FiscalPrinterPort = "COM4";
+            var print = new BillPrint();
+            print.Bill = Bills.Bill(cfg, 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M));
+
+            Assert.True(print.FiscalPrint(), print.LastFiscalError);
+            var calls = File.ReadAllLines(log);
+            Assert.Equal("openFM COM4", calls[0]);
+            Assert.Contains("itemSale 32 2 Pivo 90.00 A 2.000 45.00 ks", calls);
+            Assert.Contains("itemSale 32 3 Limonáda 35.00 B 1.000 35.00 ks", calls);
+            Assert.Contains("payment 32 4 0 200.00 200.00 0.0000 Hotovost", calls);
+            // E61 is the device (9), the fiscal memory (4), the year (2) and the receipt counter (9).
+            string e61 = calls.Single(c => c.StartsWith("getVariable 32 E61 ")).Substring("getVariable 32 E61 ".Length);
+            Assert.Equal(e61.Substring(9, 4) + "20" + e61.Substring(13, 2) + e61.Substring(15, 9), print.Bill.DeviceCode);
+        }
     }
 }
