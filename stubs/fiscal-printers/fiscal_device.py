@@ -76,7 +76,7 @@ def varos(fd, logpath):
 def main():
     kind, pty, logpath = sys.argv[1:4]
     fd = os.open(pty, os.O_RDWR | os.O_NOCTTY)
-    tty.setraw(fd)
+    tty.setraw(fd, termios.TCSANOW)
     attrs = termios.tcgetattr(fd)
     attrs[3] &= ~termios.ECHO
     termios.tcsetattr(fd, termios.TCSANOW, attrs)
