@@ -1,11 +1,12 @@
 #!/usr/bin/env python3
 # Stand-in for the Custom and Varos fiscal printers on a serial line: serves one end of a socat pty pair, logs what it receives.
-"""Usage: fiscal_device.py custom|varos PTY LOG
+"""Usage: fiscal_device.py custom|varos PTY LOG [--day-not-closed]
 
 custom: reads frames STX, 2-digit sequence, 0x30, 4-char command, payload, 2-digit checksum, ETX. The checksum is
         the byte sum of everything after STX up to the payload's end, mod 100. A valid frame is answered with ACK and
-        the frame's sequence digits, an invalid one with NAK and the same. Each frame is logged as one line:
-        "<seq> <command> <payload in cp852> <checksum> OK|BADSUM".
+        the frame's sequence digits, an invalid one with NAK and the same. With --day-not-closed the previous day
+        awaits its Z report: sale lines (3101) get NAK and ERR70 until a Z report (2202) has been done. Each frame
+        is logged as one line: "<seq> <command> <payload in cp852> <checksum> OK|BADSUM|ERR70".
 varos:  swallows the receipt bytes (logged as cp1250 text) until the status request ESC ! s, which it answers with
         35 CRLF lines; the third character of the first is the status: 'C' after a cash deposit (ESC V), 'D' after a
         withdrawal (ESC v), 'B' otherwise.
@@ -24,7 +25,7 @@ def log(path, line):
         f.write(line + '\n')
 
 
-def custom(fd, logpath):
+def custom(fd, logpath, day_closed):
     buf = b''
     while True:
         data = os.read(fd, 4096)
@@ -42,11 +43,14 @@ def custom(fd, logpath):
                 break
             frame, buf = buf[start:end + 1], buf[end + 1:]
             seq = frame[1:3]
+            command = frame[4:8]
             ok = len(frame) >= 11 and frame[-3:-1] == b'%02d' % (sum(frame[1:-3]) % 100)
-            log(logpath, '%s %s %s %s %s' % (seq.decode('ascii', 'replace'), frame[4:8].decode('ascii', 'replace'),
+            refused = ok and command == b'3101' and not day_closed
+            day_closed = day_closed or (ok and command == b'2202')
+            log(logpath, '%s %s %s %s %s' % (seq.decode('ascii', 'replace'), command.decode('ascii', 'replace'),
                                              frame[8:-3].decode('cp852', 'replace'), frame[-3:-1].decode('ascii', 'replace'),
-                                             'OK' if ok else 'BADSUM'))
-            os.write(fd, bytes([ACK if ok else NAK]) + seq)
+                                             'ERR70' if refused else 'OK' if ok else 'BADSUM'))
+            os.write(fd, bytes([NAK]) + b'ERR70' if refused else bytes([ACK if ok else NAK]) + seq)
 
 
 def varos(fd, logpath):
@@ -80,7 +84,10 @@ def main():
     attrs = termios.tcgetattr(fd)
     attrs[3] &= ~termios.ECHO
     termios.tcsetattr(fd, termios.TCSANOW, attrs)
-    (custom if kind == 'custom' else varos)(fd, logpath)
+    if kind == 'custom':
+        custom(fd, logpath, '--day-not-closed' not in sys.argv[4:])
+    else:
+        varos(fd, logpath)
 
 
 if __name__ == '__main__':

@@ -18,13 +18,13 @@ namespace POS.Tests.Print
         private readonly Process _socat;
         private readonly Process _device;
 
-        public FiscalDevice(string kind)
+        public FiscalDevice(string kind, string options = "")
         {
             Directory.CreateDirectory(_dir);
             _socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/till pty,raw,echo=0,link={0}/printer", _dir));
             for (int i = 0; i < 50 && !File.Exists(_dir + "/printer"); i++)
                 Thread.Sleep(100);
-            _device = Process.Start("python3", string.Format("{0}/stubs/fiscal-printers/fiscal_device.py {1} {2}/printer {2}/device.log", PrintEnvironment.Root, kind, _dir));
+            _device = Process.Start("python3", string.Format("{0}/stubs/fiscal-printers/fiscal_device.py {1} {2}/printer {2}/device.log {3}", PrintEnvironment.Root, kind, _dir, options));
             Thread.Sleep(500);
         }
 
@@ -90,6 +90,22 @@ namespace POS.Tests.Print
                 // "00" + "0" + "7007" + the two 20-character lines add up to 2200.
                 Assert.True(new BillPrint().FiscalShowLine(Config(6, device), "Celkem", "119 Kc"));
                 Assert.Equal(new[] { "00 7007 " + "Celkem".PadRight(20) + "119 Kc".PadRight(20) + " 00 OK" }, device.Received());
+            }
+        }
+
+        [Fact]
+        public void CustomPrinterRefusesTheBillUntilTheDayIsClosed()
+        {
+            using (var device = new FiscalDevice("custom", "--day-not-closed"))
+            {
+                var cfg = Config(6, device);
+                var print = new BillPrint();
+                print.Bill = Bills.Bill(cfg, 45M, Bills.Item("Pivo", 1M, 45M, 21M));
+
+                Assert.False(print.FiscalPrint());
+                Assert.StartsWith("Doklad sa nepodarilo vytlačiť. Denná uzávierka nebola vykonaná.", print.LastFiscalError);
+                Assert.True(print.FiscalCloseBills(cfg), print.LastFiscalError);
+                Assert.True(print.FiscalPrint(), print.LastFiscalError);
             }
         }
 
