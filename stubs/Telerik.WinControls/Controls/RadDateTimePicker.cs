@@ -30,6 +30,13 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>The shown date; a date the picker can't show (the designer's empty date) is taken as the nearest it can.</summary>
+        public new DateTime Value
+        {
+            get { return base.Value; }
+            set { base.Value = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value; }
+        }
+
         /// <summary>The date that stands for "no date".</summary>
         public DateTime NullDate { get; set; }
 

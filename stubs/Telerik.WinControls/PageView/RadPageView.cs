@@ -49,12 +49,40 @@ namespace Telerik.WinControls.UI
                 handler(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Only pages are children of a page view; another control put into it (such as the icon window an
+        /// ErrorProvider places beside a page) is left out, since a tab control accepts nothing but pages.
+        /// </summary>
+        protected override Control.ControlCollection CreateControlsInstance()
+        {
+            return new PageCollection(this);
+        }
+
         void ISupportInitialize.BeginInit()
         {
         }
 
         void ISupportInitialize.EndInit()
         {
+        }
+
+        private class PageCollection : TabControl.ControlCollection
+        {
+            public PageCollection(TabControl owner) : base(owner)
+            {
+            }
+
+            public override void Add(Control value)
+            {
+                if (value is TabPage)
+                    base.Add(value);
+            }
+
+            public override void SetChildIndex(Control child, int newIndex)
+            {
+                if (Contains(child))
+                    base.SetChildIndex(child, newIndex);
+            }
         }
     }
 
