@@ -831,8 +831,19 @@ namespace POS.DataService.Services
 
         public IList<StockDocument> GetStockDocumentList(int stockId, StockDocumentType type, DateTime from, DateTime to)
         {
-            IList<StockDocument> docs = GetList<StockDocument>("Stock_FK = @stockId AND NOT Deleted AND (@type = 0 OR DocType = @type) AND DocDate BETWEEN @from AND @to",
-                new { stockId, type = (int)type, from, to }, "DocDate, pkID");
+            return FillDocuments(GetList<StockDocument>("Stock_FK = @stockId AND NOT Deleted AND (@type = 0 OR DocType = @type) AND DocDate BETWEEN @from AND @to",
+                new { stockId, type = (int)type, from, to }, "DocDate, pkID"));
+        }
+
+        /// <summary>The document (not deleted) with its lines and their items, its stocks and contact; null when there is none.</summary>
+        public StockDocument GetStockDocument(int stockDocumentId)
+        {
+            return FillDocuments(GetList<StockDocument>("pkID = @stockDocumentId AND NOT Deleted", new { stockDocumentId })).FirstOrDefault();
+        }
+
+        /// <summary>Fills the documents' lines (with their items), stock, destination stock (Stock1) and contact.</summary>
+        private IList<StockDocument> FillDocuments(IList<StockDocument> docs)
+        {
             if (docs.Count > 0)
             {
                 ILookup<int, StockTransaction> lines = Query<StockTransaction>("SELECT * FROM StockTransaction WHERE StockDocument_FK = ANY(@ids) ORDER BY printOrder, pkID",
@@ -1453,9 +1464,31 @@ namespace POS.DataService.Services
             return Save(stepValue);
         }
 
-        public StockDocument GetStockDocument(int stockDocumentId) { throw new NotImplementedException(); }
-        public IList<StockTransaction> GetStockItemTransactions(int stockItemId) { throw new NotImplementedException(); }
-        public void LockStockDocuments(StockDocumentType type, DateTime to) { throw new NotImplementedException(); }
-        public StockCategory GetStockCategory(int stockCategoryId) { throw new NotImplementedException(); }
+        /// <summary>The item's lines on documents not deleted, each with its document, by date.</summary>
+        public IList<StockTransaction> GetStockItemTransactions(int stockItemId)
+        {
+            IList<StockTransaction> lines = Query<StockTransaction>("SELECT t.* FROM StockTransaction t JOIN StockDocument d ON d.pkID = t.StockDocument_FK " +
+                "WHERE t.StockItem_FK = @stockItemId AND NOT d.Deleted ORDER BY d.DocDate, d.pkID, t.printOrder, t.pkID", new { stockItemId });
+            Dictionary<int, StockDocument> docs = GetList<StockDocument>("pkID = ANY(@ids)", new { ids = lines.Select(p => p.StockDocument_FK).Distinct().ToArray() }).ToDictionary(p => p.pkID);
+            foreach (StockTransaction t in lines)
+            {
+                t.StockDocument = docs[t.StockDocument_FK];
+            }
+            return lines;
+        }
+
+        /// <summary>Locks the documents of the type (of every type for Standard) dated up to the time that are not locked yet.</summary>
+        public void LockStockDocuments(StockDocumentType type, DateTime to)
+        {
+            Execute("UPDATE StockDocument SET locked = now() WHERE NOT Deleted AND locked IS NULL AND (@type = 0 OR DocType = @type) AND DocDate <= @to",
+                new { type = (int)type, to });
+        }
+
+        /// <summary>The category with its sub-categories in StockCategory1, as GetStockCategories gives them.</summary>
+        public StockCategory GetStockCategory(int stockCategoryId)
+        {
+            StockCategory category = GetById<StockCategory>(stockCategoryId);
+            return category != null ? LoadCategories(category.Stock_FK, false).FirstOrDefault(p => p.pkID == stockCategoryId) ?? category : null;
+        }
     }
 }
