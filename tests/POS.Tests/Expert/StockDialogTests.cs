@@ -120,6 +120,37 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void ClonedDocumentIsANewDocumentThatMovesTheStockAgain()
+        {
+            var item = NewItem();
+            var doc = Post(StockDocumentType.Receipt, DateTime.Today.AddDays(-3), item, 5M);
+            using (var form = new StockDocumentForm(doc.pkID, true))
+            {
+                ClickOK(form);
+                Assert.NotEqual(doc.pkID, form.Document.pkID);
+                Assert.Equal(DateTime.Today, form.Document.DocDate);
+            }
+            Assert.Equal(10M, _stockService.GetStockItem(item.pkID).Quantity);
+        }
+
+        [Fact]
+        public void TransferIntoItsOwnStockIsRefusedAndNothingMoves()
+        {
+            var item = NewItem();
+            using (var form = new StockDocumentForm(StockDocumentType.Transfer, StockId))
+            using (AnswerYes())
+            {
+                Field<Telerik.WinControls.UI.RadDropDownList>(form, "cboDestinationStock").SelectedValue = StockId;
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 5M, (decimal?)10M, 21M, null);
+                ClickOK(form);
+
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal(0, form.Document.pkID);
+            }
+            Assert.Equal(0M, _stockService.GetStockItem(item.pkID).Quantity);
+        }
+
+        [Fact]
         public void PriceDecreaseChosenInThePriceChangeFormLowersTheSalePrice()
         {
             var item = NewItem();
