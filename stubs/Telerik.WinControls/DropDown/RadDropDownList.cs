@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WinForms: RadDropDownList (a ComboBox) and its elements RadListElement and RadDropDownListElement.
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Telerik.WinControls.UI.Data;
@@ -13,6 +14,14 @@ namespace Telerik.WinControls.UI
         private readonly RadListElement listElement;
         private readonly RadDropDownListElement dropDownListElement;
         private RootRadElement rootElement;
+
+        /// <summary>The items to bind; any enumerable (a dictionary of key and value, say), taken as a list.</summary>
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set { base.DataSource = value is System.Collections.IList || value is IListSource || value == null ? value
+                    : new System.Collections.ArrayList(((System.Collections.IEnumerable)value).Cast<object>().ToList()); }
+        }
 
         public RadDropDownList()
         {
