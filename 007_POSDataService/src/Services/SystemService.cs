@@ -207,10 +207,10 @@ namespace POS.DataService.Services
 
         /// <summary>
         /// Deletes the movements: bills, shifts, stock documents, invoices, orders, production, inventory checks,
-        /// complaints, credit transactions, vouchers and the log. With <paramref name="all"/> also the records
-        /// they are made of: stock items and categories, discounts, menus, delivery groups, steps, and the contacts
-        /// that no user and no configuration value points at. Users, rights, configuration, code lists, taxes,
-        /// currencies, departments, stocks, units and tills stay.
+        /// complaints, credit transactions, vouchers, the log and the plug-in's counts. With <paramref name="all"/>
+        /// also the records they are made of: stock items (with their hidden departments) and categories, discounts,
+        /// menus, delivery groups, steps, and the contacts that no user and no configuration value points at. Users,
+        /// rights, configuration, code lists, taxes, currencies, departments, stocks, units and tills stay.
         /// </summary>
         public void DeleteData(bool all)
         {
@@ -218,13 +218,13 @@ namespace POS.DataService.Services
             {
                 Execute("TRUNCATE POSBill, POSBillItem, POSShift, POSTransaction, StockDocument, StockTransaction, StockTransactionQueue, " +
                     "Invoice, InvoiceItem, \"order\", OrderItem, Production, ProductionItem, ProductionOrder, InventoryCheck, InventoryCheckItem, " +
-                    "Complaint, ContactCreditTransaction, DepartmentTransactionQueue, DepartmentTransactionQueueItem, DiscountVoucher, ApplicationLog CASCADE");
+                    "Complaint, ContactCreditTransaction, DepartmentTransactionQueue, DepartmentTransactionQueueItem, DiscountVoucher, ApplicationLog, PlugIn_StockItemCheck CASCADE");
                 if (all)
                 {
                     Execute("TRUNCATE StockItem, StockItemPrice, StockItemImage, StockItemStep, StockItemVolume, StockProductItem, StockCategory, " +
                         "ContactStockItemException, DiscountDefinition, DiscountDepartment, DiscountStockItem, DiscountStockItemCondition, " +
                         "PubMenu, PubMenuItem, PubMenuItemCategory, PubProduction, PubProductionCategory, DeliveryGroup, DeliveryGroupContact, " +
-                        "Step, StepValue CASCADE");
+                        "Step, StepValue, StockItemHiddenDepartment CASCADE");
                     Execute("DELETE FROM Contact WHERE pkID NOT IN (SELECT Contact_FK FROM \"user\") AND pkID::text NOT IN " +
                         "(SELECT value FROM AppConfig WHERE itemKey = ANY(@keys) AND value IS NOT NULL)", new { keys = ContactConfigKeys });
                 }
