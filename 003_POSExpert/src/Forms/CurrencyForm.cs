@@ -36,9 +36,10 @@ namespace POS.Expert.Forms
             foreach (var row in e.NewItems)
             {
                 var currency = (Currency)row.DataBoundItem;
-                currency.Deleted = e.Action == NotifyCollectionChangedAction.Remove;
-                if (currency.Deleted || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
-                    currency.pkID = _sysService.SaveCurrency(currency).pkID;
+                if (e.Action == NotifyCollectionChangedAction.Remove)
+                    currency.Deleted = true;
+                if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+                    _sysService.SaveCurrency(currency);
             }
         }
 

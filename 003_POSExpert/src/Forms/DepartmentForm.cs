@@ -33,9 +33,10 @@ namespace POS.Expert.Forms
             foreach (var row in e.NewItems)
             {
                 var department = (Department)row.DataBoundItem;
-                department.Deleted = e.Action == NotifyCollectionChangedAction.Remove;
-                if (department.Deleted || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
-                    department.pkID = _sysService.SaveDepartment(department).pkID;
+                if (e.Action == NotifyCollectionChangedAction.Remove)
+                    department.Deleted = true;
+                if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+                    _sysService.SaveDepartment(department);
             }
         }
 

@@ -300,9 +300,10 @@ namespace POS.Expert.Modules
             foreach (var row in e.NewItems)
             {
                 var group = (DeliveryGroup)row.DataBoundItem;
-                group.Deleted = e.Action == NotifyCollectionChangedAction.Remove;
-                if (group.Deleted || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
-                    group.pkID = _prodService.SaveDeliveryGroup(group).pkID;
+                if (e.Action == NotifyCollectionChangedAction.Remove)
+                    group.Deleted = true;
+                if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+                    _prodService.SaveDeliveryGroup(group);
             }
         }
 
@@ -321,8 +322,9 @@ namespace POS.Expert.Modules
                     contact.PlanNo = _currentPlanNo;
                     contact.ContactOrder = _contactList.Count;
                 }
-                contact.Deleted = e.Action == NotifyCollectionChangedAction.Remove;
-                if (contact.Deleted || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+                if (e.Action == NotifyCollectionChangedAction.Remove)
+                    contact.Deleted = true;
+                if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
                     _prodService.SaveDeliveryGroupContact(contact);
             }
             if (e.Action == NotifyCollectionChangedAction.Remove)

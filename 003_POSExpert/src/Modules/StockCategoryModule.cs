@@ -253,7 +253,7 @@ namespace POS.Expert.Modules
 				if (e.Action == NotifyCollectionChangedAction.Remove)
 					_stockService.DeleteStock(stock);
 				else if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
-					stock.pkID = _stockService.SaveStock(stock).pkID;
+					_stockService.SaveStock(stock);
 			}
 		}
 

@@ -1,0 +1,137 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonServiceLocator;
+using POS.DataService.Model;
+using POS.DataService.Repository;
+using POS.DataService.Services;
+using POS.Expert;
+using POS.Expert.Forms;
+using POS.Expert.Modules;
+using POS.Security;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace POS.Tests.Expert
+{
+    /// <summary>
+    /// The settings dialogs the modules open, filled and confirmed as a user would, on the services Bootstrapper registers.
+    /// </summary>
+    [Collection("Expert")]
+    public class DialogTests
+    {
+        public DialogTests()
+        {
+            Bootstrapper.ConfigureUnityContainer();
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+                DataServiceContext.Current.User = sysService.Login("admin", "admin");
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void ClickOK(Form form)
+        {
+            form.GetType().GetMethod("cmdOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void CurrencyAndDepartmentRowsAreSavedAndRemovedRowsMarkedDeleted()
+        {
+            string code = Guid.NewGuid().ToString("N").Substring(0, 3);
+            using (var form = new CurrencyForm())
+            {
+                var grid = Field<RadGridView>(form, "grdCurrency");
+                ((System.ComponentModel.BindingList<Currency>)grid.DataSource).Add(new Currency { Code = code, ExchangeRate = 25M });
+            }
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+                Assert.Contains(sysService.GetCurrencyList(false), c => c.Code == code && c.ExchangeRate == 25M);
+
+            using (var form = new DepartmentForm())
+            {
+                var grid = Field<RadGridView>(form, "grdDepartment");
+                var list = (System.ComponentModel.BindingList<Department>)grid.DataSource;
+                list.Add(new Department { Name = code });
+                grid.Rows.Single(r => ((Department)r.DataBoundItem).Name == code).Delete();
+            }
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+            {
+                Assert.DoesNotContain(sysService.GetDepartments(false), d => d.Name == code);
+                Assert.Contains(sysService.GetDepartments(true), d => d.Name == code && d.Deleted);
+            }
+        }
+
+        [Fact]
+        public void StepValueAndRecorderAreSavedFromTheirDialogs()
+        {
+            using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
+            {
+                int stepId = ((RepositoryBase)stockService).ExecuteScalar<int>("INSERT INTO Step (Name) VALUES ('Test') RETURNING pkID");
+                using (var form = new StepValueForm(new Step { pkID = stepId }))
+                {
+                    Field<RadTextBox>(form, "txtValueName").Text = "Velký";
+                    Field<RadTextBox>(form, "txtPrice").Text = "15";
+                    Field<RadTextBox>(form, "txtPrintOrder").Text = "2";
+                    ClickOK(form);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                var value = stockService.GetPOSStepValueList(stepId).Single();
+                Assert.Equal("Velký", value.ValueName);
+                Assert.Equal(15M, value.Price);
+            }
+
+            string ip = "127.0.0." + new Random().Next(2, 250);
+            using (var form = new DahuaDeviceForm())
+            {
+                Field<RadTextBox>(form, "txtIp").Text = ip;
+                Field<RadTextBox>(form, "txtPort").Text = "x";
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
+                timer.Start();
+                ClickOK(form);
+                timer.Stop();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                Field<RadTextBox>(form, "txtPort").Text = "37777";
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+                Assert.Contains(sysService.GetDahuaDeviceList(), d => d.Ip == ip && d.Port == 37777);
+        }
+
+        [Fact]
+        public void DiscountByTurnoverGivesTheDiscountOnlyToCustomersWhoReachedTheTurnover()
+        {
+            using (var accService = ServiceLocator.Current.GetInstance<IAccountService>())
+            {
+                var db = (RepositoryBase)accService;
+                Func<decimal, int> customer = amount =>
+                {
+                    int id = accService.SaveContact(new Contact { CompanyName = "Obrat " + amount, Category = (int)ContactCategory.Customer }).pkID;
+                    db.Execute("INSERT INTO POSBill (POSConfig_FK, Contact_FK, BillAmount, State, Closed, Created) VALUES (1, @id, @amount, @paid, @closed, @closed)",
+                        new { id, amount, paid = POSBillState.Paid, closed = new DateTime(2001, 1, 15) });
+                    return id;
+                };
+                int big = customer(5000M), small = customer(100M);
+
+                using (var form = new DiscountByTurnoverForm())
+                {
+                    Field<RadDateTimePicker>(form, "dtpFrom").Value = new DateTime(2001, 1, 1);
+                    Field<RadDateTimePicker>(form, "dtpTo").Value = new DateTime(2001, 1, 31);
+                    Field<RadTextBox>(form, "txtTurnover").Text = "1000";
+                    Field<RadTextBox>(form, "txtDiscount").Text = "7";
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
+                    timer.Start();
+                    ClickOK(form);
+                    timer.Stop();
+                }
+                Assert.Equal(7M, accService.GetContact(big).DiscountPercent);
+                Assert.NotEqual(7M, accService.GetContact(small).DiscountPercent);
+            }
+        }
+    }
+}
