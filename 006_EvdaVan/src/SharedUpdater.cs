@@ -91,7 +91,9 @@ namespace EvdaVan
             using (var cmd = new NpgsqlCommand("SELECT value FROM AppConfig WHERE itemKey = @key", conn))
             {
                 cmd.Parameters.AddWithValue("key", DB_VERSION_KEY);
-                currentDbVersion = new Version((string)cmd.ExecuteScalar());
+                object version = cmd.ExecuteScalar();
+                if (version == null) throw new InvalidOperationException("V tabulce AppConfig chybí položka " + DB_VERSION_KEY + ".");
+                currentDbVersion = new Version((string)version);
             }
         }
 
