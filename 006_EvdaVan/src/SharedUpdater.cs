@@ -13,7 +13,8 @@ namespace EvdaVan
 {
     /// <summary>
     /// Versions and updates of the suite's modules. Installed versions come from version.txt in each module's
-    /// folder and the database version from the database of POS.Expert.exe.config (SollaViaEntities). New
+    /// folder and the database version from the database of POS.Expert.exe.config (SollaViaEntities; AppConfig
+    /// row DbVersion). New
     /// versions come from the update source (appSetting UpdateSource: a folder, relative to the launcher's
     /// folder or absolute, or an http:// address): versions.json there names each module's version and files,
     /// and the files lie in a folder named after the module (Launcher, Manager, Client, Sync, Reports,
@@ -99,7 +100,8 @@ namespace EvdaVan
 
         private NpgsqlConnection OpenDb()
         {
-            Configuration posConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationManager.AppSettings["LaunchAppPath"]);
+            // The launcher's FixCompatibility reads the same file: POS.Expert.exe in the working directory.
+            Configuration posConfig = ConfigurationManager.OpenExeConfiguration(Path.Combine(Environment.CurrentDirectory, "POS.Expert.exe"));
             ConnectionStringSettings entities = posConfig.ConnectionStrings.ConnectionStrings["SollaViaEntities"];
             if (entities == null) throw new ConfigurationErrorsException("V " + posConfig.FilePath + " chybí připojení SollaViaEntities.");
 
