@@ -13,12 +13,11 @@ namespace EvdaVan
 {
     /// <summary>
     /// Versions and updates of the suite's modules. Installed versions come from version.txt in each module's
-    /// folder and the database version from the database of POS.Expert.exe.config (SollaViaEntities; AppConfig
-    /// row DbVersion). New
-    /// versions come from the update source (appSetting UpdateSource: a folder, relative to the launcher's
-    /// folder or absolute, or an http:// address): versions.json there names each module's version and files,
-    /// and the files lie in a folder named after the module (Launcher, Manager, Client, Sync, Reports,
-    /// Central; Db holds SQL scripts).
+    /// folder, the database version from the AppConfig row DbVersion in the database of POS.Expert.exe.config
+    /// (SollaViaEntities). New versions come from the update source (appSetting UpdateSource: a folder, relative
+    /// to the launcher's folder or absolute, or an http:// address): versions.json there names each module's
+    /// version and files, and the files lie in a folder named after the module (Launcher, Manager, Client,
+    /// Sync, Reports, Central; Db holds SQL scripts).
     /// </summary>
     public class SharedUpdater
     {
