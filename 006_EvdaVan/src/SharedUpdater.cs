@@ -147,7 +147,8 @@ namespace EvdaVan
         }
 
         /// <summary>
-        /// Runs the Db scripts of the update source in one transaction and stores the new version.
+        /// Runs the Db scripts of the update source in one transaction and stores the new version. Progress goes to
+        /// the worker, if any, under module -1 (the launcher runs it on its own thread with none).
         /// </summary>
         public void UpdateDb(BackgroundWorker worker)
         {
