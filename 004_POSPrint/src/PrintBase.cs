@@ -1,8 +1,7 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
-using POS.DataService.Services.Implementation;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;

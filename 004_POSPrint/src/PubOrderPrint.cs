@@ -1,9 +1,8 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;
-using POS.DataService.Services.Implementation;
 using POS.Security;
 using System;
 using System.Drawing;

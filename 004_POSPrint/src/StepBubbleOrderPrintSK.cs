@@ -1,5 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
-using POS.DataService.Enums;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using POS.DataService.Helpers;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.Expert.Modules;
@@ -29,7 +28,7 @@ namespace POS.Pub.Modules
         {
             InitializeComponent();
 
-            _pubService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IPUBService>();
+            _pubService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IPUBService>();
 
             pubAreaDesigner1.OnDeleted += pubAreaDesigner1_OnDeleted;
             pubAreaDesigner1.OnChanged += pubAreaDesigner1_OnChanged;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
-using POS.UI;
-using POS.Expert.Services;
 using POS.DataService.Model;
 using POS.DataService.Services;
 using POS.Security;
@@ -50,7 +48,7 @@ namespace POS.Expert.Forms
 		{
 			this.InitializeComponent();
 
-			_posService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IPOSService>();
+			_posService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IPOSService>();
 			this.InitControls();
 			this.SetValidators();
 	

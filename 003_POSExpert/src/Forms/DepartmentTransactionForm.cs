@@ -1,8 +1,5 @@
 using System;
 using POS.Security;
-using POS.Core;
-using POS.Core.Exceptions;
-using POS.Core.Services;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
@@ -30,7 +27,7 @@ namespace POS.Expert.Forms
         {
             InitializeComponent();
             // Requires the service locator to be configured before this form is created.
-            _stockService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IStockService>();
+            _stockService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IStockService>();
             _trans = qItem;
             // Posting is offered only to users with Execute rights and only while the transfer has
             // no stock document, so a booked transfer cannot be posted twice.

@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using POS.Expert.Forms.Code;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.Expert.Forms;
 using POS.Expert.Controls;
 using System.Collections;
 using Telerik.WinControls.UI;
 using System.ComponentModel;
-using POS.DataService.ValidationProvider;
 using POS.DataService.Code;
-using POS.DataService.Properties;
-using POS.Expert.Dialogs;
 
 namespace POS.Expert.Forms
 {

@@ -6,11 +6,10 @@ using Telerik.WinControls.UI.GridView.CellValueNotifing;
 using POS.DataService.Services;
 using POS.Expert.Controls;
 using POS.Expert.Forms;
-using POS.Expert.Helpers;
 using POS.Expert.Modules;
 using POS.Expert.Properties;
 using POS.Security;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 
 namespace POS.Expert.Modules

@@ -1,12 +1,11 @@
 using POS.Expert.Localization;
-using POS.Expert.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using POS.DataService.Code;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.Security;
 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Services;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
@@ -14,7 +14,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Xml;
 using POS.Expert.Localization;
-using POS.Common.exceptions;
 using System.Data;
 
 namespace POS.Expert.Modules

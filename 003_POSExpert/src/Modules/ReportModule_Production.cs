@@ -2,9 +2,8 @@ using System.Windows.Forms;
 using POS.DataService.Services;
 using Telerik.WinControls.UI;
 using POS.DataService.Model;
-using POS.Expert.Data;
 using POS.Expert.Localization;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace POS.Expert.Modules
 {

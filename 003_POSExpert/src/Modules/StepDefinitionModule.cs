@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using POS.DataService.Code;
 using POS.DataService.Services;
 using POS.DataService.Model;
-using POS.DataService.MessageBusMessages;
 using Telerik.WinControls.UI;
 using POS.Security;
 using Telerik.WinControls;
@@ -13,7 +12,7 @@ using POS.Expert.Forms;
 using POS.Expert.Properties;
 using POS.Print;
 using POS.Expert.Localization;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System.ComponentModel;
 
 namespace POS.Expert.Modules

@@ -8,7 +8,7 @@ using System.Threading;
 using Telerik.WinControls.Data;
 using Telerik.WinControls;
 using POS.DataService.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.Expert.Properties;
 using POS.Expert.Forms;
@@ -241,6 +241,21 @@ namespace POS.Expert.Modules
 		#endregion
 
 		#region Toolbuttonklicks
+
+		/// <summary>
+		/// Novy nebo zmeneny sklad se ulozi, odebrany smaze.
+		/// </summary>
+		private void grdStock_RowsChanged(object sender, GridViewCollectionChangedEventArgs e)
+		{
+			foreach (var row in e.NewItems)
+			{
+				var stock = (Stock)row.DataBoundItem;
+				if (e.Action == NotifyCollectionChangedAction.Remove)
+					_stockService.DeleteStock(stock);
+				else if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.ItemChanged)
+					stock.pkID = _stockService.SaveStock(stock).pkID;
+			}
+		}
 
 		private void DeleteStock_Click(object sender, EventArgs e)
 		{

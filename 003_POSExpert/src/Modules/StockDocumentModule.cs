@@ -9,15 +9,13 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Reporting.WinForms;
 
 using POS.DataService.Code;
-using POS.DataService.Exceptions;
 using POS.DataService.Model;
 using POS.DataService.ModelView;
 using POS.DataService.Services;
-using POS.Expert.Base;
 using POS.Expert.Forms;
 using POS.Print;
 using POS.Security;

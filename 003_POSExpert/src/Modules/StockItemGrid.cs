@@ -1,10 +1,8 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Code;
 using POS.DataService.Model;
 using POS.DataService.Services;
-using POS.DataService.Util;
 using POS.Expert.Controls;
-using POS.Expert.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

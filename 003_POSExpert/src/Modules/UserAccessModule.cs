@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using POS.DataService.Services;
 using POS.DataService.ModelView;
 using POS.DataService.Model;
@@ -13,7 +13,6 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using POS.Security;
-using POS.DataService.Common;
 
 namespace POS.Expert.Modules
 {

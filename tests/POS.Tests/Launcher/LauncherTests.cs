@@ -16,8 +16,15 @@ namespace POS.Tests.Launcher
 {
     /// <summary>
     /// The launcher works in its working directory (licence.xml, module folders): here launcher-test/ beside the
-    /// test assembly, which the test project's App.config points LaunchAppPath and UpdateSource at.
+    /// test assembly, which the test project's App.config points LaunchAppPath and UpdateSource at. The working
+    /// directory is the process's, so these tests run apart from all others.
     /// </summary>
+    [CollectionDefinition("Launcher", DisableParallelization = true)]
+    public class LauncherCollection
+    {
+    }
+
+    [Collection("Launcher")]
     public class LauncherTests : IDisposable
     {
         private readonly string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "launcher-test");

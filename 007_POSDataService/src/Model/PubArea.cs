@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Data.Objects.DataClasses;
+
+namespace POS.DataService.Model
+{
+    [MetadataType(typeof(PubAreaMetadata))]
+    public partial class PubArea : EntityObject
+    {
+        private int _pkID;
+        public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
+        private bool _deleted;
+        public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
+        private EntityCollection<POSPubArea> _posPubArea;
+        public EntityCollection<POSPubArea> POSPubArea { get { return _posPubArea ?? (_posPubArea = new EntityCollection<POSPubArea>()); } set { _posPubArea = value; } }
+        private EntityCollection<PubItem> _pubItem;
+        public EntityCollection<PubItem> PubItem { get { return _pubItem ?? (_pubItem = new EntityCollection<PubItem>()); } set { _pubItem = value; } }
+
+        public class PubAreaMetadata
+        {
+        }
+    }
+}
