@@ -13,11 +13,11 @@ namespace EvdaVan
 {
     /// <summary>
     /// Versions and updates of the suite's modules. Installed versions come from version.txt in each module's
-    /// folder and the database version from the database of POS.Expert.exe.config (SollaViaEntities). New
-    /// versions come from the update source (appSetting UpdateSource: a folder, relative to the launcher's
-    /// folder or absolute, or an http:// address): versions.json there names each module's version and files,
-    /// and the files lie in a folder named after the module (Launcher, Manager, Client, Sync, Reports,
-    /// Central; Db holds SQL scripts).
+    /// folder, the database version from the AppConfig row DbVersion in the database of POS.Expert.exe.config
+    /// (SollaViaEntities). New versions come from the update source (appSetting UpdateSource: a folder, relative
+    /// to the launcher's folder or absolute, or an http:// address): versions.json there names each module's
+    /// version and files, and the files lie in a folder named after the module (Launcher, Manager, Client,
+    /// Sync, Reports, Central; Db holds SQL scripts).
     /// </summary>
     public class SharedUpdater
     {
@@ -91,13 +91,16 @@ namespace EvdaVan
             using (var cmd = new NpgsqlCommand("SELECT value FROM AppConfig WHERE itemKey = @key", conn))
             {
                 cmd.Parameters.AddWithValue("key", DB_VERSION_KEY);
-                currentDbVersion = new Version((string)cmd.ExecuteScalar());
+                object version = cmd.ExecuteScalar();
+                if (version == null) throw new InvalidOperationException("V tabulce AppConfig chybí položka " + DB_VERSION_KEY + ".");
+                currentDbVersion = new Version((string)version);
             }
         }
 
         private NpgsqlConnection OpenDb()
         {
-            Configuration posConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationManager.AppSettings["LaunchAppPath"]);
+            // The launcher's FixCompatibility reads the same file: POS.Expert.exe in the working directory.
+            Configuration posConfig = ConfigurationManager.OpenExeConfiguration(Path.Combine(Environment.CurrentDirectory, "POS.Expert.exe"));
             ConnectionStringSettings entities = posConfig.ConnectionStrings.ConnectionStrings["SollaViaEntities"];
             if (entities == null) throw new ConfigurationErrorsException("V " + posConfig.FilePath + " chybí připojení SollaViaEntities.");
 
@@ -144,7 +147,8 @@ namespace EvdaVan
         }
 
         /// <summary>
-        /// Runs the Db scripts of the update source in one transaction and stores the new version.
+        /// Runs the Db scripts of the update source in one transaction and stores the new version. Progress goes to
+        /// the worker, if any, under module -1 (the launcher runs it on its own thread with none).
         /// </summary>
         public void UpdateDb(BackgroundWorker worker)
         {
