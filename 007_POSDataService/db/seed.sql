@@ -7,6 +7,8 @@ INSERT INTO Contact (pkID, CompanyName, Street, City, Zip, Country, Registration
 INSERT INTO Department (pkID, Name) VALUES (1, 'Provozovna');
 INSERT INTO Stock (pkID, Name, Department_FK) VALUES (1, 'Hlavní sklad', 1);
 INSERT INTO POSConfig (pkID, Name, Number, StockItemSource_FK, ProductSource_FK, FiscalType, PriceLevel, CountOfBillCopy) VALUES (1, 'Pokladna 1', '1', 1, 1, 0, 1, 1);
+-- Templates of the pub designer's objects: its toolbar offers one button for each.
+INSERT INTO PubComponent (pkID, Name) VALUES (1, 'Stůl'), (2, 'Bar');
 
 -- The first user: login admin, password admin, all rights on every module.
 INSERT INTO "user" (pkID, Contact_FK, FirstName, LastName, LoginName, LoginPassword, LoginDate) VALUES
