@@ -17,6 +17,8 @@ namespace POS.DataService.ModelView
         public decimal DiffQuantity { get; set; }
         public decimal UnitPrice { get; set; }
         public decimal DiffPrice { get; set; }
+        public decimal SalePrice { get; set; }
+        public decimal DifferenceAmountInSalePrice { get { return DiffQuantity * SalePrice; } }
         public int PrintOrder { get; set; }
 
         public static IEnumerable<InventoryCheckItemView> FromInventoryCheckItem(IEnumerable<InventoryCheckItem> items)
@@ -33,6 +35,7 @@ namespace POS.DataService.ModelView
                 DiffQuantity = p.DiffQuantity,
                 UnitPrice = p.UnitPrice,
                 DiffPrice = p.DiffQuantity * p.UnitPrice,
+                SalePrice = p.StockItem != null ? p.StockItem.SalePrice : 0M,
                 PrintOrder = p.printOrder
             }).ToList();
         }

@@ -18,6 +18,7 @@ namespace POS.DataService.ModelView
         public string DestinationStockName { get; set; }
         public string DepartmentName { get; set; }
         public string CompanyName { get; set; }
+        public string ContactName { get; set; }
         public decimal TotalPrice { get; set; }
         public decimal TotalPriceWithVat { get; set; }
 
@@ -40,6 +41,7 @@ namespace POS.DataService.ModelView
                 DestinationStockName = stockName(document.DestinationStock_FK),
                 DepartmentName = sysService.GetDepartments(true).Where(p => p.pkID == document.Department_FK).Select(p => p.Name).FirstOrDefault(),
                 CompanyName = company != null ? company.CompanyName : null,
+                ContactName = document.Contact != null ? document.Contact.CompanyName : null,
                 TotalPrice = transactions.Sum(p => p.TotalPrice),
                 TotalPriceWithVat = transactions.Sum(p => p.TotalPriceWithVat)
             };

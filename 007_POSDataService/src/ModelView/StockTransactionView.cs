@@ -16,6 +16,8 @@ namespace POS.DataService.ModelView
         public decimal VatRate { get; set; }
         public decimal TotalPrice { get; set; }
         public decimal TotalPriceWithVat { get; set; }
+        public decimal SalePriceWithVat { get; set; }
+        public decimal TotalSalePriceWithVat { get { return Quantity * SalePriceWithVat; } }
         public int PrintOrder { get; set; }
 
         public static IEnumerable<StockTransactionView> FromStockTransaction(IEnumerable<StockTransaction> transactions)
@@ -31,6 +33,7 @@ namespace POS.DataService.ModelView
                 VatRate = p.VatRate,
                 TotalPrice = p.TotalPrice,
                 TotalPriceWithVat = p.TotalPriceWithVat,
+                SalePriceWithVat = p.StockItem != null ? p.StockItem.SalePrice : 0M,
                 PrintOrder = p.printOrder
             }).ToList();
         }

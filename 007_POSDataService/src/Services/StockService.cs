@@ -1161,7 +1161,7 @@ namespace POS.DataService.Services
         public IList<InventoryCheckItemView> GetInventoryCheckItemView(int inventoryCheckId)
         {
             return Query<InventoryCheckItemView>("SELECT i.pkID AS StockItemID, i.ItemNo, i.Name, c.Name AS CategoryName, u.Name AS UnitName, r.Quantity, r.NewQuantity, " +
-                "r.NewQuantity - r.Quantity AS DiffQuantity, r.UnitPrice, round((r.NewQuantity - r.Quantity) * r.UnitPrice, 2) AS DiffPrice, r.printOrder AS PrintOrder " +
+                "r.NewQuantity - r.Quantity AS DiffQuantity, r.UnitPrice, round((r.NewQuantity - r.Quantity) * r.UnitPrice, 2) AS DiffPrice, i.SalePrice, r.printOrder AS PrintOrder " +
                 "FROM InventoryCheckItem r JOIN StockItem i ON i.pkID = r.StockItem_FK LEFT JOIN StockCategory c ON c.pkID = i.StockCategory_FK " +
                 "LEFT JOIN StockUnit u ON u.pkID = i.StockUnit_FK WHERE r.InventoryCheck_FK = @inventoryCheckId AND NOT r.Deleted ORDER BY r.printOrder, r.pkID",
                 new { inventoryCheckId });
