@@ -175,6 +175,7 @@ INSERT INTO Enumeration (EnumerationType, ItemKey, ItemValue, ListOrder) VALUES
 -- A value for every ConfigKey; dataType names the CLR type GetConfigValue returns (itemTitle names the property of the
 -- configuration dialog, so it is unique).
 INSERT INTO AppConfig (itemKey, configCategory, itemTitle, itemDescription, dataType, value, readOnly) VALUES
+    ('DbVersion', 'Systém', 'Verze databáze', 'Verze schématu databáze; mění ji aktualizace z launcheru.', 'System.String', '1.0.0.0', true),
     ('AllowPLU', 'Sklad', 'Povolit PLU', 'Etikety mohou nést kód PLU.', 'System.Boolean', 'False', false),
     ('BatchQuantityPrecision', 'Výroba', 'Přesnost množství dávky', 'Na kolik se zaokrouhluje množství výrobní dávky.', 'System.Decimal', '1', false),
     ('CONFIG_REPORT_PRODUCTION', 'Reporty', 'Report výroby', 'Vlastní report výroby (prázdné: žádný).', 'System.String', '', false),
