@@ -200,7 +200,9 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class GridViewDecimalColumn : GridViewDataColumn
+    /// <summary>A text box column for numbers (StockItemSearchForm2 puts both kinds in one implicitly typed array, so one
+    /// must derive from the other).</summary>
+    public class GridViewDecimalColumn : GridViewTextBoxColumn
     {
         public GridViewDecimalColumn()
         {
