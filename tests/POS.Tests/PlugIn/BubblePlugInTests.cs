@@ -63,6 +63,7 @@ namespace POS.Tests.PlugIn
                 StockCategory category = service.SaveStockCategory(new StockCategory { Name = "Kontrola " + itemNo, Stock_FK = StockId, Visible = true });
                 item = service.NewStockItem(1);
                 item.Name = name;
+                item.ShortName = name;
                 item.ItemNo = itemNo;
                 item.Stock_FK = StockId;
                 item.StockCategory_FK = category.pkID;
