@@ -1016,14 +1016,14 @@ namespace POS.Expert.Modules
             if (_cipherProcessfrm == null)
             {
                 this._cipherProcessfrm = new CipherLabProcessForm();
-                int departmentID = (int)this._stockService.GetConfigValue(ConfigKey.CipherLabExportDepartmentID);
-                int stockID = (int)this._stockService.GetConfigValue(ConfigKey.CipherLabExportStockID);
+                int port = (int)this._stockService.GetConfigValue(ConfigKey.CipherLab1503COMPort);
+                int baudRate = (int)this._stockService.GetConfigValue(ConfigKey.CipherLab1503BaudRate);
                 // Passes the items of the rows currently shown in the grid.
                 var emptyMessage = (from p in this.grdStockContent.ChildRows
                                     select p.DataBoundItem as StockItem);
 
                 _cipherProcessfrm.Show(this);
-                _cipherProcessfrm.SendLookUpRecords(departmentID, stockID, emptyMessage,
+                _cipherProcessfrm.SendLookUpRecords(port, baudRate, emptyMessage,
                    new EventHandler(this.CipherLabExportFinished));
             }
         }
