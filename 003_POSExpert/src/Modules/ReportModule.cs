@@ -161,7 +161,8 @@ namespace POS.Expert.Modules
 
 		void _srcReports_PositionChanged(object sender, EventArgs e)
 		{
-			if (_srcReports.Current != null)
+			// Mono raises PositionChanged before the position is set; while Position is -1, Current throws.
+			if (_srcReports.Position >= 0 && _srcReports.Current != null)
 			{
 				ServerReportItem reportItem = (ServerReportItem)_srcReports.Current;
 				// ReportPath must be set first, because SetDefaultParameters reads the parameters

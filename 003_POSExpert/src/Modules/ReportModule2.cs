@@ -175,7 +175,8 @@ namespace POS.Expert.Modules
         /// </summary>
         void _srcReports_PositionChanged(object sender, EventArgs e)
         {
-            if (_srcReports.Current != null)
+            // Mono raises PositionChanged before the position is set; while Position is -1, Current throws.
+            if (_srcReports.Position >= 0 && _srcReports.Current != null)
             {
                 ServerReportItem i = (ServerReportItem)_srcReports.Current;
                 var src=new UriReportSource();
