@@ -8,6 +8,13 @@ namespace Telerik.WinControls.UI
     {
         private RootRadElement rootElement;
 
+        /// <summary>The designer gives Rad text boxes a transparent back colour, which a TextBox can't show: it keeps its own.</summary>
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A == 255 ? value : System.Drawing.Color.Empty; }
+        }
+
         public RootRadElement RootElement
         {
             get { return rootElement ?? (rootElement = new RootRadElement(this)); }

@@ -23,6 +23,13 @@ namespace Telerik.WinControls.UI
                     : new System.Collections.ArrayList(((System.Collections.IEnumerable)value).Cast<object>().ToList()); }
         }
 
+        /// <summary>The designer gives Rad drop-downs a transparent back colour, which a ComboBox can't show: it keeps its own.</summary>
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A == 255 ? value : System.Drawing.Color.Empty; }
+        }
+
         public RadDropDownList()
         {
             items = new RadListDataItemCollection(this);
@@ -74,21 +81,22 @@ namespace Telerik.WinControls.UI
             get
             {
                 if (DataSource != null)
-                    return base.SelectedValue;
+                    return string.IsNullOrEmpty(ValueMember) ? base.SelectedItem : base.SelectedValue;
                 RadListDataItem item = base.SelectedItem as RadListDataItem;
                 return item != null ? item.Value : null;
             }
             set
             {
-                if (DataSource != null)
+                if (DataSource != null && !string.IsNullOrEmpty(ValueMember))
                 {
                     base.SelectedValue = value;
                     return;
                 }
-                int index = -1;
-                for (int i = 0; i < items.Count && index < 0; i++)
+                // Without a value member (plain items, or a list of numbers or texts) the value is the item itself.
+                int index = -1, count = DataSource != null ? base.Items.Count : items.Count;
+                for (int i = 0; i < count && index < 0; i++)
                 {
-                    object itemValue = items[i].Value;
+                    object itemValue = DataSource != null ? base.Items[i] : items[i].Value;
                     if (Equals(itemValue, value) || (itemValue != null && value != null && itemValue.ToString() == value.ToString()))
                         index = i;
                 }
