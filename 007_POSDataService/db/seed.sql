@@ -6,7 +6,8 @@ INSERT INTO Contact (pkID, CompanyName, Street, City, Zip, Country, Registration
     (1, 'Moje firma s.r.o.', 'Hlavní 1', 'Praha', '110 00', 'CZ', '12345678', 'CZ12345678', true);
 INSERT INTO Department (pkID, Name) VALUES (1, 'Provozovna');
 INSERT INTO Stock (pkID, Name, Department_FK) VALUES (1, 'Hlavní sklad', 1);
-INSERT INTO POSConfig (pkID, Name, Number, StockItemSource_FK, ProductSource_FK, FiscalType, PriceLevel, CountOfBillCopy) VALUES (1, 'Pokladna 1', '1', 1, 1, 0, 1, 1);
+INSERT INTO POSConfig (pkID, Name, Number, StockItemSource_FK, ProductSource_FK, FiscalType, PriceLevel, CountOfBillCopy, BillPrinterPath, BillFontSizeRatio, FontSizeRatio, CountOfBtnColumns, CountOfBtnRows, PreBillText)
+    VALUES (1, 'Pokladna 1', '1', 1, 1, 0, 1, 1, 'BillPrinter', 1, 1, 5, 5, 'Děkujeme za návštěvu');
 -- Templates of the pub designer's objects: its toolbar offers one button for each.
 INSERT INTO PubComponent (pkID, Name) VALUES (1, 'Stůl'), (2, 'Bar');
 

@@ -133,5 +133,39 @@ namespace POS.Tests.Expert
                 Assert.NotEqual(7M, accService.GetContact(small).DiscountPercent);
             }
         }
+
+        [Fact]
+        public void TillConfigurationSavesItsChoicesAndListsThroughTheForm()
+        {
+            using (var form = new POSConfigForm(1))
+            {
+                form.Show();
+                Field<RadRadioButton>(form, "optEan1").IsChecked = true;
+                Field<RadRadioButton>(form, "optScaleMettler").IsChecked = true;
+                // The user opens the fiscal printer's page, picks the printer and its port, and leaves the fields.
+                foreach (var change in new[] { Tuple.Create("cboFiscalType", (object)6), Tuple.Create("cboFiscalPort", (object)"COM3") })
+                {
+                    var combo = Field<RadDropDownList>(form, change.Item1);
+                    var page = combo.Parent;
+                    while (!(page is RadPageViewPage))
+                        page = page.Parent;
+                    ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
+                    Application.DoEvents();
+                    combo.SelectedValue = change.Item2;
+                    foreach (Binding binding in combo.DataBindings)
+                        binding.WriteValue();
+                }
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var posService = ServiceLocator.Current.GetInstance<IPOSService>())
+            {
+                var config = posService.GetPOSConfig(1);
+                Assert.Equal(1, config.SortBy);
+                Assert.Equal(1, config.ScaleType);
+                Assert.Equal(6, config.FiscalType);
+                Assert.Equal("COM3", config.FiscalPrinterPort);
+            }
+        }
     }
 }
