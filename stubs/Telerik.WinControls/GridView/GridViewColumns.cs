@@ -165,7 +165,7 @@ namespace Telerik.WinControls.UI
 
         protected override DataGridViewColumn CreateColumn()
         {
-            return new DataGridViewTextBoxColumn();
+            return new DataGridViewTextBoxColumn { CellTemplate = new GridTextBoxCell() };
         }
 
         /// <summary>The text the cell shows for a value.</summary>
@@ -332,7 +332,7 @@ namespace Telerik.WinControls.UI
 
         protected override DataGridViewColumn CreateColumn()
         {
-            DataGridViewComboBoxColumn c = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn c = new DataGridViewComboBoxColumn { CellTemplate = new GridComboBoxCell() };
             c.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             return c;
         }
@@ -349,8 +349,9 @@ namespace Telerik.WinControls.UI
             {
                 dataSource = value;
                 Combo.DataSource = value;
+                // The rows are made again, so that their cells list the new items too.
                 if (OwnerGrid != null)
-                    OwnerGrid.Invalidate();
+                    OwnerGrid.RefreshView();
             }
         }
 
@@ -366,10 +367,40 @@ namespace Telerik.WinControls.UI
             set { Combo.ValueMember = value; }
         }
 
+        /// <summary>The place in DataSource of the item whose ValueMember equals the value (-1 when none does).</summary>
+        public int IndexOfValue(object value)
+        {
+            System.Collections.IEnumerable list = ListBindingHelper.GetList(dataSource) as System.Collections.IEnumerable;
+            if (value == null || list == null)
+                return -1;
+            int i = 0;
+            foreach (object item in list)
+            {
+                if (Equals(GridDataAccess.GetValue(item, ValueMember), value))
+                    return i;
+                i++;
+            }
+            return -1;
+        }
+
+        /// <summary>The ValueMember of the item whose DisplayMember text is the given text (null when none is).</summary>
+        public object ParseDisplayText(string text)
+        {
+            System.Collections.IEnumerable list = ListBindingHelper.GetList(dataSource) as System.Collections.IEnumerable;
+            if (string.IsNullOrEmpty(text) || list == null)
+                return null;
+            foreach (object item in list)
+            {
+                if (Convert.ToString(GridDataAccess.GetValue(item, DisplayMember), CultureInfo.CurrentCulture) == text)
+                    return GridDataAccess.GetValue(item, ValueMember);
+            }
+            return null;
+        }
+
         /// <summary>Shows DisplayMember of the item whose ValueMember equals the value.</summary>
         public override string FormatValue(object value)
         {
-            System.Collections.IEnumerable list = dataSource as System.Collections.IEnumerable;
+            System.Collections.IEnumerable list = ListBindingHelper.GetList(dataSource) as System.Collections.IEnumerable;
             if (value == null || list == null)
                 return base.FormatValue(value);
             foreach (object item in list)
@@ -407,6 +438,42 @@ namespace Telerik.WinControls.UI
                 editor.ValueMember = ValueMember;
                 return editor;
             }
+        }
+    }
+
+    /// <summary>A text cell that reads numbers with their format's symbols (currency, percent, group spaces).</summary>
+    public class GridTextBoxCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            string text = formattedValue as string;
+            Type type = ValueType == null ? null : Nullable.GetUnderlyingType(ValueType) ?? ValueType;
+            bool number = type == typeof(decimal) || type == typeof(double) || type == typeof(float) || type == typeof(int)
+                || type == typeof(long) || type == typeof(short);
+            if (text == null || !number)
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            NumberFormatInfo nf = CultureInfo.CurrentCulture.NumberFormat;
+            string digits = new string(text.Where(ch => char.IsDigit(ch) || ch == '-' || nf.NumberDecimalSeparator.IndexOf(ch) >= 0).ToArray());
+            if (digits.Length == 0)
+                return null;
+            return Convert.ChangeType(decimal.Parse(digits, NumberStyles.Number, nf), type, CultureInfo.CurrentCulture);
+        }
+    }
+
+    /// <summary>A combo box cell whose value is the chosen item's ValueMember (Mono would parse the shown text instead).</summary>
+    public class GridComboBoxCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            GridViewComboBoxColumn column = OwningColumn != null ? OwningColumn.Tag as GridViewComboBoxColumn : null;
+            if (column == null)
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            ComboBox editor = DataGridView != null ? DataGridView.EditingControl as ComboBox : null;
+            if (editor != null && DataGridView.CurrentCell == this)
+                return editor.SelectedItem != null ? GridDataAccess.GetValue(editor.SelectedItem, column.ValueMember) : null;
+            return column.ParseDisplayText(formattedValue as string);
         }
     }
 
