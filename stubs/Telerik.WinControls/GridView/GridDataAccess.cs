@@ -69,7 +69,8 @@ namespace Telerik.WinControls.UI
             return null;
         }
 
-        /// <summary>Writes the value (converted to the property's type); false when the path can't be written.</summary>
+        /// <summary>Writes the value (converted to the property's type); false when the path can't be written or the
+        /// property holds that value already.</summary>
         public static bool SetValue(object item, string path, object value)
         {
             if (item == null || string.IsNullOrEmpty(path))
@@ -85,8 +86,9 @@ namespace Telerik.WinControls.UI
             if (p == null || p.IsReadOnly)
                 return false;
             object converted = ConvertTo(value, p.PropertyType);
-            if (!Equals(p.GetValue(item), converted))
-                p.SetValue(item, converted);
+            if (Equals(p.GetValue(item), converted))
+                return false;
+            p.SetValue(item, converted);
             return true;
         }
 

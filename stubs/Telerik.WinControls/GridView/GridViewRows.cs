@@ -80,12 +80,15 @@ namespace Telerik.WinControls.UI
             return unboundValues.TryGetValue(column, out value) ? value : null;
         }
 
-        internal void SetValue(GridViewDataColumn column, object value)
+        /// <summary>Stores a cell's value (in the item when the column shows one of its properties); true when it changed.</summary>
+        internal bool SetValue(GridViewDataColumn column, object value)
         {
             if (DataBoundItem != null && string.IsNullOrEmpty(column.Expression) && GridDataAccess.HasPath(DataBoundItem, column.FieldName))
-                GridDataAccess.SetValue(DataBoundItem, column.FieldName, value);
-            else
-                unboundValues[column] = value;
+                return GridDataAccess.SetValue(DataBoundItem, column.FieldName, value);
+            object old;
+            bool changed = !unboundValues.TryGetValue(column, out old) || !Equals(old, value);
+            unboundValues[column] = value;
+            return changed;
         }
 
         /// <summary>Values the user typed into a new row, for the item created when the row is committed.</summary>
