@@ -167,5 +167,25 @@ namespace POS.Tests.Expert
                 Assert.Equal("COM3", config.FiscalPrinterPort);
             }
         }
+
+        /// <summary>Every form the modules create without arguments builds its controls from its resources.</summary>
+        [Fact]
+        public void EveryFormWithoutArgumentsBuildsFromItsResources()
+        {
+            var failed = new System.Collections.Generic.List<string>();
+            foreach (var type in typeof(MainForm).Assembly.GetTypes()
+                .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null))
+            {
+                try
+                {
+                    ((Form)Activator.CreateInstance(type)).Dispose();
+                }
+                catch (TargetInvocationException ex)
+                {
+                    failed.Add(type.Name + ": " + ex.InnerException.Message);
+                }
+            }
+            Assert.Empty(failed);
+        }
     }
 }
