@@ -253,7 +253,7 @@ namespace POS.Expert.Forms
             e.Cancel = true;
 
             // Rebind to the rows that are not flagged, so the flagged ones disappear from view.
-            _srcVolumes.DataSource = _item.StockItemVolume.Where(p => !p.Deleted);
+            _srcVolumes.DataSource = _item.StockItemVolume.Where(p => !p.Deleted).ToList();
         }
 
         private void grdSalePrices_CellClick(object sender, GridViewCellEventArgs e)
@@ -279,7 +279,7 @@ namespace POS.Expert.Forms
             e.Cancel = true;
 
             // Rebind to the rows that are not flagged, so the flagged ones disappear from view.
-            _srcProductItems.DataSource = _item.StockProductItems.Where(p => !p.Deleted);
+            _srcProductItems.DataSource = _item.StockProductItems.Where(p => !p.Deleted).ToList();
         }
 
         private void Ean1CRC_StockItemForm_Click(object sender, EventArgs e)

@@ -191,7 +191,7 @@ namespace POS.Expert.Forms {
 				}
 				_item.StockProductItems.Add(newItem);
 				// Rebinding refreshes the grid and hides rows marked Deleted.
-				_srcProductItems.DataSource = _item.StockProductItems.Where(p => !p.Deleted);
+				_srcProductItems.DataSource = _item.StockProductItems.Where(p => !p.Deleted).ToList();
 			} else {
 				MessageBox.Show(StockContentModule.MyselfReferenceError, null, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -233,7 +233,7 @@ namespace POS.Expert.Forms {
 						newItem.StockUnit = stockProduct.StockUnit;
 					}
 					_item.StockProductItems.Add(newItem);
-					_srcProductItems.DataSource = _item.StockProductItems.Where(p => !p.Deleted);
+					_srcProductItems.DataSource = _item.StockProductItems.Where(p => !p.Deleted).ToList();
 				}
 			}
 			searchForm.Dispose();

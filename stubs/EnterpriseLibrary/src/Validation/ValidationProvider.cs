@@ -24,6 +24,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WinForms
             public bool PerformValidation;
             public string SourcePropertyName;
             public string ValidatedProperty;
+            public bool Valid = true;
         }
 
         private readonly Dictionary<Control, ValidatedControl> _controls = new Dictionary<Control, ValidatedControl>();
@@ -41,19 +42,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WinForms
         public string SourceTypeName { get; set; }
 
         /// <summary>
-        /// Validates every control set to perform validation and tells whether all passed.
+        /// Tells whether every control passed its last validation (when it was left or asked for); a control
+        /// not validated yet counts as valid.
         /// </summary>
         public bool IsValid
         {
-            get
-            {
-                bool valid = true;
-                foreach (var control in _controls.Where(c => c.Value.PerformValidation).Select(c => c.Key).ToList())
-                {
-                    valid &= Validate(control);
-                }
-                return valid;
-            }
+            get { return _controls.Values.All(c => c.Valid); }
         }
 
         public void SetPerformValidation(Control control, bool value)
@@ -140,7 +134,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Integration.WinForms
             {
                 ErrorProvider.SetError(control, string.Join(Environment.NewLine, errors));
             }
-            return errors.Count == 0;
+            item.Valid = errors.Count == 0;
+            return item.Valid;
         }
 
         /// <summary>

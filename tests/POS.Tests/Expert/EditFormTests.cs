@@ -1,0 +1,249 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonServiceLocator;
+using POS.DataService.Model;
+using POS.DataService.Services;
+using POS.Expert;
+using POS.Expert.Controls;
+using POS.Expert.Forms;
+using POS.Expert.Modules;
+using POS.Security;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace POS.Tests.Expert
+{
+    /// <summary>
+    /// The edit forms of the stock, invoice, order, stocktaking and production modules, filled and confirmed as a user
+    /// would, on the services Bootstrapper registers.
+    /// </summary>
+    [Collection("Expert")]
+    public class EditFormTests : IDisposable
+    {
+        private const int StockId = 1;
+        private readonly IStockService _stockService;
+
+        public EditFormTests()
+        {
+            Bootstrapper.ConfigureUnityContainer();
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+                DataServiceContext.Current.User = sysService.Login("admin", "admin");
+            _stockService = ServiceLocator.Current.GetInstance<IStockService>();
+        }
+
+        public void Dispose()
+        {
+            _stockService.Dispose();
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            var type = form.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static object Call(object form, string method, params object[] args)
+        {
+            var type = form.GetType();
+            while (type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
+        /// <summary>Clicks OK as the button does: the form takes the button's result, then the handler runs.</summary>
+        private static void ClickOK(Form form)
+        {
+            form.DialogResult = Field<RadButton>(form, "cmdOK").DialogResult;
+            Call(form, "cmdOK_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Closes the message boxes the code under test shows and keeps their texts.</summary>
+        private static Timer CloseBoxes(System.Collections.Generic.List<string> texts)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Opens the page that holds the control, lets the change happen and leaves the field.</summary>
+        private static void Enter<T>(Form form, string name, Action<T> change) where T : Control
+        {
+            var control = Field<T>(form, name);
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is RadPageViewPage)
+                    ((RadPageView)c.Parent).SelectedPage = (RadPageViewPage)c;
+            Application.DoEvents();
+            change(control);
+            foreach (Binding binding in control.DataBindings)
+                binding.WriteValue();
+        }
+
+        /// <summary>Answers the next message boxes with Yes while the code under test waits for them.</summary>
+        private static Timer AnswerYes(System.Collections.Generic.List<string> texts = null)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (texts != null)
+                        texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private StockItem NewItem(decimal salePriceWithVat = 121M)
+        {
+            var category = _stockService.SaveStockCategory(new StockCategory { Name = "Test " + Guid.NewGuid().ToString("N"), Stock_FK = StockId, Visible = true });
+            var item = _stockService.NewStockItem(1);
+            item.Name = item.ItemNo = Guid.NewGuid().ToString("N").Substring(0, 12);
+            item.Stock_FK = StockId;
+            item.StockCategory_FK = category.pkID;
+            item.StockUnit_FK = 1;
+            item.DefaultPrice = item.StockItemPrices.First(p => p.PriceLevel == 1);
+            item.DefaultPrice.SalePriceWithVAT = salePriceWithVat;
+            item.DefaultPrice.SalePrice = salePriceWithVat / 1.21M;
+            return _stockService.SaveStockItem(item);
+        }
+
+        private void Receive(StockItem item, decimal quantity)
+        {
+            var doc = new StockDocument { DocType = (int)StockDocumentType.Receipt, Stock_FK = StockId, DocDate = DateTime.Today.AddDays(-1) };
+            doc.StockTransaction.Add(new StockTransaction { StockItem_FK = item.pkID, Quantity = quantity, UnitPrice = 10M });
+            _stockService.SaveStockDocument(doc);
+        }
+
+        [Fact]
+        public void IssuedInvoiceWithItemsIsSavedWithItsTotals()
+        {
+            var item = NewItem();
+            int invoiceId;
+            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
+                var boxes = new System.Collections.Generic.List<string>();
+                using (CloseBoxes(boxes))
+                    ClickOK(form);
+                Assert.Empty(boxes);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                invoiceId = form.Invoice.pkID;
+            }
+            var invoice = _stockService.GetInvoice(invoiceId);
+            Assert.StartsWith(DateTime.Today.Year + "1", invoice.InvoiceNo);
+            Assert.Equal(242M, invoice.TotalAmountWithVat);
+            Assert.Equal(item.pkID, invoice.InvoiceItem.Single().StockItem_FK);
+        }
+
+        [Fact]
+        public void DeliveryNoteReleasesItsItemsFromTheStock()
+        {
+            var item = NewItem();
+            Receive(item, 5M);
+            using (var form = new InvoiceForm(InvoiceType.DeliveryNote))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 3M, (decimal?)100M, 21M, item.StockUnit);
+                var boxes = new System.Collections.Generic.List<string>();
+                using (CloseBoxes(boxes))
+                    ClickOK(form);
+                Assert.Empty(boxes);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.NotNull(form.Invoice.StockDocument_FK);
+            }
+            Assert.Equal(2M, _stockService.GetStockItem(item.pkID).Quantity);
+        }
+
+        [Fact]
+        public void IssuedOrderWithItemsIsSavedAndProcessedIntoAReceipt()
+        {
+            var item = NewItem();
+            Order order;
+            using (var form = new OrderForm(StockId, DateTime.Today, OrderType.IssuedOrder))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 4M, (decimal?)10M, 21M, item.StockUnit);
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                order = form.Order;
+            }
+            var texts = new System.Collections.Generic.List<string>();
+            using (var main = new MainForm())
+            {
+                Assert.True(main.LogIn("admin", "admin"));
+                main.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Objednávky" }, typeof(IssuedOrderModule)));
+                var module = main.CurrentModule;
+                // The module's grid takes a current row only on screen.
+                using (var window = new Form())
+                {
+                    window.Controls.Add(module);
+                    window.Show();
+                    var grid = Field<RadGridView>(module, "grdOrders");
+                    grid.CurrentRow = grid.Rows.Single(r => ((Order)r.DataBoundItem).pkID == order.pkID);
+                    using (AnswerYes(texts))
+                        Call(module, "ProcessOrder_Click", new CommandBarButton { Name = "CreateReceipt" }, EventArgs.Empty);
+                }
+                Assert.Equal(2, texts.Count); // the question, then the report of the created document
+            }
+            using (var orderService = ServiceLocator.Current.GetInstance<IOrderService>())
+                Assert.NotNull(orderService.GetOrder(order.pkID).StockDocument_FK);
+            Assert.Equal(4M, _stockService.GetStockItem(item.pkID).Quantity);
+        }
+
+        [Fact]
+        public void NewProductWithPriceAndRecipeLineIsSavedAndSavesAgainWhenOpened()
+        {
+            var component = NewItem();
+            int productId;
+            string name = "Výrobek " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var form = new StockItemForm(StockId, null, true))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtName", c => c.Text = name);
+                Enter<StockCategories>(form, "stockCategories1", c => c.SelectedCategoryID = component.StockCategory_FK);
+                var price = form.StockItem.StockItemPrices.First(p => p.PriceLevel == 1);
+                price.SalePriceWithVAT = 60.5M;
+                price.SalePrice = 50M;
+                Call(form, "_searchForm_OnStockItemInserting", component, null, 2M, null, 21M, component.StockUnit);
+                var boxes = new System.Collections.Generic.List<string>();
+                using (CloseBoxes(boxes))
+                    ClickOK(form);
+                Assert.Empty(boxes);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                productId = form.StockItem.pkID;
+            }
+            var product = _stockService.GetStockItem(productId, true);
+            Assert.Equal(name, product.Name);
+            Assert.True(product.IsProduct);
+            Assert.Equal(60.5M, product.DefaultPrice.SalePriceWithVAT);
+            Assert.Equal(2M, product.StockProductItems.Single(p => !p.Deleted && p.StockItem_FK == component.pkID).Quantity);
+
+            using (var form = new StockItemForm(productId, false))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtName", c => c.Text = name + " 2");
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            product = _stockService.GetStockItem(productId, true);
+            Assert.Equal(name + " 2", product.Name);
+            Assert.Equal(60.5M, product.DefaultPrice.SalePriceWithVAT);
+            Assert.Single(product.StockProductItems.Where(p => !p.Deleted));
+        }
+    }
+}
