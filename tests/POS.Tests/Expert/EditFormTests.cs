@@ -107,12 +107,12 @@ namespace POS.Tests.Expert
             return timer;
         }
 
-        private StockItem NewItem(decimal salePriceWithVat = 121M)
+        private StockItem NewItem(decimal salePriceWithVat = 121M, int stockId = StockId)
         {
-            var category = _stockService.SaveStockCategory(new StockCategory { Name = "Test " + Guid.NewGuid().ToString("N"), Stock_FK = StockId, Visible = true });
+            var category = _stockService.SaveStockCategory(new StockCategory { Name = "Test " + Guid.NewGuid().ToString("N"), Stock_FK = stockId, Visible = true });
             var item = _stockService.NewStockItem(1);
             item.Name = item.ItemNo = Guid.NewGuid().ToString("N").Substring(0, 12);
-            item.Stock_FK = StockId;
+            item.Stock_FK = stockId;
             item.StockCategory_FK = category.pkID;
             item.StockUnit_FK = 1;
             item.DefaultPrice = item.StockItemPrices.First(p => p.PriceLevel == 1);
@@ -123,7 +123,7 @@ namespace POS.Tests.Expert
 
         private void Receive(StockItem item, decimal quantity)
         {
-            var doc = new StockDocument { DocType = (int)StockDocumentType.Receipt, Stock_FK = StockId, DocDate = DateTime.Today.AddDays(-1) };
+            var doc = new StockDocument { DocType = (int)StockDocumentType.Receipt, Stock_FK = item.Stock_FK, DocDate = DateTime.Today.AddDays(-1) };
             doc.StockTransaction.Add(new StockTransaction { StockItem_FK = item.pkID, Quantity = quantity, UnitPrice = 10M });
             _stockService.SaveStockDocument(doc);
         }
@@ -203,6 +203,71 @@ namespace POS.Tests.Expert
             using (var orderService = ServiceLocator.Current.GetInstance<IOrderService>())
                 Assert.NotNull(orderService.GetOrder(order.pkID).StockDocument_FK);
             Assert.Equal(4M, _stockService.GetStockItem(item.pkID).Quantity);
+        }
+
+        [Fact]
+        public void StocktakingCreatedCountedSavedAndItsDifferencesPosted()
+        {
+            var stock = _stockService.SaveStock(new Stock { Name = "Inventura " + Guid.NewGuid().ToString("N").Substring(0, 8), Department_FK = 1 });
+            var item = NewItem(stockId: stock.pkID);
+            Receive(item, 5M);
+            int checkId;
+            using (var create = new InventoryCheckCreateForm(stock.pkID, DateTime.Now))
+            {
+                create.Show();
+                ClickOK(create);
+                Assert.Equal(DialogResult.OK, create.DialogResult);
+                checkId = create.InventoryCheck.pkID;
+            }
+            using (var form = new InventoryCheckForm(checkId))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, (decimal?)5M, 3M, (decimal?)10M, 21M, item.StockUnit);
+                Call(form, "cmdSaveDetail_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(3M, _stockService.GetInventoryCheck(checkId).InventoryCheckItem.Single().NewQuantity);
+            using (var form = new InventoryCheckForm(checkId))
+            using (AnswerYes())
+            {
+                form.Show();
+                Call(form, "cmdCreateTransaction_Click", null, EventArgs.Empty);
+            }
+            Assert.NotNull(_stockService.GetInventoryCheck(checkId).StockDocument_FK);
+            Assert.Equal(3M, _stockService.GetStockItem(item.pkID).Quantity);
+        }
+
+        [Fact]
+        public void ProductionSavedAndCreatedMakesTheProductOfItsComponents()
+        {
+            var component = NewItem();
+            Receive(component, 10M);
+            var product = NewItem();
+            product.IsProduct = true;
+            product.StockProductItems.Add(new StockProductItem { StockItem_FK = component.pkID, Quantity = 2M, StockUnit_FK = component.StockUnit_FK });
+            product = _stockService.SaveStockItem(product);
+            int productionId;
+            var boxes = new System.Collections.Generic.List<string>();
+            using (CloseBoxes(boxes))
+            {
+                using (var form = new ProductionForm(StockId, DateTime.Today))
+                {
+                    form.Show();
+                    Call(form, "_searchForm_OnStockItemInserting", product, null, 3M, null, 21M, product.StockUnit);
+                    ClickOK(form);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    productionId = form.Production.pkID;
+                }
+                using (var form = new ProductionForm(productionId))
+                {
+                    form.Show();
+                    Call(form, "cmdCreate_Click", null, EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            }
+            Assert.Empty(boxes);
+            Assert.Equal(3M, _stockService.GetStockItem(product.pkID).Quantity);
+            Assert.Equal(4M, _stockService.GetStockItem(component.pkID).Quantity);
         }
 
         [Fact]
