@@ -128,6 +128,15 @@ namespace POS.Tests.Expert
             _stockService.SaveStockDocument(doc);
         }
 
+        /// <summary>A product kept in stock, made of two of the component each.</summary>
+        private StockItem NewProduct(StockItem component)
+        {
+            var product = NewItem();
+            product.IsProduct = true;
+            product.StockProductItems.Add(new StockProductItem { StockItem_FK = component.pkID, Quantity = 2M, StockUnit_FK = component.StockUnit_FK });
+            return _stockService.SaveStockItem(product);
+        }
+
         [Fact]
         public void IssuedInvoiceWithItemsIsSavedWithItsTotals()
         {
@@ -167,6 +176,26 @@ namespace POS.Tests.Expert
                 Assert.NotNull(form.Invoice.StockDocument_FK);
             }
             Assert.Equal(2M, _stockService.GetStockItem(item.pkID).Quantity);
+        }
+
+        [Fact]
+        public void DeliveryNoteOfAMissingProductHasItMadeWhenTheUserAgrees()
+        {
+            var component = NewItem();
+            Receive(component, 10M);
+            var product = NewProduct(component);
+            var texts = new System.Collections.Generic.List<string>();
+            using (var form = new InvoiceForm(InvoiceType.DeliveryNote))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", product, null, 2M, (decimal?)100M, 21M, product.StockUnit);
+                using (AnswerYes(texts))
+                    ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Single(texts);
+            Assert.Equal(0M, _stockService.GetStockItem(product.pkID).Quantity);
+            Assert.Equal(6M, _stockService.GetStockItem(component.pkID).Quantity);
         }
 
         [Fact]
@@ -242,10 +271,7 @@ namespace POS.Tests.Expert
         {
             var component = NewItem();
             Receive(component, 10M);
-            var product = NewItem();
-            product.IsProduct = true;
-            product.StockProductItems.Add(new StockProductItem { StockItem_FK = component.pkID, Quantity = 2M, StockUnit_FK = component.StockUnit_FK });
-            product = _stockService.SaveStockItem(product);
+            var product = NewProduct(component);
             int productionId;
             var boxes = new System.Collections.Generic.List<string>();
             using (CloseBoxes(boxes))
@@ -268,6 +294,46 @@ namespace POS.Tests.Expert
             Assert.Empty(boxes);
             Assert.Equal(3M, _stockService.GetStockItem(product.pkID).Quantity);
             Assert.Equal(4M, _stockService.GetStockItem(component.pkID).Quantity);
+        }
+
+        [Fact]
+        public void QuantityMovedToAnotherItemInTheTransactionChangeForm()
+        {
+            var source = NewItem();
+            var destination = NewItem();
+            Receive(source, 5M);
+            source = _stockService.GetStockItem(source.pkID, true);
+            using (var form = new StockTransactionChangeForm { SourceStockItem = source, Quantity = source.Quantity })
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtQuantity", c => c.Text = "6");
+                ClickOK(form);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                Enter<RadTextBox>(form, "txtQuantity", c => c.Text = "2");
+                Field<RadMultiColumnComboBox>(Field<StockItemBrowser>(form, "cboDestinationItem"), "cboStockItem").SelectedValue = destination.pkID;
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                // As StockContentModule.ChangeTransaction_Click passes the choice on.
+                _stockService.ChangeStockItemTransaction(source.pkID, form.DestinationStockItemID.Value, form.Quantity);
+            }
+            Assert.Equal(3M, _stockService.GetStockItem(source.pkID).Quantity);
+            Assert.Equal(2M, _stockService.GetStockItem(destination.pkID).Quantity);
+        }
+
+        [Fact]
+        public void QuantityAndPriceEnteredForAnInsertedItemAreHandedBack()
+        {
+            var item = _stockService.GetStockItem(NewItem().pkID, true);
+            using (var form = new TransactionInsertForm(item, 100M, 21M, StockDocumentType.DebitNote))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtQuantity", c => c.Text = "3");
+                Enter<RadTextBox>(form, "txtPriceWithVAT", c => c.Text = (60.5M).ToString());
+                Assert.Equal(3M, form.Quantity);
+                Assert.Equal(50M, form.Price);
+                Assert.Equal(item.StockUnit_FK, form.SelectedUnit.pkID);
+            }
         }
 
         [Fact]
