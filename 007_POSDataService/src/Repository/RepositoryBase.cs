@@ -47,6 +47,10 @@ namespace POS.DataService.Repository
             }
         }
 
+        /// <summary>
+        /// Left closed between commands (Dapper opens and closes it around each one), so a service the forms never
+        /// dispose holds no server connection; a transaction keeps it open.
+        /// </summary>
         protected NpgsqlConnection Connection
         {
             get
@@ -54,7 +58,6 @@ namespace POS.DataService.Repository
                 if (_connection == null)
                 {
                     _connection = new NpgsqlConnection(ConnectionString);
-                    _connection.Open();
                 }
                 return _connection;
             }
@@ -63,6 +66,10 @@ namespace POS.DataService.Repository
         /// <summary>Starts a transaction; the commands of this repository run in it until Commit or Dispose.</summary>
         public NpgsqlTransaction BeginTransaction()
         {
+            if (Connection.State != System.Data.ConnectionState.Open)
+            {
+                Connection.Open();
+            }
             return Connection.BeginTransaction();
         }
 

@@ -267,6 +267,67 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void StocktakingWithAGeneratedListHoldsTheStocksItemsAndASecondOneIsRefused()
+        {
+            var stock = _stockService.SaveStock(new Stock { Name = "Inventura " + Guid.NewGuid().ToString("N").Substring(0, 8), Department_FK = 1 });
+            var item = NewItem(stockId: stock.pkID);
+            Receive(item, 5M);
+            using (var create = new InventoryCheckCreateForm(stock.pkID, DateTime.Now))
+            {
+                create.Show();
+                Enter<RadCheckBox>(create, "chkGenerateList", c => c.Checked = true);
+                Enter<RadCheckBox>(create, "chkSetZeroQty", c => c.Checked = true);
+                ClickOK(create);
+                Assert.Equal(DialogResult.OK, create.DialogResult);
+                var line = _stockService.GetInventoryCheck(create.InventoryCheck.pkID).InventoryCheckItem.Single();
+                Assert.Equal(item.pkID, line.StockItem_FK);
+                Assert.Equal(5M, line.Quantity);
+                Assert.Equal(0M, line.NewQuantity);
+            }
+            var boxes = new System.Collections.Generic.List<string>();
+            using (var create = new InventoryCheckCreateForm(stock.pkID, DateTime.Now))
+            using (CloseBoxes(boxes))
+            {
+                create.Show();
+                ClickOK(create);
+                Assert.Equal(DialogResult.None, create.DialogResult);
+            }
+            Assert.Single(boxes);
+        }
+
+        [Fact]
+        public void CreditNoteOfAnInvoiceTakesItsItemsNegatedAndTheInvoiceReopensAndSaves()
+        {
+            var item = NewItem();
+            int invoiceId;
+            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
+                ClickOK(form);
+                invoiceId = form.Invoice.pkID;
+            }
+            using (var form = new InvoiceForm(invoiceId, false, false))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtNote", c => c.Text = "Opraveno");
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("Opraveno", _stockService.GetInvoice(invoiceId).Note);
+            using (var form = new InvoiceForm(invoiceId, true, true))
+            {
+                form.Show();
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                var note = _stockService.GetInvoice(form.Invoice.pkID);
+                Assert.Equal((int)InvoiceType.CreditNote, note.InvoiceType);
+                Assert.Equal(invoiceId, note.Invoice_FK);
+                Assert.Equal(-242M, note.TotalAmountWithVat);
+            }
+        }
+
+        [Fact]
         public void ProductionSavedAndCreatedMakesTheProductOfItsComponents()
         {
             var component = NewItem();
@@ -334,6 +395,27 @@ namespace POS.Tests.Expert
                 Assert.Equal(50M, form.Price);
                 Assert.Equal(item.StockUnit_FK, form.SelectedUnit.pkID);
             }
+        }
+
+        [Fact]
+        public void ClonedProductIsANewItemWithTheRecipeAndPrices()
+        {
+            var component = NewItem();
+            var product = NewProduct(component);
+            int cloneId;
+            using (var form = new StockItemForm(product.pkID, true))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtItemNo", c => c.Text = Guid.NewGuid().ToString("N").Substring(0, 12));
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                cloneId = form.StockItem.pkID;
+            }
+            Assert.NotEqual(product.pkID, cloneId);
+            var clone = _stockService.GetStockItem(cloneId, true);
+            Assert.Equal(121M, clone.DefaultPrice.SalePriceWithVAT);
+            Assert.Equal(component.pkID, clone.StockProductItems.Single(p => !p.Deleted).StockItem_FK);
+            Assert.Single(_stockService.GetStockItem(product.pkID, true).StockProductItems.Where(p => !p.Deleted));
         }
 
         [Fact]
