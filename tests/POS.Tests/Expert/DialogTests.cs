@@ -187,5 +187,65 @@ namespace POS.Tests.Expert
             }
             Assert.Empty(failed);
         }
+
+        [Fact]
+        public void BatchInvoicingFromTheInvoiceModuleInvoicesTheChosenCustomersBills()
+        {
+            Contact contact;
+            using (var accService = ServiceLocator.Current.GetInstance<IAccountService>())
+            {
+                var db = (RepositoryBase)accService;
+                contact = accService.SaveContact(new Contact { CompanyName = "Faktura " + Guid.NewGuid().ToString("N").Substring(0, 8), Category = (int)ContactCategory.Customer });
+                var item = POS.Tests.DataService.TestData.NewStockItem(db, "Dávka " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                int billId = db.ExecuteScalar<int>("INSERT INTO POSBill (POSConfig_FK, Contact_FK, BillNo, BillAmount, State, PaymentType, ExchangeRate, Closed, Created) " +
+                    "VALUES (1, @id, 'D1', 121, @closed, 8, 1, @day, @day) RETURNING pkID", new { id = contact.pkID, closed = BillState.Closed, day = DateTime.Today.AddDays(-1) });
+                db.Execute("INSERT INTO POSBillItem (POSBill_FK, StockItem_FK, ShortName, Quantity, SaleVat, UnitPriceWithVat, TotalPriceWithCaseAndVat, TotalPriceWithCaseAndVatAndDiscount) " +
+                    "VALUES (@billId, @itemId, 'Pivo', 1, 21, 121, 121, 121)", new { billId, itemId = item.pkID });
+            }
+
+            using (var main = new MainForm())
+            {
+                Assert.True(main.LogIn("admin", "admin"));
+                main.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Vydané faktury" }, typeof(IssuedInvoiceModule)));
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.OfType<BatchInvoicingForm>().ToList())
+                    {
+                        foreach (var item in Field<RadCheckedListBox>(form, "lstContacts").Items.Where(i => ((Contact)i.DataBoundItem).pkID == contact.pkID))
+                            item.CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+                        form.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                main.CurrentModule.GetType().BaseType.GetMethod("BatchInvoicing_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(main.CurrentModule, new object[] { null, EventArgs.Empty });
+                timer.Stop();
+            }
+            using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
+                Assert.Equal(121M, stockService.GetInvoiceList(InvoiceType.Issued, null, null, contact.pkID).Single().TotalAmountWithVat);
+        }
+
+        [Fact]
+        public void CameraViewOfABillSaysWhenNoRecorderAnswers()
+        {
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+                sysService.SaveDahuaDevice(new DahuaDevice { Ip = "127.0.0.1", Port = 37777, UserName = "admin", Password = "x" });
+            bool told = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    told = true;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            using (var form = new DahuaReplayForm { Bill = new POSBill { BillNo = "1", Closed = DateTime.Today } })
+                form.Show();
+            timer.Stop();
+            Assert.True(told);
+        }
     }
 }
