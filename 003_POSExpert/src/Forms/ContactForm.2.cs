@@ -47,7 +47,7 @@ namespace POS.Expert.Forms
             }
             _contact.ContactStockItemException.Add(entity);
             // Rebinding keeps rows flagged Deleted out of the grid.
-            srcStockItems.DataSource = _contact.ContactStockItemException.Where(p => !p.Deleted);
+            srcStockItems.DataSource = _contact.ContactStockItemException.Where(p => !p.Deleted).ToList();
         }
 
         private void enmPayment_OnSelectedValueChanged(object sender, EventArgs e)

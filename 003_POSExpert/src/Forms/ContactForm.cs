@@ -486,7 +486,7 @@ namespace POS.Expert.Forms
 
             // The rebind re-applies the Deleted filter, so the rows just flagged disappear from
             // the grid while staying in the underlying collection.
-            this.srcStockItems.DataSource = _contact.ContactStockItemException.Where(p => p.Deleted == false);
+            this.srcStockItems.DataSource = _contact.ContactStockItemException.Where(p => p.Deleted == false).ToList();
         }
 
         private void txtCountOfCopyOfDeliveryNote_Parse(object sender, ConvertEventArgs e)

@@ -145,11 +145,11 @@ namespace POS.DataService.Model
             [Range(0d, 100d, ErrorMessage = "{0} musí být v rozsahu {1} až {2}.")]
             [DisplayName("Sleva %")]
             public object DiscountPercent { get; set; }
-            [EmailAddress(ErrorMessage = "{0} není platná e-mailová adresa.")]
+            [RegularExpression(@"[^@\s]+@[^@\s]+", ErrorMessage = "{0} není platná e-mailová adresa.")]
             [StringLength(100, ErrorMessage = "{0} může mít nejvýše {1} znaků.")]
             [DisplayName("E-mail 1")]
             public object Email1 { get; set; }
-            [EmailAddress(ErrorMessage = "{0} není platná e-mailová adresa.")]
+            [RegularExpression(@"[^@\s]+@[^@\s]+", ErrorMessage = "{0} není platná e-mailová adresa.")]
             [StringLength(100, ErrorMessage = "{0} může mít nejvýše {1} znaků.")]
             [DisplayName("E-mail 2")]
             public object Email2 { get; set; }

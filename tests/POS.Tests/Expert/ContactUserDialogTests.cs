@@ -1,0 +1,274 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonServiceLocator;
+using POS.DataService.Model;
+using POS.DataService.Repository;
+using POS.DataService.Services;
+using POS.Expert;
+using POS.Expert.Controls;
+using POS.Expert.Forms;
+using POS.Expert.Modules;
+using POS.Security;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace POS.Tests.Expert
+{
+    /// <summary>
+    /// The contact, user and complaint dialogs, opened as their modules open them, filled and confirmed as a user would.
+    /// </summary>
+    [Collection("Expert")]
+    public class ContactUserDialogTests : IDisposable
+    {
+        private readonly IAccountService _accService;
+
+        public ContactUserDialogTests()
+        {
+            Bootstrapper.ConfigureUnityContainer();
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+                DataServiceContext.Current.User = sysService.Login("admin", "admin");
+            _accService = ServiceLocator.Current.GetInstance<IAccountService>();
+        }
+
+        public void Dispose()
+        {
+            _accService.Dispose();
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            var type = form.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Call(object target, Type type, string method, params object[] args)
+        {
+            type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        private static void ClickOK(Form form)
+        {
+            Call(form, form.GetType(), "cmdOK_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Opens the page that holds the control, lets <paramref name="set"/> change it and leaves the field.</summary>
+        private static void Enter<T>(Form form, string name, Action<T> set) where T : Control
+        {
+            var control = Field<T>(form, name);
+            for (Control page = control.Parent; page != null; page = page.Parent)
+            {
+                if (page is RadPageViewPage)
+                {
+                    ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
+                    break;
+                }
+            }
+            Application.DoEvents();
+            set(control);
+            foreach (Binding binding in control.DataBindings)
+                binding.WriteValue();
+        }
+
+        /// <summary>While <paramref name="code"/> waits in a modal dialog of type T, <paramref name="answer"/> fills and closes it.</summary>
+        private static void WithDialog<T>(Action<T> answer, Action code) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            try
+            {
+                code();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+
+        private Contact NewCustomer(string name)
+        {
+            return _accService.SaveContact(new Contact { CompanyName = name, Category = (int)ContactCategory.Customer });
+        }
+
+        /// <summary>A stock item of the seeded stock, in a category of its own.</summary>
+        private static int NewStockItem(string name)
+        {
+            using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
+            {
+                var category = stockService.SaveStockCategory(new StockCategory { Name = name, Stock_FK = 1, Visible = true });
+                var item = stockService.NewStockItem(1);
+                item.Name = item.ItemNo = name;
+                item.Stock_FK = 1;
+                item.StockCategory_FK = category.pkID;
+                item.StockUnit_FK = 1;
+                return stockService.SaveStockItem(item).pkID;
+            }
+        }
+
+        [Fact]
+        public void NewContactWithExceptionsAndDeliveryGroupIsSavedAndEditedAgain()
+        {
+            string name = "Firma " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int itemId = NewStockItem(name);
+            int groupId = ((RepositoryBase)_accService).ExecuteScalar<int>("INSERT INTO DeliveryGroup (Name) VALUES ('Trasa') RETURNING pkID");
+
+            int id;
+            using (var form = new ContactForm(ContactCategory.Customer, generateCustomerNo: true))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtCompanyName", c => c.Text = name);
+                Enter<RadTextBox>(form, "txtCustomerNo", c => c.Text = name.Substring(6));
+                Enter<RadTextBox>(form, "txtDiscountPercent", c => c.Text = "5");
+                Enter<RadTextBox>(form, "txtInvoiceDueDays", c => c.Text = "30");
+                Enter<RadGridView>(form, "grdDeliveryGroupContact", g => g.Rows[0].Cells["GroupID1"].Value = groupId);
+                Enter<RadGridView>(form, "grdStockItems", g => Call(form, typeof(ContactForm), "_searchForm_OnStockItemInserting",
+                    ServiceLocator.Current.GetInstance<IStockService>().GetStockItem(itemId), null, 1M, null, 21M, null));
+                ClickOK(form);
+                id = form.Contact.pkID;
+            }
+            var saved = _accService.GetContact(id);
+            Assert.Equal(name, saved.CompanyName);
+            Assert.Equal(5M, saved.DiscountPercent);
+            Assert.Equal(30, saved.InvoiceDueDays);
+            Assert.Equal((int)ContactCategory.Customer, saved.Category);
+            Assert.Equal(itemId, saved.ContactStockItemException.Single().StockItem_FK);
+            using (var prodService = ServiceLocator.Current.GetInstance<IProductionService>())
+                Assert.Equal(groupId, prodService.GetDeliveryGroupListByContact(id)[0].GroupID1);
+
+            using (var form = new ContactForm(id, ContactCategory.Customer))
+            {
+                form.Show();
+                Assert.Equal(name, Field<RadTextBox>(form, "txtCompanyName").Text);
+                Enter<RadTextBox>(form, "txtStreet", c => c.Text = "Dlouhá 5");
+                Enter<RadTextBox>(form, "txtDiscountPercent", c => c.Text = "8");
+                ClickOK(form);
+            }
+            saved = _accService.GetContact(id);
+            Assert.Equal("Dlouhá 5", saved.Street);
+            Assert.Equal(8M, saved.DiscountPercent);
+            Assert.Single(saved.ContactStockItemException);
+        }
+
+        [Fact]
+        public void CreditTopUpAddsToTheCreditAndSettingItSavesTheDifference()
+        {
+            var contact = NewCustomer("Kredit");
+            using (var form = new ContactAddCreditForm(contact))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtAmount", c => c.Text = "150");
+                ClickOK(form);
+            }
+            contact = _accService.GetContact(contact.pkID);
+            Assert.Equal(150M, contact.CreditAmount);
+
+            using (var form = new ContactAddCreditForm(contact))
+            {
+                form.Show();
+                Field<RadRadioButton>(form, "optSetCredit").IsChecked = true;
+                Enter<RadTextBox>(form, "txtCurrentAmount", c => c.Text = "100");
+                ClickOK(form);
+            }
+            Assert.Equal(100M, _accService.GetContact(contact.pkID).CreditAmount);
+        }
+
+        [Fact]
+        public void BatchChangeSetsTheDiscountOfTheFilteredContactsOnly()
+        {
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int a = NewCustomer("Davka A " + tag).pkID, b = NewCustomer("Davka B " + tag).pkID, other = NewCustomer("Jina").pkID;
+            using (var module = new CustomerModule())
+            {
+                module.RefreshModule();
+                Field<RadGridView>(module, "grdContactList").FilterDescriptors.Add(new Telerik.WinControls.Data.FilterDescriptor("CompanyName", Telerik.WinControls.Data.FilterOperator.Contains, tag));
+                WithDialog<ContactChangeForm>(dialog =>
+                {
+                    Field<RadRadioButton>(dialog, "optDiscount").IsChecked = true;
+                    Field<RadSpinEditor>(dialog, "txtDiscount").Value = 12M;
+                    dialog.DialogResult = DialogResult.OK;
+                }, () => Call(module, typeof(ContactModule), "BatchChange_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal(12M, _accService.GetContact(a).DiscountPercent);
+            Assert.Equal(12M, _accService.GetContact(b).DiscountPercent);
+            Assert.NotEqual(12M, _accService.GetContact(other).DiscountPercent);
+        }
+
+        [Fact]
+        public void NewUserGetsTheRightsChosenInTheFormAndAMismatchedPasswordIsRefused()
+        {
+            string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var form = new UserForm())
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtLoginName", c => c.Text = login);
+                Enter<RadTextBox>(form, "txtName", c => c.Text = "Jana");
+                Enter<RadTextBox>(form, "txtPassword", c => c.Text = "heslo");
+                Enter<RadTextBox>(form, "txtPasswordConfirmation", c => c.Text = "jine");
+                WithDialog<Form>(box => box.Close(), () => ClickOK(form));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                Enter<RadTextBox>(form, "txtPasswordConfirmation", c => c.Text = "heslo");
+                Field<RadCheckBox>(form, "chkSetAccess").Checked = true;
+                Field<RadCheckBox>(form, "chkRead").Checked = true;
+                Field<RadCheckBox>(form, "chkWrite").Checked = true;
+                Field<RadCheckBox>(form, "chkDelete").Checked = false;
+                ClickOK(form);
+            }
+            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
+                DataServiceContext.Current.User = sysService.Login(login, "heslo");
+            Assert.NotNull(DataServiceContext.Current.User);
+            var rights = (AuthorizationAttribute)Attribute.GetCustomAttribute(typeof(UserAccessModule), typeof(AuthorizationAttribute));
+            Assert.True(rights.CheckPersmission(AccessRight.Read | AccessRight.Write));
+            Assert.False(rights.CheckPersmission(AccessRight.Delete));
+        }
+
+        [Fact]
+        public void ComplaintOnABillItemPickedInTheBrowserIsSaved()
+        {
+            var contact = NewCustomer("Reklamace");
+            string billNo = Guid.NewGuid().ToString("N").Substring(0, 10);
+            var db = (RepositoryBase)_accService;
+            int billId = db.ExecuteScalar<int>("INSERT INTO POSBill (POSConfig_FK, BillNo, BillAmount, State, Closed, Created) VALUES (1, @billNo, 50, @paid, now(), now()) RETURNING pkID",
+                new { billNo, paid = POSBillState.Paid });
+            int itemId = db.ExecuteScalar<int>("INSERT INTO POSBillItem (POSBill_FK, StockItem_FK, ShortName, Quantity) VALUES (@billId, @stockItemId, 'Rohlík', 1) RETURNING pkID",
+                new { billId, stockItemId = NewStockItem(billNo) });
+
+            using (var form = new ComplaintForm())
+            {
+                form.Show();
+                WithDialog<POSBillBrowser>(browser =>
+                {
+                    foreach (var button in browser.Controls.OfType<RadButton>().Where(c => c.Text == "Hledat"))
+                        button.PerformClick();
+                    var bills = browser.Controls.OfType<RadGridView>().First();
+                    bills.CurrentRow = bills.Rows.Single(r => ((POSBill)r.DataBoundItem).pkID == billId);
+                    var items = browser.Controls.OfType<RadGridView>().Last();
+                    items.CurrentRow = items.Rows.Single();
+                    browser.DialogResult = DialogResult.OK;
+                }, () => Call(form, typeof(ComplaintForm), "cmdBrowseBill_Click", null, EventArgs.Empty));
+                Assert.Equal(billNo + " - Rohlík", Field<RadTextBox>(form, "txtPOSBillItem").Text);
+                Enter<ContactBrowser>(form, "cboContact", c => c.SelectedContactID = contact.pkID);
+                Enter<RadTextBox>(form, "radTextBox2", c => c.Text = "Tvrdý");
+                ClickOK(form);
+            }
+            using (var posService = ServiceLocator.Current.GetInstance<IPOSService>())
+            {
+                var complaint = posService.GetComplaintList(null, null, ComplaintState.All, contact.pkID).Single();
+                Assert.Equal(itemId, complaint.POSBillItem_FK);
+                Assert.Equal("Tvrdý", complaint.CustomerDescription);
+            }
+        }
+    }
+}
