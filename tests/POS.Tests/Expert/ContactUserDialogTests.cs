@@ -76,14 +76,23 @@ namespace POS.Tests.Expert
         /// <summary>While <paramref name="code"/> waits in a modal dialog of type T, <paramref name="answer"/> fills and closes it.</summary>
         private static void WithDialog<T>(Action<T> answer, Action code) where T : Form
         {
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                var dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal);
                 if (dialog != null)
                 {
                     timer.Stop();
-                    answer(dialog);
+                    try
+                    {
+                        answer(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
                 }
             };
             timer.Start();
@@ -95,6 +104,8 @@ namespace POS.Tests.Expert
             {
                 timer.Stop();
             }
+            if (failure != null)
+                throw new Exception("In the dialog: " + failure.Message, failure);
         }
 
         private Contact NewCustomer(string name)
@@ -205,13 +216,34 @@ namespace POS.Tests.Expert
             Assert.NotEqual(12M, _accService.GetContact(other).DiscountPercent);
         }
 
+        /// <summary>Runs the module's toolbar command <paramref name="handler"/> in the program's module host.</summary>
+        private static void InModule<T, TForm>(string handler, Action<TForm> answer, int? category = null) where T : ModuleBase where TForm : Form
+        {
+            using (var host = new MainForm())
+            {
+                Assert.True(host.LogIn("admin", "admin"));
+                host.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = typeof(T).Name }, typeof(T)));
+                CreateHandles(host.CurrentModule);
+                if (category != null)
+                    Field<CommandBarStripElement>(host, "moduleStrip").Items.OfType<CommandBarDropDownList>().First().SelectedValue = category;
+                WithDialog(answer, () => Call(host.CurrentModule, typeof(T), handler, null, EventArgs.Empty));
+            }
+        }
+
+        /// <summary>Gives the controls the window handles they would have on screen (Mono keeps a list's selection only then).</summary>
+        private static void CreateHandles(Control control)
+        {
+            Assert.NotEqual(IntPtr.Zero, control.Handle);
+            foreach (Control child in control.Controls)
+                CreateHandles(child);
+        }
+
         [Fact]
         public void NewUserGetsTheRightsChosenInTheFormAndAMismatchedPasswordIsRefused()
         {
             string login = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (var form = new UserForm())
+            InModule<UserAccessModule, UserForm>("NewUser_Click", form =>
             {
-                form.Show();
                 Enter<RadTextBox>(form, "txtLoginName", c => c.Text = login);
                 Enter<RadTextBox>(form, "txtName", c => c.Text = "Jana");
                 Enter<RadTextBox>(form, "txtPassword", c => c.Text = "heslo");
@@ -225,7 +257,8 @@ namespace POS.Tests.Expert
                 Field<RadCheckBox>(form, "chkWrite").Checked = true;
                 Field<RadCheckBox>(form, "chkDelete").Checked = false;
                 ClickOK(form);
-            }
+                form.DialogResult = DialogResult.OK;
+            }, category: 9);
             using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
                 DataServiceContext.Current.User = sysService.Login(login, "heslo");
             Assert.NotNull(DataServiceContext.Current.User);
@@ -245,11 +278,11 @@ namespace POS.Tests.Expert
             int itemId = db.ExecuteScalar<int>("INSERT INTO POSBillItem (POSBill_FK, StockItem_FK, ShortName, Quantity) VALUES (@billId, @stockItemId, 'Rohlík', 1) RETURNING pkID",
                 new { billId, stockItemId = NewStockItem(billNo) });
 
-            using (var form = new ComplaintForm())
+            InModule<ComplaintModule, ComplaintForm>("NewComplaint_Click", form =>
             {
-                form.Show();
                 WithDialog<POSBillBrowser>(browser =>
                 {
+                    Field<RadDropDownList>(browser, "cboPOS").SelectedValue = 1;
                     foreach (var button in browser.Controls.OfType<RadButton>().Where(c => c.Text == "Hledat"))
                         button.PerformClick();
                     var bills = browser.Controls.OfType<RadGridView>().First();
@@ -262,7 +295,8 @@ namespace POS.Tests.Expert
                 Enter<ContactBrowser>(form, "cboContact", c => c.SelectedContactID = contact.pkID);
                 Enter<RadTextBox>(form, "radTextBox2", c => c.Text = "Tvrdý");
                 ClickOK(form);
-            }
+                form.DialogResult = DialogResult.OK;
+            });
             using (var posService = ServiceLocator.Current.GetInstance<IPOSService>())
             {
                 var complaint = posService.GetComplaintList(null, null, ComplaintState.All, contact.pkID).Single();
