@@ -164,12 +164,19 @@ namespace POS.Tests.Expert
                 Assert.Equal(name, Field<RadTextBox>(form, "txtCompanyName").Text);
                 Enter<RadTextBox>(form, "txtStreet", c => c.Text = "Dlouhá 5");
                 Enter<RadTextBox>(form, "txtDiscountPercent", c => c.Text = "8");
+                // The user removes the exception with the Delete key.
+                Enter<RadGridView>(form, "grdStockItems", g =>
+                {
+                    g.Rows[0].IsSelected = true;
+                    Call(g, typeof(Control), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                });
+                Assert.Empty(Field<RadGridView>(form, "grdStockItems").Rows);
                 ClickOK(form);
             }
             saved = _accService.GetContact(id);
             Assert.Equal("Dlouhá 5", saved.Street);
             Assert.Equal(8M, saved.DiscountPercent);
-            Assert.Single(saved.ContactStockItemException);
+            Assert.Empty(saved.ContactStockItemException);
         }
 
         [Fact]
