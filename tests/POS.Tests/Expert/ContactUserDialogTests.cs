@@ -309,6 +309,8 @@ namespace POS.Tests.Expert
                 var complaint = posService.GetComplaintList(null, null, ComplaintState.All, contact.pkID).Single();
                 Assert.Equal(itemId, complaint.POSBillItem_FK);
                 Assert.Equal("Tvrdý", complaint.CustomerDescription);
+                using (var form = new ComplaintForm(complaint.pkID))
+                    Assert.Equal(billNo + " - Rohlík", Field<RadTextBox>(form, "txtPOSBillItem").Text);
             }
         }
     }
