@@ -47,6 +47,8 @@ namespace POS.Tests.Expert
 
         private static void Call(object target, Type type, string method, params object[] args)
         {
+            while (type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
             type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
@@ -135,10 +137,9 @@ namespace POS.Tests.Expert
             int itemId = NewStockItem(name);
             int groupId = ((RepositoryBase)_accService).ExecuteScalar<int>("INSERT INTO DeliveryGroup (Name) VALUES ('Trasa') RETURNING pkID");
 
-            int id;
-            using (var form = new ContactForm(ContactCategory.Customer, generateCustomerNo: true))
+            int id = 0;
+            InModule<CustomerModule, ContactForm>("NewItem_Click", form =>
             {
-                form.Show();
                 Enter<RadTextBox>(form, "txtCompanyName", c => c.Text = name);
                 Enter<RadTextBox>(form, "txtCustomerNo", c => c.Text = name.Substring(6));
                 Enter<RadTextBox>(form, "txtDiscountPercent", c => c.Text = "5");
@@ -147,8 +148,9 @@ namespace POS.Tests.Expert
                 Enter<RadGridView>(form, "grdStockItems", g => Call(form, typeof(ContactForm), "_searchForm_OnStockItemInserting",
                     ServiceLocator.Current.GetInstance<IStockService>().GetStockItem(itemId), null, 1M, null, 21M, null));
                 ClickOK(form);
+                form.DialogResult = DialogResult.OK;
                 id = form.Contact.pkID;
-            }
+            });
             var saved = _accService.GetContact(id);
             Assert.Equal(name, saved.CompanyName);
             Assert.Equal(5M, saved.DiscountPercent);
@@ -216,7 +218,7 @@ namespace POS.Tests.Expert
                     Field<RadRadioButton>(dialog, "optDiscount").IsChecked = true;
                     Field<RadSpinEditor>(dialog, "txtDiscount").Value = 12M;
                     dialog.DialogResult = DialogResult.OK;
-                }, () => Call(module, typeof(ContactModule), "BatchChange_Click", null, EventArgs.Empty));
+                }, () => Call(module, typeof(CustomerModule), "BatchChange_Click", null, EventArgs.Empty));
             }
             Assert.Equal(12M, _accService.GetContact(a).DiscountPercent);
             Assert.Equal(12M, _accService.GetContact(b).DiscountPercent);
