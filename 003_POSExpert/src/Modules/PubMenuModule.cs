@@ -28,6 +28,14 @@ namespace POS.Expert.Modules
 			InitializeScheduler();
 		}
 
+		public override void RefreshModule()
+		{
+			_menus = _pubService.GetPUBMenus().Select(m => new PubMenuScheduleItem(m)).ToList();
+			schMenu.Appointments.Clear();
+			foreach (var menu in _menus)
+				schMenu.Appointments.Add(menu);
+		}
+
 		/// <summary>
 		/// Each move, resize and delete is saved to the service at once. The factory makes the
 		/// scheduler create PubMenuScheduleItem objects, so the casts in these handlers also

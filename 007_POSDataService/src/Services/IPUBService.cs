@@ -19,6 +19,7 @@ namespace POS.DataService.Services
 
         IList<PubProduction> GetPUBProductions();
         IList<PubMenuItemCategory> GetPubMenuItemCategories();
+        IList<PubMenu> GetPUBMenus();
         PubMenu GetPUBMenu(int menuId);
         PubMenu SavePUBMenu(PubMenu menu);
         void DeletePubMenu(PubMenu menu);

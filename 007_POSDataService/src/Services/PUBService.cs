@@ -155,6 +155,12 @@ namespace POS.DataService.Services
             return GetList<PubMenuItemCategory>("NOT Deleted", null, "Name, pkID");
         }
 
+        /// <summary>The menus without their items, for the menu calendar.</summary>
+        public IList<PubMenu> GetPUBMenus()
+        {
+            return GetList<PubMenu>("NOT Deleted", null, "DateFrom, pkID");
+        }
+
         /// <summary>The menu with its items (deleted ones included, flagged), their stock items and categories.</summary>
         public PubMenu GetPUBMenu(int menuId)
         {

@@ -832,7 +832,7 @@ namespace POS.DataService.Services
         public IList<StockDocument> GetStockDocumentList(int stockId, StockDocumentType type, DateTime from, DateTime to)
         {
             return FillDocuments(GetList<StockDocument>("Stock_FK = @stockId AND NOT Deleted AND (@type = 0 OR DocType = @type) AND DocDate BETWEEN @from AND @to",
-                new { stockId, type = (int)type, from, to }, "DocDate, pkID"));
+                new { stockId, type = (int)type, from, to = to.Date.AddDays(1).AddTicks(-1) }, "DocDate, pkID"));
         }
 
         /// <summary>The document (not deleted) with its lines and their items, its stocks and contact; null when there is none.</summary>

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Reflection;
+using CommonServiceLocator;
+using POS.DataService.Model;
+using POS.DataService.Repository;
+using POS.DataService.Services;
+using POS.Print;
+using POS.Expert;
+using POS.Expert.Forms;
+using POS.Expert.Modules;
+using POS.Tests.DataService;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace POS.Tests.Expert
+{
+    /// <summary>
+    /// Every module the seed maps, opened through MainForm's host as the menu opens it, shows what is in the database.
+    /// </summary>
+    [Collection("Expert")]
+    public class ModuleTests
+    {
+        public ModuleTests()
+        {
+            Bootstrapper.ConfigureUnityContainer();
+        }
+
+        /// <summary>The items and cell values of the rows every grid of the control and its children shows.</summary>
+        private static IEnumerable<object> Shown(Control control)
+        {
+            var grid = control as RadGridView;
+            return control.Controls.Cast<Control>().SelectMany(Shown).Concat(grid == null ? Enumerable.Empty<object>() :
+                grid.Rows.SelectMany(r => Enumerable.Range(0, r.Cells.Count).Select(i => r.Cells[i].Value).Concat(new[] { r.DataBoundItem })));
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Picks the item in the drop-down of the module's toolbar that offers it, as a user would.</summary>
+        private static void Choose(MainForm form, int id)
+        {
+            var strip = Field<CommandBarStripElement>(form, "moduleStrip");
+            strip.Items.OfType<CommandBarDropDownList>().First(d => d.DataSource is System.Collections.IEnumerable
+                && ((System.Collections.IEnumerable)d.DataSource).Cast<object>().Any(i => Id(i) == id)).SelectedValue = id;
+        }
+
+        /// <summary>A new till with a bill of today in a shift of today.</summary>
+        private static POSBill NewBill(int state)
+        {
+            using (var db = new POSRepository())
+            {
+                var till = db.Insert(new POSConfig { Name = "Pokladna " + Guid.NewGuid().ToString("N").Substring(0, 6), StockItemSource_FK = 1 });
+                var shift = db.Insert(new POSShift { Pos_FK = till.pkID, Created = DateTime.Now, ShiftBegin = DateTime.Now, ShiftEnd = DateTime.Now });
+                var item = TestData.NewStockItem(db, "Pivo " + till.pkID);
+                var bill = db.Insert(new POSBill { POSConfig_FK = till.pkID, POSShift_FK = shift.pkID, State = state, PaymentType = 1,
+                    BillAmount = 100, BillNo = "U" + till.pkID, Created = DateTime.Now, Closed = DateTime.Now, ExchangeRate = 1 });
+                db.Insert(new POSBillItem { POSBill_FK = bill.pkID, StockItem_FK = item.pkID, ShortName = "Pivo", Quantity = 2, SaleVat = 21,
+                    UnitPriceWithVat = 50, TotalPriceWithCaseAndVatAndDiscount = 100, TotalPriceWithCaseAndVat = 100 });
+                return bill;
+            }
+        }
+
+        private static int Id(object item)
+        {
+            var property = item == null ? null : item.GetType().GetProperty("pkID");
+            return property == null ? 0 : (int)property.GetValue(item);
+        }
+
+        [Theory]
+        [InlineData(typeof(CustomerModule), "INSERT INTO Contact (CompanyName, Category) VALUES (@name, 1) RETURNING pkID")]
+        [InlineData(typeof(CustomerModule2), "INSERT INTO Contact (CompanyName, Category) VALUES (@name, 1) RETURNING pkID")]
+        [InlineData(typeof(EmployeeModule), "INSERT INTO Contact (CompanyName, Category) VALUES (@name, 4) RETURNING pkID")]
+        [InlineData(typeof(EmployeeModule2), "INSERT INTO Contact (CompanyName, Category) VALUES (@name, 4) RETURNING pkID")]
+        [InlineData(typeof(PurchaserModule), "INSERT INTO Contact (CompanyName, Category) VALUES (@name, 8) RETURNING pkID")]
+        [InlineData(typeof(PurchaserModule2), "INSERT INTO Contact (CompanyName, Category) VALUES (@name, 8) RETURNING pkID")]
+        [InlineData(typeof(IssuedInvoiceModule), "INSERT INTO Invoice (InvoiceNo, InvoiceType, InvoiceDate, Department_FK) VALUES (@name, 1, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(IssuedCreditNoteModule), "INSERT INTO Invoice (InvoiceNo, InvoiceType, InvoiceDate, Department_FK) VALUES (@name, 2, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(IssuedDeliveryNoteModule), "INSERT INTO Invoice (InvoiceNo, InvoiceType, InvoiceDate, Department_FK) VALUES (@name, 3, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(RecievedInvoiceModule), "INSERT INTO Invoice (InvoiceNo, InvoiceType, InvoiceDate, Department_FK) VALUES (@name, 4, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(ReturnedItemsModule), "INSERT INTO Invoice (InvoiceNo, InvoiceType, InvoiceDate, Department_FK) VALUES (@name, 5, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(IssuedOrderModule), "INSERT INTO \"order\" (CustomOrderNo, OrderDate, OrderState, orderType, Stock_FK) VALUES (@name, @now, 1, 1, 1) RETURNING pkID")]
+        [InlineData(typeof(RecievedOrderModule), "INSERT INTO \"order\" (CustomOrderNo, OrderDate, OrderState, orderType, Stock_FK) VALUES (@name, @now, 1, 2, 1) RETURNING pkID")]
+        [InlineData(typeof(ComplaintModule), "INSERT INTO Complaint (CustomComplaintNo, ComplaintDate, ComplaintState) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(DiscountModule), "INSERT INTO DiscountDefinition (Name) VALUES (@name) RETURNING pkID")]
+        [InlineData(typeof(POSConfigModule), "INSERT INTO POSConfig (Name, StockItemSource_FK) VALUES (@name, 1) RETURNING pkID")]
+        [InlineData(typeof(StockCategoryModule), "INSERT INTO Stock (Name, Department_FK) VALUES (@name, 1) RETURNING pkID")]
+        [InlineData(typeof(StockContentModule), "SELECT @item")]
+        [InlineData(typeof(StockContentModule2), "SELECT @item")]
+        [InlineData(typeof(StockTransactionQueueModule), "INSERT INTO StockTransactionQueue (Stock_FK, StockItem_FK, QuantityToProcess, Date) VALUES (1, @item, 1, @now) RETURNING pkID")]
+        [InlineData(typeof(StockDocumentModule_ReleaseByPOS), "INSERT INTO StockDocument (DocNo, DocType, Stock_FK, Department_FK, DocDate) VALUES (@name, 6, 1, 1, @now) RETURNING pkID")]
+        [InlineData(typeof(NonConfirmedTransferModule), "INSERT INTO StockDocument (DocNo, DocType, Stock_FK, DestinationStock_FK, Department_FK, DocDate) VALUES (@name, 3, 1, 1, 1, @now) RETURNING pkID")]
+        [InlineData(typeof(DepartmentTransactionModule), "INSERT INTO DepartmentTransactionQueue (OriginDocNo, DateOfSend, SourceDepartment_FK) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(InventoryCheckModule), "INSERT INTO InventoryCheck (DocNo, CheckDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(DeliveryGroupModule), "INSERT INTO DeliveryGroup (Name) VALUES (@name) RETURNING pkID")]
+        [InlineData(typeof(StepDefinitionModule), "INSERT INTO Step (Name, StepName) VALUES (@name, @name) RETURNING pkID")]
+        public void ModuleShowsItsRowsThroughTheHost(Type moduleType, string insert)
+        {
+            string name = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id;
+            using (var db = new StockRepository())
+                id = db.ExecuteScalar<int>(insert, new { name, now = DateTime.Now, item = TestData.NewStockItem(db, name).pkID });
+
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, typeof(UserAccessModule)));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, moduleType));
+
+                Assert.IsType(moduleType, form.CurrentModule);
+                Assert.Contains(Shown(form.CurrentModule), o => Id(o) == id || name.Equals(o));
+            }
+        }
+
+        [Fact]
+        public void OpenBillsOfTheChosenTillAreListed()
+        {
+            POSBill bill = NewBill(BillState.Open);
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Účtenky" }, typeof(POSBillModule)));
+                Choose(form, bill.POSConfig_FK);
+
+                Assert.Equal(new[] { bill.pkID }, Shown(form.CurrentModule).OfType<POSBill>().Select(b => b.pkID));
+            }
+        }
+
+        [Fact]
+        public void ShiftOfTheChosenTillIsPreviewedWithItsCash()
+        {
+            POSBill bill = NewBill(BillState.Closed);
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Směny" }, typeof(POSShiftModule)));
+                Choose(form, bill.POSConfig_FK);
+
+                var print = Field<ShiftReportPrint>(form.CurrentModule, "shiftPrint");
+                Assert.Equal(bill.POSShift_FK, print.Shift.pkID);
+                Assert.Equal(100M, print.ShiftCash.Single(c => c.PrintBold).Amount);
+            }
+        }
+
+        [Fact]
+        public void PubMenuCalendarShowsASavedMenu()
+        {
+            PubMenu menu;
+            using (var pubService = ServiceLocator.Current.GetInstance<IPUBService>())
+                menu = pubService.SavePUBMenu(new PubMenu { Title = "Polední menu", DateFrom = DateTime.Today.AddHours(11), DateTo = DateTime.Today.AddHours(14) });
+
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Jídelní lístek" }, typeof(PubMenuModule)));
+
+                var shown = Field<RadScheduler>(form.CurrentModule, "schMenu").Appointments.OfType<PubMenuScheduleItem>().Single(a => a.Menu.pkID == menu.pkID);
+                Assert.Equal("Polední menu", shown.Summary);
+                Assert.Equal(TimeSpan.FromHours(3), shown.Duration);
+            }
+        }
+    }
+}
