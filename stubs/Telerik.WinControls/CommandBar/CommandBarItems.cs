@@ -179,7 +179,7 @@ namespace Telerik.WinControls.UI
 
         public CommandBarDropDownList()
         {
-            dropDownList = new RadDropDownList { BindingContext = new BindingContext(), Width = 160 };
+            dropDownList = new RadDropDownList { Width = 160 };
             dropDownList.DropDownListElement.SelectedIndexChanged += delegate(object sender, PositionChangedEventArgs e)
             {
                 PositionChangedEventHandler handler = SelectedIndexChanged;
@@ -191,9 +191,15 @@ namespace Telerik.WinControls.UI
         /// <summary>Raised with the DropDownListElement as sender.</summary>
         public event PositionChangedEventHandler SelectedIndexChanged;
 
+        /// <summary>The list binds its data source once the command bar shows it, as the control binds when it joins the form.</summary>
         internal RadDropDownList DropDownList
         {
-            get { return dropDownList; }
+            get
+            {
+                if (dropDownList.BindingContext == null)
+                    dropDownList.BindingContext = new BindingContext();
+                return dropDownList;
+            }
         }
 
         public object DataSource

@@ -96,6 +96,7 @@ namespace POS.Tests.Expert
         [InlineData(typeof(NonConfirmedTransferModule), "INSERT INTO StockDocument (DocNo, DocType, Stock_FK, DestinationStock_FK, Department_FK, DocDate) VALUES (@name, 3, 1, 1, 1, @now) RETURNING pkID")]
         [InlineData(typeof(DepartmentTransactionModule), "INSERT INTO DepartmentTransactionQueue (OriginDocNo, DateOfSend, SourceDepartment_FK) VALUES (@name, @now, 1) RETURNING pkID")]
         [InlineData(typeof(InventoryCheckModule), "INSERT INTO InventoryCheck (DocNo, CheckDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(ProductionModule), "INSERT INTO Production (DocNo, DocDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
         [InlineData(typeof(DeliveryGroupModule), "INSERT INTO DeliveryGroup (Name) VALUES (@name) RETURNING pkID")]
         [InlineData(typeof(StepDefinitionModule), "INSERT INTO Step (Name, StepName) VALUES (@name, @name) RETURNING pkID")]
         public void ModuleShowsItsRowsThroughTheHost(Type moduleType, string insert)
