@@ -47,6 +47,12 @@ namespace POS.DataService.Repository
             }
         }
 
+        private NpgsqlTransaction _transaction;
+
+        /// <summary>
+        /// Open only while a transaction of this repository runs; otherwise each command takes a pooled connection
+        /// and gives it back, so services the forms never dispose hold no server connection.
+        /// </summary>
         protected NpgsqlConnection Connection
         {
             get
@@ -54,16 +60,38 @@ namespace POS.DataService.Repository
                 if (_connection == null)
                 {
                     _connection = new NpgsqlConnection(ConnectionString);
-                    _connection.Open();
+                }
+                else if (_transaction != null && TransactionEnded())
+                {
+                    _transaction = null;
+                    _connection.Close();
                 }
                 return _connection;
+            }
+        }
+
+        /// <summary>The transaction was committed, rolled back or disposed.</summary>
+        private bool TransactionEnded()
+        {
+            try
+            {
+                return _transaction.Connection == null;
+            }
+            catch (ObjectDisposedException)
+            {
+                return true;
             }
         }
 
         /// <summary>Starts a transaction; the commands of this repository run in it until Commit or Dispose.</summary>
         public NpgsqlTransaction BeginTransaction()
         {
-            return Connection.BeginTransaction();
+            if (Connection.State != System.Data.ConnectionState.Open)
+            {
+                _connection.Open();
+            }
+            _transaction = _connection.BeginTransaction();
+            return _transaction;
         }
 
         public IList<T> Query<T>(string sql, object param = null)

@@ -67,13 +67,9 @@ namespace Telerik.WinControls.UI
             OnItemsChanged();
         }
 
-        /// <summary>A drop-down list put into the strip reports its bound position to the list's handlers then.</summary>
         protected override void InsertItem(int index, RadCommandBarBaseItem item)
         {
             base.InsertItem(index, item);
-            CommandBarDropDownList list = item as CommandBarDropDownList;
-            if (list != null && list.SelectedIndex >= 0)
-                list.ListElement.RaiseSelectedIndexChanged();
             OnItemsChanged();
         }
 
