@@ -184,24 +184,30 @@ namespace POS.Tests.Expert
         [Fact]
         public void CreditTopUpAddsToTheCreditAndSettingItSavesTheDifference()
         {
-            var contact = NewCustomer("Kredit");
-            using (var form = new ContactAddCreditForm(contact))
+            string name = "Kredit " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id = NewCustomer(name).pkID;
+            Action<CustomerModule2> pickContact = module =>
             {
-                form.Show();
+                var grid = Field<ContactGrid>(module, "grdContactList");
+                grid.FilterDescriptors.Add(new Telerik.WinControls.Data.FilterDescriptor("CompanyName", Telerik.WinControls.Data.FilterOperator.Contains, name));
+                grid.CurrentRow = grid.Rows.Single();
+            };
+            InModule<CustomerModule2, ContactAddCreditForm>("AddCredit_Click", form =>
+            {
                 Enter<RadTextBox>(form, "txtAmount", c => c.Text = "150");
                 ClickOK(form);
-            }
-            contact = _accService.GetContact(contact.pkID);
-            Assert.Equal(150M, contact.CreditAmount);
+                form.DialogResult = DialogResult.OK;
+            }, prepare: pickContact);
+            Assert.Equal(150M, _accService.GetContact(id).CreditAmount);
 
-            using (var form = new ContactAddCreditForm(contact))
+            InModule<CustomerModule2, ContactAddCreditForm>("AddCredit_Click", form =>
             {
-                form.Show();
                 Field<RadRadioButton>(form, "optSetCredit").IsChecked = true;
                 Enter<RadTextBox>(form, "txtCurrentAmount", c => c.Text = "100");
                 ClickOK(form);
-            }
-            Assert.Equal(100M, _accService.GetContact(contact.pkID).CreditAmount);
+                form.DialogResult = DialogResult.OK;
+            }, prepare: pickContact);
+            Assert.Equal(100M, _accService.GetContact(id).CreditAmount);
         }
 
         [Fact]
@@ -226,7 +232,7 @@ namespace POS.Tests.Expert
         }
 
         /// <summary>Runs the module's toolbar command <paramref name="handler"/> in the program's module host.</summary>
-        private static void InModule<T, TForm>(string handler, Action<TForm> answer, int? category = null) where T : ModuleBase where TForm : Form
+        private static void InModule<T, TForm>(string handler, Action<TForm> answer, int? category = null, Action<T> prepare = null) where T : ModuleBase where TForm : Form
         {
             using (var host = new MainForm())
             {
@@ -235,6 +241,8 @@ namespace POS.Tests.Expert
                 CreateHandles(host.CurrentModule);
                 if (category != null)
                     Field<CommandBarStripElement>(host, "moduleStrip").Items.OfType<CommandBarDropDownList>().First().SelectedValue = category;
+                if (prepare != null)
+                    prepare((T)host.CurrentModule);
                 WithDialog(answer, () => Call(host.CurrentModule, typeof(T), handler, null, EventArgs.Empty));
             }
         }
