@@ -47,9 +47,11 @@ namespace POS.DataService.Repository
             }
         }
 
+        private NpgsqlTransaction _transaction;
+
         /// <summary>
-        /// Left closed between commands (Dapper opens and closes it around each one), so a service the forms never
-        /// dispose holds no server connection; a transaction keeps it open.
+        /// Open only while a transaction of this repository runs; otherwise each command takes a pooled connection
+        /// and gives it back, so services the forms never dispose hold no server connection.
         /// </summary>
         protected NpgsqlConnection Connection
         {
@@ -59,7 +61,25 @@ namespace POS.DataService.Repository
                 {
                     _connection = new NpgsqlConnection(ConnectionString);
                 }
+                else if (_transaction != null && TransactionEnded())
+                {
+                    _transaction = null;
+                    _connection.Close();
+                }
                 return _connection;
+            }
+        }
+
+        /// <summary>The transaction was committed, rolled back or disposed.</summary>
+        private bool TransactionEnded()
+        {
+            try
+            {
+                return _transaction.Connection == null;
+            }
+            catch (ObjectDisposedException)
+            {
+                return true;
             }
         }
 
@@ -68,9 +88,10 @@ namespace POS.DataService.Repository
         {
             if (Connection.State != System.Data.ConnectionState.Open)
             {
-                Connection.Open();
+                _connection.Open();
             }
-            return Connection.BeginTransaction();
+            _transaction = _connection.BeginTransaction();
+            return _transaction;
         }
 
         public IList<T> Query<T>(string sql, object param = null)
