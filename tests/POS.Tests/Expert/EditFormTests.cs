@@ -239,7 +239,9 @@ namespace POS.Tests.Expert
         {
             var stock = _stockService.SaveStock(new Stock { Name = "Inventura " + Guid.NewGuid().ToString("N").Substring(0, 8), Department_FK = 1 });
             var item = NewItem(stockId: stock.pkID);
+            var uncounted = NewItem(stockId: stock.pkID);
             Receive(item, 5M);
+            Receive(uncounted, 4M);
             int checkId;
             using (var create = new InventoryCheckCreateForm(stock.pkID, DateTime.Now))
             {
@@ -252,10 +254,12 @@ namespace POS.Tests.Expert
             {
                 form.Show();
                 Call(form, "_searchForm_OnStockItemInserting", item, (decimal?)5M, 3M, (decimal?)10M, 21M, item.StockUnit);
+                using (AnswerYes())
+                    Call(form, "cmdInsertOthers_Click", null, EventArgs.Empty);
                 Call(form, "cmdSaveDetail_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-            Assert.Equal(3M, _stockService.GetInventoryCheck(checkId).InventoryCheckItem.Single().NewQuantity);
+            Assert.Equal(3M, _stockService.GetInventoryCheck(checkId).InventoryCheckItem.Single(p => p.StockItem_FK == item.pkID).NewQuantity);
             using (var form = new InventoryCheckForm(checkId))
             using (AnswerYes())
             {
@@ -264,6 +268,7 @@ namespace POS.Tests.Expert
             }
             Assert.NotNull(_stockService.GetInventoryCheck(checkId).StockDocument_FK);
             Assert.Equal(3M, _stockService.GetStockItem(item.pkID).Quantity);
+            Assert.Equal(0M, _stockService.GetStockItem(uncounted.pkID).Quantity);
         }
 
         [Fact]
