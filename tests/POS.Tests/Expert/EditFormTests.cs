@@ -434,9 +434,12 @@ namespace POS.Tests.Expert
                 form.Show();
                 Enter<RadTextBox>(form, "txtName", c => c.Text = name);
                 Enter<StockCategories>(form, "stockCategories1", c => c.SelectedCategoryID = component.StockCategory_FK);
-                var price = form.StockItem.StockItemPrices.First(p => p.PriceLevel == 1);
+                // The user prices level 2 and marks it as the default price.
+                var price = form.StockItem.StockItemPrices.First(p => p.PriceLevel == 2);
                 price.SalePriceWithVAT = 60.5M;
                 price.SalePrice = 50M;
+                Field<System.Windows.Forms.BindingSource>(form, "srcPrice").Position = form.StockItem.StockItemPrices.ToList().IndexOf(price);
+                Call(form, "cmdSetDefaultPrice_Click", null, EventArgs.Empty);
                 Call(form, "_searchForm_OnStockItemInserting", component, null, 2M, null, 21M, component.StockUnit);
                 var boxes = new System.Collections.Generic.List<string>();
                 using (CloseBoxes(boxes))
@@ -448,6 +451,7 @@ namespace POS.Tests.Expert
             var product = _stockService.GetStockItem(productId, true);
             Assert.Equal(name, product.Name);
             Assert.True(product.IsProduct);
+            Assert.Equal(2, product.DefaultPrice.PriceLevel);
             Assert.Equal(60.5M, product.DefaultPrice.SalePriceWithVAT);
             Assert.Equal(2M, product.StockProductItems.Single(p => !p.Deleted && p.StockItem_FK == component.pkID).Quantity);
 
