@@ -403,6 +403,25 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void ItemWithoutACategoryIsRefusedUntilOneIsChosen()
+        {
+            var other = NewItem();
+            using (var form = new StockItemForm(StockId, null, false))
+            {
+                form.Show();
+                Enter<RadTextBox>(form, "txtName", c => c.Text = "Bez kategorie");
+                ClickOK(form);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.Equal(0, form.StockItem.pkID);
+
+                Enter<StockCategories>(form, "stockCategories1", c => c.SelectedCategoryID = other.StockCategory_FK);
+                ClickOK(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.NotEqual(0, form.StockItem.pkID);
+            }
+        }
+
+        [Fact]
         public void ClonedProductIsANewItemWithTheRecipeAndPrices()
         {
             var component = NewItem();
