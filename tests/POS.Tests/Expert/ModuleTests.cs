@@ -41,11 +41,31 @@ namespace POS.Tests.Expert
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>The items the shown module put into MainForm's command bar.</summary>
+        private static RadCommandBarBaseItemCollection Toolbar(MainForm form)
+        {
+            return form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items;
+        }
+
+        /// <summary>Answers the message boxes the program waits in next, in turn, with the given results.</summary>
+        private static void Answer(params DialogResult[] results)
+        {
+            var answers = new Queue<DialogResult>(results);
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    box.DialogResult = answers.Dequeue();
+                if (answers.Count == 0)
+                    Application.Idle -= idle;
+            };
+            Application.Idle += idle;
+        }
+
         /// <summary>Picks the item in the drop-down of the module's toolbar that offers it, as a user would.</summary>
         private static void Choose(MainForm form, int id)
         {
-            var strip = Field<CommandBarStripElement>(form, "moduleStrip");
-            strip.Items.OfType<CommandBarDropDownList>().First(d => d.DataSource is System.Collections.IEnumerable
+            Toolbar(form).OfType<CommandBarDropDownList>().First(d => d.DataSource is System.Collections.IEnumerable
                 && ((System.Collections.IEnumerable)d.DataSource).Cast<object>().Any(i => Id(i) == id)).SelectedValue = id;
         }
 
@@ -163,6 +183,57 @@ namespace POS.Tests.Expert
                 Assert.Equal("Polední menu", shown.Summary);
                 Assert.Equal(TimeSpan.FromHours(3), shown.Duration);
             }
+        }
+
+        [Fact]
+        public void ReceiptIsCreatedFromTheSelectedTransferAndTheTransferLeavesTheList()
+        {
+            int transferId;
+            using (var db = new StockRepository())
+            {
+                var item = TestData.NewStockItem(db, "T" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                transferId = db.ExecuteScalar<int>("INSERT INTO StockDocument (DocNo, DocType, Stock_FK, DestinationStock_FK, DocDate) VALUES ('P1', 3, @stockId, 1, @now) RETURNING pkID",
+                    new { stockId = TestData.NewStock(db), now = DateTime.Now });
+                db.Execute("INSERT INTO StockTransaction (StockDocument_FK, StockItem_FK, Quantity, UnitPrice) VALUES (@transferId, @itemId, 4, 10)", new { transferId, itemId = item.pkID });
+            }
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Nepotvrzené převodky" }, typeof(NonConfirmedTransferModule)));
+                form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == transferId).IsCurrent = true;
+
+                Answer(DialogResult.Yes);
+                Toolbar(form)["CreateReceiprFromRelease"].PerformClick();
+
+                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == transferId);
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(4M, db.ExecuteScalar<decimal>("SELECT t.Quantity FROM StockDocument d JOIN StockTransaction t ON t.StockDocument_FK = d.pkID " +
+                    "WHERE d.pkID = (SELECT TransferReceipt_FK FROM StockDocument WHERE pkID = @transferId) AND d.DocType = 1 AND d.Stock_FK = 1", new { transferId }));
+        }
+
+        [Fact]
+        public void ShownQueueRowsAreReleasedAsFarAsTheStockHasTheItem()
+        {
+            int queueId;
+            using (var db = new StockRepository())
+            {
+                var item = TestData.NewStockItem(db, "Q" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                db.Execute("UPDATE StockItem SET Quantity = 2 WHERE pkID = @pkID", new { item.pkID });
+                queueId = db.ExecuteScalar<int>("INSERT INTO StockTransactionQueue (Stock_FK, StockItem_FK, QuantityToProcess, Date) VALUES (1, @itemId, 3, @now) RETURNING pkID",
+                    new { itemId = item.pkID, now = DateTime.Now });
+            }
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Fronta skladových pohybů" }, typeof(StockTransactionQueueModule)));
+
+                // Process? Yes; the whole queue (Yes) or the shown rows (No)? No.
+                Answer(DialogResult.Yes, DialogResult.No);
+                Toolbar(form)["ProcessQueue"].PerformClick();
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(2M, db.GetById<StockTransactionQueue>(queueId).ProcessedQuantity);
         }
     }
 }
