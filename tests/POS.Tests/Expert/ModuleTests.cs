@@ -47,19 +47,26 @@ namespace POS.Tests.Expert
             return form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items;
         }
 
-        /// <summary>Answers the message boxes the program waits in next, in turn, with the given results.</summary>
-        private static void Answer(params DialogResult[] results)
+        /// <summary>Answers the message boxes the program waits in, in turn, with the given results (the last one again for more boxes).</summary>
+        private sealed class Answer : IDisposable
         {
-            var answers = new Queue<DialogResult>(results);
-            EventHandler idle = null;
-            idle = (s, e) =>
+            private readonly EventHandler _idle;
+
+            public Answer(params DialogResult[] results)
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
-                    box.DialogResult = answers.Dequeue();
-                if (answers.Count == 0)
-                    Application.Idle -= idle;
-            };
-            Application.Idle += idle;
+                var answers = new Queue<DialogResult>(results);
+                _idle = (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                        box.DialogResult = answers.Count > 1 ? answers.Dequeue() : answers.Peek();
+                };
+                Application.Idle += _idle;
+            }
+
+            public void Dispose()
+            {
+                Application.Idle -= _idle;
+            }
         }
 
         /// <summary>Picks the item in the drop-down of the module's toolbar that offers it, as a user would.</summary>
@@ -202,8 +209,8 @@ namespace POS.Tests.Expert
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Nepotvrzené převodky" }, typeof(NonConfirmedTransferModule)));
                 form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == transferId).IsCurrent = true;
 
-                Answer(DialogResult.Yes);
-                Toolbar(form)["CreateReceiprFromRelease"].PerformClick();
+                using (new Answer(DialogResult.Yes))
+                    Toolbar(form)["CreateReceiprFromRelease"].PerformClick();
 
                 Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == transferId);
             }
@@ -229,11 +236,32 @@ namespace POS.Tests.Expert
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Fronta skladových pohybů" }, typeof(StockTransactionQueueModule)));
 
                 // Process? Yes; the whole queue (Yes) or the shown rows (No)? No.
-                Answer(DialogResult.Yes, DialogResult.No);
-                Toolbar(form)["ProcessQueue"].PerformClick();
+                using (new Answer(DialogResult.Yes, DialogResult.No))
+                    Toolbar(form)["ProcessQueue"].PerformClick();
             }
             using (var db = new StockRepository())
                 Assert.Equal(2M, db.GetById<StockTransactionQueue>(queueId).ProcessedQuantity);
+        }
+
+        [Fact]
+        public void RecorderThatDoesNotAnswerIsListedAndReportedWithoutChannels()
+        {
+            int deviceId;
+            using (var db = new SystemRepository())
+                deviceId = db.ExecuteScalar<int>("INSERT INTO DahuaDevice (Ip, Port, UserName, Password) VALUES ('127.0.0.1', 37777, 'admin', 'admin') RETURNING pkID");
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                using (new Answer(DialogResult.OK))
+                {
+                    form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Kamery" }, typeof(DahuaModule)));
+                    Choose(form, deviceId);
+                }
+
+                var lists = Toolbar(form).OfType<CommandBarDropDownList>().ToList();
+                Assert.Equal(deviceId, Id(lists[0].SelectedItem.DataBoundItem));
+                Assert.Empty(lists[1].Items);
+            }
         }
     }
 }
