@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using CommonServiceLocator;
 using POS.DataService.Model;
+using POS.DataService.ModelView;
 using POS.DataService.Repository;
 using POS.DataService.Services;
 using POS.Print;
@@ -261,6 +262,28 @@ namespace POS.Tests.Expert
                 var lists = Toolbar(form).OfType<CommandBarDropDownList>().ToList();
                 Assert.Equal(deviceId, Id(lists[0].SelectedItem.DataBoundItem));
                 Assert.Empty(lists[1].Items);
+            }
+        }
+
+        [Fact]
+        public void ReadRightTickedForAChosenUserIsSavedAtOnce()
+        {
+            int userId;
+            using (var db = new SystemRepository())
+                userId = db.ExecuteScalar<int>("INSERT INTO \"user\" (LoginName, Contact_FK) VALUES (@name, (SELECT Contact_FK FROM \"user\" WHERE pkID = 1)) RETURNING pkID", new { name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) });
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Uživatelé" }, typeof(UserAccessModule)));
+                var users = Field<ListView>(form.CurrentModule, "listView1");
+                Assert.NotEqual(IntPtr.Zero, users.Handle);
+                users.Items.Cast<ListViewItem>().Single(i => Id(i.Tag) == userId).Selected = true;
+
+                var row = Field<DataGridView>(form.CurrentModule, "dataGridView1").Rows[0];
+                row.Cells["ReadAccess"].Value = true;
+
+                using (var db = new SystemRepository())
+                    Assert.Equal((short)1, db.ExecuteScalar<short>("SELECT AccessRights FROM ModuleUser WHERE Module_FK = @ModuleId AND User_FK = @UserId", (ModuleUserView)row.DataBoundItem));
             }
         }
     }
