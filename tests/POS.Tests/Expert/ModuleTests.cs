@@ -286,5 +286,26 @@ namespace POS.Tests.Expert
                     Assert.Equal((short)1, db.ExecuteScalar<short>("SELECT AccessRights FROM ModuleUser WHERE Module_FK = @ModuleId AND User_FK = @UserId", (ModuleUserView)row.DataBoundItem));
             }
         }
+
+        [Fact]
+        public void StockItemDeletedFromTheToolbarLeavesTheStockContent()
+        {
+            StockItem item;
+            using (var db = new StockRepository())
+                item = TestData.NewStockItem(db, "D" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Skladové karty" }, typeof(StockContentModule)));
+                form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == item.pkID).IsCurrent = true;
+
+                using (new Answer(DialogResult.Yes))
+                    Toolbar(form)["Delete"].PerformClick();
+
+                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == item.pkID);
+            }
+            using (var db = new StockRepository())
+                Assert.True(db.ExecuteScalar<bool>("SELECT Deleted FROM StockItem WHERE pkID = @pkID", new { item.pkID }));
+        }
     }
 }
