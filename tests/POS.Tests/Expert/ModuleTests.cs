@@ -22,11 +22,31 @@ namespace POS.Tests.Expert
     /// Every module the seed maps, opened through MainForm's host as the menu opens it, shows what is in the database.
     /// </summary>
     [Collection("Expert")]
-    public class ModuleTests
+    public class ModuleTests : IDisposable
     {
+        private readonly List<MainForm> _forms = new List<MainForm>();
+
         public ModuleTests()
         {
             Bootstrapper.ConfigureUnityContainer();
+        }
+
+        private MainForm LoggedIn()
+        {
+            var form = new MainForm();
+            _forms.Add(form);
+            Assert.True(form.LogIn("admin", "admin"));
+            return form;
+        }
+
+        /// <summary>Each service keeps its database connection until disposed: the services of the modules the forms opened are released.</summary>
+        public void Dispose()
+        {
+            foreach (var module in _forms.SelectMany(f => Field<Dictionary<Type, ModuleBase>>(f, "_modules").Values))
+                for (var type = module.GetType(); type != typeof(ModuleBase); type = type.BaseType)
+                    foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                        if (typeof(IBaseService).IsAssignableFrom(field.FieldType) && field.GetValue(module) != null)
+                            ((IDisposable)field.GetValue(module)).Dispose();
         }
 
         /// <summary>The items and cell values of the rows every grid of the control and its children shows.</summary>
@@ -93,6 +113,11 @@ namespace POS.Tests.Expert
             }
         }
 
+        private static IEnumerable<RadGridView> Grids(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(Grids).Concat(control is RadGridView ? new[] { (RadGridView)control } : new RadGridView[0]);
+        }
+
         private static int Id(object item)
         {
             var property = item == null ? null : item.GetType().GetProperty("pkID");
@@ -134,9 +159,8 @@ namespace POS.Tests.Expert
             using (var db = new StockRepository())
                 id = db.ExecuteScalar<int>(insert, new { name, now = DateTime.Now, item = TestData.NewStockItem(db, name).pkID });
 
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, typeof(UserAccessModule)));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, moduleType));
 
@@ -149,9 +173,8 @@ namespace POS.Tests.Expert
         public void OpenBillsOfTheChosenTillAreListed()
         {
             POSBill bill = NewBill(BillState.Open);
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Účtenky" }, typeof(POSBillModule)));
                 Choose(form, bill.POSConfig_FK);
 
@@ -163,9 +186,8 @@ namespace POS.Tests.Expert
         public void ShiftOfTheChosenTillIsPreviewedWithItsCash()
         {
             POSBill bill = NewBill(BillState.Closed);
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Směny" }, typeof(POSShiftModule)));
                 Choose(form, bill.POSConfig_FK);
 
@@ -182,9 +204,8 @@ namespace POS.Tests.Expert
             using (var pubService = ServiceLocator.Current.GetInstance<IPUBService>())
                 menu = pubService.SavePUBMenu(new PubMenu { Title = "Polední menu", DateFrom = DateTime.Today.AddHours(11), DateTo = DateTime.Today.AddHours(14) });
 
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Jídelní lístek" }, typeof(PubMenuModule)));
 
                 var shown = Field<RadScheduler>(form.CurrentModule, "schMenu").Appointments.OfType<PubMenuScheduleItem>().Single(a => a.Menu.pkID == menu.pkID);
@@ -204,9 +225,8 @@ namespace POS.Tests.Expert
                     new { stockId = TestData.NewStock(db), now = DateTime.Now });
                 db.Execute("INSERT INTO StockTransaction (StockDocument_FK, StockItem_FK, Quantity, UnitPrice) VALUES (@transferId, @itemId, 4, 10)", new { transferId, itemId = item.pkID });
             }
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Nepotvrzené převodky" }, typeof(NonConfirmedTransferModule)));
                 form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == transferId).IsCurrent = true;
 
@@ -231,9 +251,8 @@ namespace POS.Tests.Expert
                 queueId = db.ExecuteScalar<int>("INSERT INTO StockTransactionQueue (Stock_FK, StockItem_FK, QuantityToProcess, Date) VALUES (1, @itemId, 3, @now) RETURNING pkID",
                     new { itemId = item.pkID, now = DateTime.Now });
             }
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Fronta skladových pohybů" }, typeof(StockTransactionQueueModule)));
 
                 // Process? Yes; the whole queue (Yes) or the shown rows (No)? No.
@@ -250,9 +269,8 @@ namespace POS.Tests.Expert
             int deviceId;
             using (var db = new SystemRepository())
                 deviceId = db.ExecuteScalar<int>("INSERT INTO DahuaDevice (Ip, Port, UserName, Password) VALUES ('127.0.0.1', 37777, 'admin', 'admin') RETURNING pkID");
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 using (new Answer(DialogResult.OK))
                 {
                     form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Kamery" }, typeof(DahuaModule)));
@@ -271,9 +289,8 @@ namespace POS.Tests.Expert
             int userId;
             using (var db = new SystemRepository())
                 userId = db.ExecuteScalar<int>("INSERT INTO \"user\" (LoginName, Contact_FK) VALUES (@name, (SELECT Contact_FK FROM \"user\" WHERE pkID = 1)) RETURNING pkID", new { name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) });
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Uživatelé" }, typeof(UserAccessModule)));
                 var users = Field<ListView>(form.CurrentModule, "listView1");
                 Assert.NotEqual(IntPtr.Zero, users.Handle);
@@ -287,25 +304,34 @@ namespace POS.Tests.Expert
             }
         }
 
-        [Fact]
-        public void StockItemDeletedFromTheToolbarLeavesTheStockContent()
+        [Theory]
+        [InlineData(typeof(StockContentModule), "Delete", "StockItem", "SELECT @item")]
+        [InlineData(typeof(InventoryCheckModule), "Delete", "InventoryCheck", "INSERT INTO InventoryCheck (DocNo, CheckDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(DiscountModule), "DeleteDiscount", "DiscountDefinition", "INSERT INTO DiscountDefinition (Name) VALUES (@name) RETURNING pkID")]
+        [InlineData(typeof(ComplaintModule), "DeleteContact", "Complaint", "INSERT INTO Complaint (CustomComplaintNo, ComplaintDate, ComplaintState) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(IssuedInvoiceModule), "DeleteItem", "Invoice", "INSERT INTO Invoice (InvoiceNo, InvoiceType, InvoiceDate, Department_FK) VALUES (@name, 1, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(IssuedOrderModule), "DeleteOrder", "\"order\"", "INSERT INTO \"order\" (CustomOrderNo, OrderDate, OrderState, orderType, Stock_FK) VALUES (@name, @now, 1, 1, 1) RETURNING pkID")]
+        [InlineData(typeof(ProductionModule), "DeleteProduction", "Production", "INSERT INTO Production (DocNo, DocDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
+        public void RowDeletedFromTheToolbarLeavesTheModule(Type moduleType, string button, string table, string insert)
         {
-            StockItem item;
+            string name = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id;
             using (var db = new StockRepository())
-                item = TestData.NewStockItem(db, "D" + Guid.NewGuid().ToString("N").Substring(0, 8));
-            using (var form = new MainForm())
+                id = db.ExecuteScalar<int>(insert, new { name, now = DateTime.Now, item = TestData.NewStockItem(db, name).pkID });
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
-                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Skladové karty" }, typeof(StockContentModule)));
-                form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == item.pkID).IsCurrent = true;
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, moduleType));
+                var grid = Grids(form.CurrentModule).First(g => g.Rows.Any(r => Id(r.DataBoundItem) == id));
+                grid.Rows.Single(r => Id(r.DataBoundItem) == id).IsCurrent = true;
 
-                using (new Answer(DialogResult.Yes))
-                    Toolbar(form)["Delete"].PerformClick();
+                // Delete? Yes; anything asked after it (an EET cancellation): No.
+                using (new Answer(DialogResult.Yes, DialogResult.No))
+                    Toolbar(form)[button].PerformClick();
 
-                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == item.pkID);
+                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == id);
             }
             using (var db = new StockRepository())
-                Assert.True(db.ExecuteScalar<bool>("SELECT Deleted FROM StockItem WHERE pkID = @pkID", new { item.pkID }));
+                Assert.True(db.ExecuteScalar<bool>("SELECT Deleted FROM " + table + " WHERE pkID = @id", new { id }));
         }
     }
 }
