@@ -22,31 +22,18 @@ namespace POS.Tests.Expert
     /// Every module the seed maps, opened through MainForm's host as the menu opens it, shows what is in the database.
     /// </summary>
     [Collection("Expert")]
-    public class ModuleTests : IDisposable
+    public class ModuleTests
     {
-        private readonly List<MainForm> _forms = new List<MainForm>();
-
         public ModuleTests()
         {
             Bootstrapper.ConfigureUnityContainer();
         }
 
-        private MainForm LoggedIn()
+        private static MainForm LoggedIn()
         {
             var form = new MainForm();
-            _forms.Add(form);
             Assert.True(form.LogIn("admin", "admin"));
             return form;
-        }
-
-        /// <summary>Each service keeps its database connection until disposed: the services of the modules the forms opened are released.</summary>
-        public void Dispose()
-        {
-            foreach (var module in _forms.SelectMany(f => Field<Dictionary<Type, ModuleBase>>(f, "_modules").Values))
-                for (var type = module.GetType(); type != typeof(ModuleBase); type = type.BaseType)
-                    foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
-                        if (typeof(IBaseService).IsAssignableFrom(field.FieldType) && field.GetValue(module) != null)
-                            ((IDisposable)field.GetValue(module)).Dispose();
         }
 
         /// <summary>The items and cell values of the rows every grid of the control and its children shows.</summary>
