@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using CommonServiceLocator;
 using POS.DataService.Model;
+using POS.DataService.ModelView;
 using POS.DataService.Repository;
 using POS.DataService.Services;
 using POS.Print;
@@ -28,6 +29,13 @@ namespace POS.Tests.Expert
             Bootstrapper.ConfigureUnityContainer();
         }
 
+        private static MainForm LoggedIn()
+        {
+            var form = new MainForm();
+            Assert.True(form.LogIn("admin", "admin"));
+            return form;
+        }
+
         /// <summary>The items and cell values of the rows every grid of the control and its children shows.</summary>
         private static IEnumerable<object> Shown(Control control)
         {
@@ -41,11 +49,38 @@ namespace POS.Tests.Expert
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>The items the shown module put into MainForm's command bar.</summary>
+        private static RadCommandBarBaseItemCollection Toolbar(MainForm form)
+        {
+            return form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items;
+        }
+
+        /// <summary>Answers the message boxes the program waits in, in turn, with the given results (the last one again for more boxes).</summary>
+        private sealed class Answer : IDisposable
+        {
+            private readonly EventHandler _idle;
+
+            public Answer(params DialogResult[] results)
+            {
+                var answers = new Queue<DialogResult>(results);
+                _idle = (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                        box.DialogResult = answers.Count > 1 ? answers.Dequeue() : answers.Peek();
+                };
+                Application.Idle += _idle;
+            }
+
+            public void Dispose()
+            {
+                Application.Idle -= _idle;
+            }
+        }
+
         /// <summary>Picks the item in the drop-down of the module's toolbar that offers it, as a user would.</summary>
         private static void Choose(MainForm form, int id)
         {
-            var strip = Field<CommandBarStripElement>(form, "moduleStrip");
-            strip.Items.OfType<CommandBarDropDownList>().First(d => d.DataSource is System.Collections.IEnumerable
+            Toolbar(form).OfType<CommandBarDropDownList>().First(d => d.DataSource is System.Collections.IEnumerable
                 && ((System.Collections.IEnumerable)d.DataSource).Cast<object>().Any(i => Id(i) == id)).SelectedValue = id;
         }
 
@@ -63,6 +98,11 @@ namespace POS.Tests.Expert
                     UnitPriceWithVat = 50, TotalPriceWithCaseAndVatAndDiscount = 100, TotalPriceWithCaseAndVat = 100 });
                 return bill;
             }
+        }
+
+        private static IEnumerable<RadGridView> Grids(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(Grids).Concat(control is RadGridView ? new[] { (RadGridView)control } : new RadGridView[0]);
         }
 
         private static int Id(object item)
@@ -106,9 +146,8 @@ namespace POS.Tests.Expert
             using (var db = new StockRepository())
                 id = db.ExecuteScalar<int>(insert, new { name, now = DateTime.Now, item = TestData.NewStockItem(db, name).pkID });
 
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, typeof(UserAccessModule)));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, moduleType));
 
@@ -121,9 +160,8 @@ namespace POS.Tests.Expert
         public void OpenBillsOfTheChosenTillAreListed()
         {
             POSBill bill = NewBill(BillState.Open);
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Účtenky" }, typeof(POSBillModule)));
                 Choose(form, bill.POSConfig_FK);
 
@@ -135,9 +173,8 @@ namespace POS.Tests.Expert
         public void ShiftOfTheChosenTillIsPreviewedWithItsCash()
         {
             POSBill bill = NewBill(BillState.Closed);
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Směny" }, typeof(POSShiftModule)));
                 Choose(form, bill.POSConfig_FK);
 
@@ -154,15 +191,134 @@ namespace POS.Tests.Expert
             using (var pubService = ServiceLocator.Current.GetInstance<IPUBService>())
                 menu = pubService.SavePUBMenu(new PubMenu { Title = "Polední menu", DateFrom = DateTime.Today.AddHours(11), DateTo = DateTime.Today.AddHours(14) });
 
-            using (var form = new MainForm())
+            using (var form = LoggedIn())
             {
-                Assert.True(form.LogIn("admin", "admin"));
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Jídelní lístek" }, typeof(PubMenuModule)));
 
                 var shown = Field<RadScheduler>(form.CurrentModule, "schMenu").Appointments.OfType<PubMenuScheduleItem>().Single(a => a.Menu.pkID == menu.pkID);
                 Assert.Equal("Polední menu", shown.Summary);
                 Assert.Equal(TimeSpan.FromHours(3), shown.Duration);
             }
+        }
+
+        [Fact]
+        public void ReceiptIsCreatedFromTheSelectedTransferAndTheTransferLeavesTheList()
+        {
+            int transferId;
+            using (var db = new StockRepository())
+            {
+                var item = TestData.NewStockItem(db, "T" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                transferId = db.ExecuteScalar<int>("INSERT INTO StockDocument (DocNo, DocType, Stock_FK, DestinationStock_FK, DocDate) VALUES ('P1', 3, @stockId, 1, @now) RETURNING pkID",
+                    new { stockId = TestData.NewStock(db), now = DateTime.Now });
+                db.Execute("INSERT INTO StockTransaction (StockDocument_FK, StockItem_FK, Quantity, UnitPrice) VALUES (@transferId, @itemId, 4, 10)", new { transferId, itemId = item.pkID });
+            }
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Nepotvrzené převodky" }, typeof(NonConfirmedTransferModule)));
+                form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == transferId).IsCurrent = true;
+
+                using (new Answer(DialogResult.Yes))
+                    Toolbar(form)["CreateReceiprFromRelease"].PerformClick();
+
+                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == transferId);
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(4M, db.ExecuteScalar<decimal>("SELECT t.Quantity FROM StockDocument d JOIN StockTransaction t ON t.StockDocument_FK = d.pkID " +
+                    "WHERE d.pkID = (SELECT TransferReceipt_FK FROM StockDocument WHERE pkID = @transferId) AND d.DocType = 1 AND d.Stock_FK = 1", new { transferId }));
+        }
+
+        [Fact]
+        public void ShownQueueRowsAreReleasedAsFarAsTheStockHasTheItem()
+        {
+            int queueId;
+            using (var db = new StockRepository())
+            {
+                var item = TestData.NewStockItem(db, "Q" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                db.Execute("UPDATE StockItem SET Quantity = 2 WHERE pkID = @pkID", new { item.pkID });
+                queueId = db.ExecuteScalar<int>("INSERT INTO StockTransactionQueue (Stock_FK, StockItem_FK, QuantityToProcess, Date) VALUES (1, @itemId, 3, @now) RETURNING pkID",
+                    new { itemId = item.pkID, now = DateTime.Now });
+            }
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Fronta skladových pohybů" }, typeof(StockTransactionQueueModule)));
+
+                // Process? Yes; the whole queue (Yes) or the shown rows (No)? No.
+                using (new Answer(DialogResult.Yes, DialogResult.No))
+                    Toolbar(form)["ProcessQueue"].PerformClick();
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(2M, db.GetById<StockTransactionQueue>(queueId).ProcessedQuantity);
+        }
+
+        [Fact]
+        public void RecorderThatDoesNotAnswerIsListedAndReportedWithoutChannels()
+        {
+            int deviceId;
+            using (var db = new SystemRepository())
+                deviceId = db.ExecuteScalar<int>("INSERT INTO DahuaDevice (Ip, Port, UserName, Password) VALUES ('127.0.0.1', 37777, 'admin', 'admin') RETURNING pkID");
+            using (var form = LoggedIn())
+            {
+                using (new Answer(DialogResult.OK))
+                {
+                    form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Kamery" }, typeof(DahuaModule)));
+                    Choose(form, deviceId);
+                }
+
+                var lists = Toolbar(form).OfType<CommandBarDropDownList>().ToList();
+                Assert.Equal(deviceId, Id(lists[0].SelectedItem.DataBoundItem));
+                Assert.Empty(lists[1].Items);
+            }
+        }
+
+        [Fact]
+        public void ReadRightTickedForAChosenUserIsSavedAtOnce()
+        {
+            int userId;
+            using (var db = new SystemRepository())
+                userId = db.ExecuteScalar<int>("INSERT INTO \"user\" (LoginName, Contact_FK) VALUES (@name, (SELECT Contact_FK FROM \"user\" WHERE pkID = 1)) RETURNING pkID", new { name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) });
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Uživatelé" }, typeof(UserAccessModule)));
+                var users = Field<ListView>(form.CurrentModule, "listView1");
+                Assert.NotEqual(IntPtr.Zero, users.Handle);
+                users.Items.Cast<ListViewItem>().Single(i => Id(i.Tag) == userId).Selected = true;
+
+                var row = Field<DataGridView>(form.CurrentModule, "dataGridView1").Rows[0];
+                row.Cells["ReadAccess"].Value = true;
+
+                using (var db = new SystemRepository())
+                    Assert.Equal((short)1, db.ExecuteScalar<short>("SELECT AccessRights FROM ModuleUser WHERE Module_FK = @ModuleId AND User_FK = @UserId", (ModuleUserView)row.DataBoundItem));
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(StockContentModule), "Delete", "StockItem", "SELECT @item")]
+        [InlineData(typeof(InventoryCheckModule), "Delete", "InventoryCheck", "INSERT INTO InventoryCheck (DocNo, CheckDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(DiscountModule), "DeleteDiscount", "DiscountDefinition", "INSERT INTO DiscountDefinition (Name) VALUES (@name) RETURNING pkID")]
+        [InlineData(typeof(ComplaintModule), "DeleteContact", "Complaint", "INSERT INTO Complaint (CustomComplaintNo, ComplaintDate, ComplaintState) VALUES (@name, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(IssuedInvoiceModule), "DeleteItem", "Invoice", "INSERT INTO Invoice (InvoiceNo, InvoiceType, InvoiceDate, Department_FK) VALUES (@name, 1, @now, 1) RETURNING pkID")]
+        [InlineData(typeof(IssuedOrderModule), "DeleteOrder", "\"order\"", "INSERT INTO \"order\" (CustomOrderNo, OrderDate, OrderState, orderType, Stock_FK) VALUES (@name, @now, 1, 1, 1) RETURNING pkID")]
+        [InlineData(typeof(ProductionModule), "DeleteProduction", "Production", "INSERT INTO Production (DocNo, DocDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
+        public void RowDeletedFromTheToolbarLeavesTheModule(Type moduleType, string button, string table, string insert)
+        {
+            string name = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id;
+            using (var db = new StockRepository())
+                id = db.ExecuteScalar<int>(insert, new { name, now = DateTime.Now, item = TestData.NewStockItem(db, name).pkID });
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, moduleType));
+                var grid = Grids(form.CurrentModule).First(g => g.Rows.Any(r => Id(r.DataBoundItem) == id));
+                grid.Rows.Single(r => Id(r.DataBoundItem) == id).IsCurrent = true;
+
+                // Delete? Yes; anything asked after it (an EET cancellation): No.
+                using (new Answer(DialogResult.Yes, DialogResult.No))
+                    Toolbar(form)[button].PerformClick();
+
+                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == id);
+            }
+            using (var db = new StockRepository())
+                Assert.True(db.ExecuteScalar<bool>("SELECT Deleted FROM " + table + " WHERE pkID = @id", new { id }));
         }
     }
 }
