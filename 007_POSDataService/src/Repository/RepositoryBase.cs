@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.Configuration;
 using System.Data.EntityClient;
 using System.Drawing;
@@ -278,6 +280,29 @@ namespace POS.DataService.Repository
             {
                 _connection.Dispose();
                 _connection = null;
+            }
+        }
+
+        /// <summary>Throws ValidationException for the first value the rules of the entity's [MetadataType] class refuse
+        /// (members the entity has).</summary>
+        protected static void Validate(object entity)
+        {
+            Type type = entity.GetType();
+            MetadataTypeAttribute meta = (MetadataTypeAttribute)Attribute.GetCustomAttribute(type, typeof(MetadataTypeAttribute));
+            if (meta == null)
+            {
+                return;
+            }
+            foreach (PropertyInfo member in meta.MetadataClassType.GetProperties())
+            {
+                PropertyInfo prop = type.GetProperty(member.Name);
+                if (prop == null)
+                {
+                    continue;
+                }
+                DisplayNameAttribute display = (DisplayNameAttribute)Attribute.GetCustomAttribute(member, typeof(DisplayNameAttribute));
+                ValidationContext context = new ValidationContext(entity, null, null) { MemberName = member.Name, DisplayName = display != null ? display.DisplayName : member.Name };
+                Validator.ValidateValue(prop.GetValue(entity, null), context, member.GetCustomAttributes(typeof(ValidationAttribute), true).Cast<ValidationAttribute>());
             }
         }
     }

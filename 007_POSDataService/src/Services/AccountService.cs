@@ -183,26 +183,6 @@ namespace POS.DataService.Services
             }
         }
 
-        /// <summary>Throws ValidationException for the first value the rules of the entity's [MetadataType] class refuse.</summary>
-        internal static void Validate(object entity)
-        {
-            MetadataTypeAttribute meta = (MetadataTypeAttribute)Attribute.GetCustomAttribute(entity.GetType(), typeof(MetadataTypeAttribute));
-            if (meta == null)
-            {
-                return;
-            }
-            foreach (PropertyInfo rules in meta.MetadataClassType.GetProperties())
-            {
-                PropertyInfo prop = entity.GetType().GetProperty(rules.Name);
-                if (prop != null)
-                {
-                    DisplayNameAttribute name = (DisplayNameAttribute)Attribute.GetCustomAttribute(rules, typeof(DisplayNameAttribute));
-                    ValidationContext context = new ValidationContext(entity, null, null) { MemberName = prop.Name, DisplayName = name != null ? name.DisplayName : prop.Name };
-                    Validator.ValidateValue(prop.GetValue(entity, null), context, rules.GetCustomAttributes(typeof(ValidationAttribute), true).Cast<ValidationAttribute>());
-                }
-            }
-        }
-
         public override void Dispose()
         {
             IDisposable repository = _repository as IDisposable;

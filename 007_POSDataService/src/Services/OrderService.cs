@@ -46,7 +46,7 @@ namespace POS.DataService.Services
         /// <summary>Checks and stores the order with its items (items marked Deleted stay marked) and returns it read again.</summary>
         public Order SaveOrder(Order order)
         {
-            AccountService.Validate(order);
+            Validate(order);
             using (NpgsqlTransaction tran = BeginTransaction())
             {
                 if (order.pkID == 0)
@@ -57,7 +57,7 @@ namespace POS.DataService.Services
                 Save(order);
                 foreach (OrderItem item in order.OrderItem.Where(p => p.pkID != 0 || !p.Deleted))
                 {
-                    AccountService.Validate(item);
+                    Validate(item);
                     item.Order_FK = order.pkID;
                     if (item.UnitPriceWithVat == 0)
                     {

@@ -381,32 +381,6 @@ namespace POS.DataService.Services
             }
         }
 
-        /// <summary>Checks the values against the validation attributes of the entity's metadata class.</summary>
-        private static void Validate(object entity)
-        {
-            MetadataTypeAttribute meta = (MetadataTypeAttribute)Attribute.GetCustomAttribute(entity.GetType(), typeof(MetadataTypeAttribute));
-            if (meta == null)
-            {
-                return;
-            }
-            foreach (PropertyInfo metaProperty in meta.MetadataClassType.GetProperties())
-            {
-                PropertyInfo property = entity.GetType().GetProperty(metaProperty.Name);
-                if (property == null)
-                {
-                    continue;
-                }
-                DisplayNameAttribute display = (DisplayNameAttribute)Attribute.GetCustomAttribute(metaProperty, typeof(DisplayNameAttribute));
-                ValidationContext context = new ValidationContext(entity, null, null)
-                {
-                    MemberName = property.Name,
-                    DisplayName = display != null ? display.DisplayName : property.Name
-                };
-                Validator.ValidateValue(property.GetValue(entity, null), context,
-                    metaProperty.GetCustomAttributes(typeof(ValidationAttribute), true).Cast<ValidationAttribute>());
-            }
-        }
-
         #endregion
 
         #region Discounts and vouchers

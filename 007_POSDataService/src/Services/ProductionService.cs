@@ -57,7 +57,7 @@ namespace POS.DataService.Services
         /// <summary>Checks and stores a production not yet created, with its items, and returns it read again.</summary>
         public Production SaveProduction(Production production)
         {
-            AccountService.Validate(production);
+            Validate(production);
             if (production.pkID != 0 && ExecuteScalar<int?>("SELECT Receipt_FK FROM Production WHERE pkID = @pkID", new { production.pkID }).HasValue)
             {
                 throw new ApplicationException("Výroba už byla vytvořena, nelze ji měnit.");

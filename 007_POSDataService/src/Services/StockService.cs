@@ -103,28 +103,6 @@ namespace POS.DataService.Services
             return docType == (int)StockDocumentType.Receipt || docType == (int)StockDocumentType.ReceiptFromSupplier;
         }
 
-        /// <summary>Checks the DataAnnotations of the entity's metadata class (members the entity has); throws ValidationException.</summary>
-        private static void Validate(object entity)
-        {
-            Type type = entity.GetType();
-            MetadataTypeAttribute meta = (MetadataTypeAttribute)Attribute.GetCustomAttribute(type, typeof(MetadataTypeAttribute));
-            if (meta == null)
-            {
-                return;
-            }
-            foreach (PropertyInfo member in meta.MetadataClassType.GetProperties())
-            {
-                PropertyInfo prop = type.GetProperty(member.Name);
-                if (prop == null)
-                {
-                    continue;
-                }
-                DisplayNameAttribute display = (DisplayNameAttribute)Attribute.GetCustomAttribute(member, typeof(DisplayNameAttribute));
-                ValidationContext context = new ValidationContext(entity, null, null) { MemberName = member.Name, DisplayName = display != null ? display.DisplayName : member.Name };
-                Validator.ValidateValue(prop.GetValue(entity, null), context, member.GetCustomAttributes(typeof(ValidationAttribute), true).Cast<ValidationAttribute>());
-            }
-        }
-
         private static T Copy<T>(T entity) where T : EntityObject, new()
         {
             T copy = EntityClone.Clone(entity);
