@@ -14,6 +14,8 @@ using POS.Security;
 using Telerik.WinControls.UI;
 using Xunit;
 
+using static POS.Tests.Expert.FormDriver;
+
 namespace POS.Tests.Expert
 {
     /// <summary>
@@ -35,79 +37,6 @@ namespace POS.Tests.Expert
         public void Dispose()
         {
             _accService.Dispose();
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            var type = form.GetType();
-            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
-                type = type.BaseType;
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void Call(object target, Type type, string method, params object[] args)
-        {
-            while (type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic) == null)
-                type = type.BaseType;
-            type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
-        private static void ClickOK(Form form)
-        {
-            Call(form, form.GetType(), "cmdOK_Click", null, EventArgs.Empty);
-        }
-
-        /// <summary>Opens the page that holds the control, lets <paramref name="set"/> change it and leaves the field.</summary>
-        private static void Enter<T>(Form form, string name, Action<T> set) where T : Control
-        {
-            var control = Field<T>(form, name);
-            for (Control page = control.Parent; page != null; page = page.Parent)
-            {
-                if (page is RadPageViewPage)
-                {
-                    ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
-                    break;
-                }
-            }
-            Application.DoEvents();
-            set(control);
-            foreach (Binding binding in control.DataBindings)
-                binding.WriteValue();
-        }
-
-        /// <summary>While <paramref name="code"/> waits in a modal dialog of type T, <paramref name="answer"/> fills and closes it.</summary>
-        private static void WithDialog<T>(Action<T> answer, Action code) where T : Form
-        {
-            Exception failure = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal);
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    try
-                    {
-                        answer(dialog);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                        dialog.DialogResult = DialogResult.Cancel;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                code();
-            }
-            finally
-            {
-                timer.Stop();
-            }
-            if (failure != null)
-                throw new Exception("In the dialog: " + failure.Message, failure);
         }
 
         private Contact NewCustomer(string name)
@@ -145,7 +74,7 @@ namespace POS.Tests.Expert
                 Enter<RadTextBox>(form, "txtDiscountPercent", c => c.Text = "5");
                 Enter<RadTextBox>(form, "txtInvoiceDueDays", c => c.Text = "30");
                 Enter<RadGridView>(form, "grdDeliveryGroupContact", g => g.Rows[0].Cells["GroupID1"].Value = groupId);
-                Enter<RadGridView>(form, "grdStockItems", g => Call(form, typeof(ContactForm), "_searchForm_OnStockItemInserting",
+                Enter<RadGridView>(form, "grdStockItems", g => Call(form, "_searchForm_OnStockItemInserting",
                     ServiceLocator.Current.GetInstance<IStockService>().GetStockItem(itemId), null, 1M, null, 21M, null));
                 ClickOK(form);
                 form.DialogResult = DialogResult.OK;
@@ -170,7 +99,7 @@ namespace POS.Tests.Expert
                 Enter<RadGridView>(form, "grdStockItems", g =>
                 {
                     g.Rows[0].IsSelected = true;
-                    Call(g, typeof(Control), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                    Call(g, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 });
                 Assert.Empty(Field<RadGridView>(form, "grdStockItems").Rows);
                 ClickOK(form);
@@ -224,7 +153,7 @@ namespace POS.Tests.Expert
                     Field<RadRadioButton>(dialog, "optDiscount").IsChecked = true;
                     Field<RadSpinEditor>(dialog, "txtDiscount").Value = 12M;
                     dialog.DialogResult = DialogResult.OK;
-                }, () => Call(module, typeof(CustomerModule), "BatchChange_Click", null, EventArgs.Empty));
+                }, () => Call(module, "BatchChange_Click", null, EventArgs.Empty));
             }
             Assert.Equal(12M, _accService.GetContact(a).DiscountPercent);
             Assert.Equal(12M, _accService.GetContact(b).DiscountPercent);
@@ -243,7 +172,7 @@ namespace POS.Tests.Expert
                     Field<CommandBarStripElement>(host, "moduleStrip").Items.OfType<CommandBarDropDownList>().First().SelectedValue = category;
                 if (prepare != null)
                     prepare((T)host.CurrentModule);
-                WithDialog(answer, () => Call(host.CurrentModule, typeof(T), handler, null, EventArgs.Empty));
+                WithDialog(answer, () => Call(host.CurrentModule, handler, null, EventArgs.Empty));
             }
         }
 
@@ -307,7 +236,7 @@ namespace POS.Tests.Expert
                     var items = browser.Controls.OfType<RadGridView>().Last();
                     items.CurrentRow = items.Rows.Single();
                     browser.DialogResult = DialogResult.OK;
-                }, () => Call(form, typeof(ComplaintForm), "cmdBrowseBill_Click", null, EventArgs.Empty));
+                }, () => Call(form, "cmdBrowseBill_Click", null, EventArgs.Empty));
                 Assert.Equal(billNo + " - Rohlík", Field<RadTextBox>(form, "txtPOSBillItem").Text);
                 Enter<ContactBrowser>(form, "cboContact", c => c.SelectedContactID = contact.pkID);
                 Enter<RadTextBox>(form, "radTextBox2", c => c.Text = "Tvrdý");

@@ -13,6 +13,8 @@ using POS.Security;
 using Telerik.WinControls.UI;
 using Xunit;
 
+using static POS.Tests.Expert.FormDriver;
+
 namespace POS.Tests.Expert
 {
     /// <summary>
@@ -26,16 +28,6 @@ namespace POS.Tests.Expert
             Bootstrapper.ConfigureUnityContainer();
             using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
                 DataServiceContext.Current.User = sysService.Login("admin", "admin");
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void ClickOK(Form form)
-        {
-            form.GetType().GetMethod("cmdOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]
@@ -88,11 +80,8 @@ namespace POS.Tests.Expert
             {
                 Field<RadTextBox>(form, "txtIp").Text = ip;
                 Field<RadTextBox>(form, "txtPort").Text = "x";
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
-                timer.Start();
-                ClickOK(form);
-                timer.Stop();
+                using (CloseBoxes())
+                    ClickOK(form);
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
                 Field<RadTextBox>(form, "txtPort").Text = "37777";
                 ClickOK(form);
@@ -123,11 +112,8 @@ namespace POS.Tests.Expert
                     Field<RadDateTimePicker>(form, "dtpTo").Value = new DateTime(2001, 1, 31);
                     Field<RadTextBox>(form, "txtTurnover").Text = "1000";
                     Field<RadTextBox>(form, "txtDiscount").Text = "7";
-                    var timer = new Timer { Interval = 50 };
-                    timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
-                    timer.Start();
-                    ClickOK(form);
-                    timer.Stop();
+                    using (CloseBoxes())
+                        ClickOK(form);
                 }
                 Assert.Equal(7M, accService.GetContact(big).DiscountPercent);
                 Assert.NotEqual(7M, accService.GetContact(small).DiscountPercent);
@@ -143,18 +129,8 @@ namespace POS.Tests.Expert
                 Field<RadRadioButton>(form, "optEan1").IsChecked = true;
                 Field<RadRadioButton>(form, "optScaleMettler").IsChecked = true;
                 // The user opens the fiscal printer's page, picks the printer and its port, and leaves the fields.
-                foreach (var change in new[] { Tuple.Create("cboFiscalType", (object)6), Tuple.Create("cboFiscalPort", (object)"COM3") })
-                {
-                    var combo = Field<RadDropDownList>(form, change.Item1);
-                    var page = combo.Parent;
-                    while (!(page is RadPageViewPage))
-                        page = page.Parent;
-                    ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
-                    Application.DoEvents();
-                    combo.SelectedValue = change.Item2;
-                    foreach (Binding binding in combo.DataBindings)
-                        binding.WriteValue();
-                }
+                Enter<RadDropDownList>(form, "cboFiscalType", c => c.SelectedValue = 6);
+                Enter<RadDropDownList>(form, "cboFiscalPort", c => c.SelectedValue = "COM3");
                 ClickOK(form);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -207,20 +183,12 @@ namespace POS.Tests.Expert
             {
                 Assert.True(main.LogIn("admin", "admin"));
                 main.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Vydané faktury" }, typeof(IssuedInvoiceModule)));
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                WithDialog<BatchInvoicingForm>(form =>
                 {
-                    foreach (var form in Application.OpenForms.OfType<BatchInvoicingForm>().ToList())
-                    {
-                        foreach (var item in Field<RadCheckedListBox>(form, "lstContacts").Items.Where(i => ((Contact)i.DataBoundItem).pkID == contact.pkID))
-                            item.CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
-                        form.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-                main.CurrentModule.GetType().BaseType.GetMethod("BatchInvoicing_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(main.CurrentModule, new object[] { null, EventArgs.Empty });
-                timer.Stop();
+                    foreach (var item in Field<RadCheckedListBox>(form, "lstContacts").Items.Where(i => ((Contact)i.DataBoundItem).pkID == contact.pkID))
+                        item.CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+                    form.DialogResult = DialogResult.OK;
+                }, () => Call(main.CurrentModule, "BatchInvoicing_Click", null, EventArgs.Empty));
             }
             using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
                 Assert.Equal(121M, stockService.GetInvoiceList(InvoiceType.Issued, null, null, contact.pkID).Single().TotalAmountWithVat);
@@ -231,21 +199,11 @@ namespace POS.Tests.Expert
         {
             using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
                 sysService.SaveDahuaDevice(new DahuaDevice { Ip = "127.0.0.1", Port = 37777, UserName = "admin", Password = "x" });
-            bool told = false;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    told = true;
-                    box.Close();
-                }
-            };
-            timer.Start();
+            var boxes = new System.Collections.Generic.List<string>();
+            using (CloseBoxes(boxes))
             using (var form = new DahuaReplayForm { Bill = new POSBill { BillNo = "1", Closed = DateTime.Today } })
                 form.Show();
-            timer.Stop();
-            Assert.True(told);
+            Assert.NotEmpty(boxes);
         }
     }
 }

@@ -13,6 +13,8 @@ using POS.Security;
 using Telerik.WinControls.UI;
 using Xunit;
 
+using static POS.Tests.Expert.FormDriver;
+
 namespace POS.Tests.Expert
 {
     /// <summary>
@@ -38,73 +40,11 @@ namespace POS.Tests.Expert
             _stockService.Dispose();
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            var type = form.GetType();
-            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
-                type = type.BaseType;
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static object Call(object form, string method, params object[] args)
-        {
-            var type = form.GetType();
-            while (type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic) == null)
-                type = type.BaseType;
-            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-        }
-
         /// <summary>Clicks OK as the button does: the form takes the button's result, then the handler runs.</summary>
         private static void ClickOK(Form form)
         {
             form.DialogResult = Field<RadButton>(form, "cmdOK").DialogResult;
             Call(form, "cmdOK_Click", null, EventArgs.Empty);
-        }
-
-        /// <summary>Closes the message boxes the code under test shows and keeps their texts.</summary>
-        private static Timer CloseBoxes(System.Collections.Generic.List<string> texts)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
-                    box.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>Opens the page that holds the control, lets the change happen and leaves the field.</summary>
-        private static void Enter<T>(Form form, string name, Action<T> change) where T : Control
-        {
-            var control = Field<T>(form, name);
-            for (Control c = control; c != null; c = c.Parent)
-                if (c is RadPageViewPage)
-                    ((RadPageView)c.Parent).SelectedPage = (RadPageViewPage)c;
-            Application.DoEvents();
-            change(control);
-            foreach (Binding binding in control.DataBindings)
-                binding.WriteValue();
-        }
-
-        /// <summary>Answers the next message boxes with Yes while the code under test waits for them.</summary>
-        private static Timer AnswerYes(System.Collections.Generic.List<string> texts = null)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (texts != null)
-                        texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
-                    box.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            return timer;
         }
 
         private StockItem NewItem(decimal salePriceWithVat = 121M, int stockId = StockId)

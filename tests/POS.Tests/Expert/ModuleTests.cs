@@ -16,6 +16,8 @@ using POS.Tests.DataService;
 using Telerik.WinControls.UI;
 using Xunit;
 
+using static POS.Tests.Expert.FormDriver;
+
 namespace POS.Tests.Expert
 {
     /// <summary>
@@ -42,11 +44,6 @@ namespace POS.Tests.Expert
             var grid = control as RadGridView;
             return control.Controls.Cast<Control>().SelectMany(Shown).Concat(grid == null ? Enumerable.Empty<object>() :
                 grid.Rows.SelectMany(r => Enumerable.Range(0, r.Cells.Count).Select(i => r.Cells[i].Value).Concat(new[] { r.DataBoundItem })));
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>The items the shown module put into MainForm's command bar.</summary>

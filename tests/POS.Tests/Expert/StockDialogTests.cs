@@ -11,6 +11,8 @@ using POS.Expert.Forms;
 using POS.Security;
 using Xunit;
 
+using static POS.Tests.Expert.FormDriver;
+
 namespace POS.Tests.Expert
 {
     /// <summary>
@@ -36,21 +38,6 @@ namespace POS.Tests.Expert
             _stockService.Dispose();
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void Call(object form, string method, params object[] args)
-        {
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-        }
-
-        private static void ClickOK(Form form)
-        {
-            Call(form, "cmdOK_Click", null, EventArgs.Empty);
-        }
-
         /// <summary>A stock item of the seeded stock whose price level 1 sells at 121 with VAT.</summary>
         private StockItem NewItem()
         {
@@ -71,19 +58,6 @@ namespace POS.Tests.Expert
             var doc = new StockDocument { DocType = (int)type, Stock_FK = StockId, DocDate = date };
             doc.StockTransaction.Add(new StockTransaction { StockItem_FK = item.pkID, Quantity = quantity, UnitPrice = 10M });
             return _stockService.SaveStockDocument(doc);
-        }
-
-        /// <summary>Answers the next message box with Yes while the code under test waits for it.</summary>
-        private static Timer AnswerYes()
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    box.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            return timer;
         }
 
         [Fact]
