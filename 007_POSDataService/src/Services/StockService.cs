@@ -1305,14 +1305,14 @@ namespace POS.DataService.Services
             invoice.Deleted = true;
         }
 
-        /// <summary>One invoice of the contact's delivery notes in the date range that no invoice covers yet; they get linked to it.</summary>
+        /// <summary>One invoice of the contact's delivery notes in the date range that no invoice covers yet; they get linked to it. A contact without such notes gets none.</summary>
         public void CreateInvoiceFromDeliveryNote(Contact contact, DateTime from, DateTime to)
         {
             IList<Invoice> notes = GetList<Invoice>("NOT Deleted AND InvoiceType = @type AND Contact_FK = @contactId AND Invoice_FK IS NULL AND InvoiceDate BETWEEN @from AND @to",
                 new { type = (int)InvoiceType.DeliveryNote, contactId = contact.pkID, from, to = to.Date.AddDays(1).AddTicks(-1) }, "InvoiceDate, pkID");
             if (notes.Count == 0)
             {
-                throw new ApplicationException("Odběratel nemá v tomto období žádné nevyfakturované dodací listy.");
+                return;
             }
             using (Scope tran = Begin())
             {

@@ -7,6 +7,7 @@ using POS.DataService.Model;
 using POS.DataService.Repository;
 using POS.DataService.Services;
 using POS.Expert;
+using POS.Expert.Controls;
 using POS.Expert.Forms;
 using POS.Expert.Modules;
 using POS.Security;
@@ -189,6 +190,38 @@ namespace POS.Tests.Expert
                         item.CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
                     form.DialogResult = DialogResult.OK;
                 }, () => Call(main.CurrentModule, "BatchInvoicing_Click", null, EventArgs.Empty));
+            }
+            using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
+                Assert.Equal(121M, stockService.GetInvoiceList(InvoiceType.Issued, null, null, contact.pkID).Single().TotalAmountWithVat);
+        }
+
+        [Fact]
+        public void BatchInvoicingFromDeliveryNotesPassesOverACustomerWithNothingLeftToInvoice()
+        {
+            Contact contact;
+            using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
+            using (var accService = ServiceLocator.Current.GetInstance<IAccountService>())
+            {
+                contact = accService.SaveContact(new Contact { CompanyName = "Dodací " + Guid.NewGuid().ToString("N").Substring(0, 8), Category = (int)ContactCategory.Customer,
+                    ProductionPaymentType = (int)ProductionPaymentType.Cash });
+                var item = POS.Tests.DataService.TestData.NewStockItem((RepositoryBase)stockService, "Dodací " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                var note = new Invoice { InvoiceType = (int)InvoiceType.DeliveryNote, Contact_FK = contact.pkID, Department_FK = 1, InvoiceDate = DateTime.Today.AddDays(-1) };
+                note.InvoiceItem.Add(new InvoiceItem { StockItem_FK = item.pkID, ItemText = item.Name, Quantity = 1M, UnitPrice = 100M, VatRate = 21M });
+                stockService.SaveInvoice(note);
+            }
+
+            using (var main = new MainForm())
+            {
+                Assert.True(main.LogIn("admin", "admin"));
+                main.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Vydané faktury" }, typeof(IssuedInvoiceModule)));
+                // The second run finds the notes invoiced by the first.
+                for (int run = 0; run < 2; run++)
+                    WithDialog<BatchInvoicing2Form>(form =>
+                    {
+                        Field<ContactBrowser2>(form, "cboCustomer").SelectedContact = contact;
+                        ClickOK(form);
+                        form.DialogResult = DialogResult.OK;
+                    }, () => Call(main.CurrentModule, "BatchInvoicing2_Click", null, EventArgs.Empty));
             }
             using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
                 Assert.Equal(121M, stockService.GetInvoiceList(InvoiceType.Issued, null, null, contact.pkID).Single().TotalAmountWithVat);
