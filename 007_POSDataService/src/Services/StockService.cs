@@ -681,7 +681,7 @@ namespace POS.DataService.Services
 
         public decimal GetLastPurchasePriceOnTheDate(int stockItemId, DateTime date)
         {
-            Movement last = Movements(stockItemId, date).LastOrDefault(p => IsPurchase(p.DocType));
+            Movement last = Movements(stockItemId, date.Date.AddDays(1).AddTicks(-1)).LastOrDefault(p => IsPurchase(p.DocType));
             return last != null ? last.UnitPrice : 0M;
         }
 

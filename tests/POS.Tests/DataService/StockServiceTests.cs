@@ -88,6 +88,8 @@ namespace POS.Tests.DataService
                 Assert.Equal(35M, service.GetStockItem(item.pkID).AveragePrice);
                 Assert.Equal(20M, service.GetAveragePurchasePriceOnTheDate(item.pkID, DateTime.Today.AddDays(-2)));
                 Assert.Equal(40M, service.GetLastPurchasePriceOnTheDate(item.pkID, DateTime.Today));
+                Post(service, StockDocumentType.Receipt, DateTime.Now, item, 1M, 60M);
+                Assert.Equal(60M, service.GetLastPurchasePriceOnTheDate(item.pkID, DateTime.Today));
             }
         }
 
