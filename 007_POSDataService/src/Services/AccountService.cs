@@ -197,8 +197,8 @@ namespace POS.DataService.Services
         public IList<Contact> GetContactsByTurnover(DateTime from, DateTime to, decimal minTurnover)
         {
             return Query<Contact>("SELECT c.* FROM Contact c WHERE NOT c.Deleted AND (SELECT COALESCE(SUM(b.BillAmount), 0) FROM POSBill b " +
-                "WHERE b.Contact_FK = c.pkID AND b.State = @paid AND b.Closed >= @from AND b.Closed < @to) >= @minTurnover ORDER BY c.pkID",
-                new { paid = POSBillState.Paid, from, to, minTurnover }).ToList();
+                "WHERE b.Contact_FK = c.pkID AND b.State = ANY(@paid) AND b.Closed >= @from AND b.Closed < @to) >= @minTurnover ORDER BY c.pkID",
+                new { paid = new[] { BillState.Closed, BillState.Printed }, from, to, minTurnover }).ToList();
         }
     }
 }

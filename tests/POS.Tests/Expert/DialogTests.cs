@@ -98,14 +98,17 @@ namespace POS.Tests.Expert
             using (var accService = ServiceLocator.Current.GetInstance<IAccountService>())
             {
                 var db = (RepositoryBase)accService;
+                Action<int, decimal, int> bill = (id, amount, state) =>
+                    db.Execute("INSERT INTO POSBill (POSConfig_FK, Contact_FK, BillAmount, State, Closed, Created) VALUES (1, @id, @amount, @state, @closed, @closed)",
+                        new { id, amount, state, closed = new DateTime(2001, 1, 15) });
                 Func<decimal, int> customer = amount =>
                 {
                     int id = accService.SaveContact(new Contact { CompanyName = "Obrat " + amount, Category = (int)ContactCategory.Customer }).pkID;
-                    db.Execute("INSERT INTO POSBill (POSConfig_FK, Contact_FK, BillAmount, State, Closed, Created) VALUES (1, @id, @amount, @paid, @closed, @closed)",
-                        new { id, amount, paid = POSBillState.Paid, closed = new DateTime(2001, 1, 15) });
+                    bill(id, amount, POSBillState.Paid);
                     return id;
                 };
-                int big = customer(5000M), small = customer(100M);
+                int big = customer(5000M), small = customer(100M), printed = customer(600M);
+                bill(printed, 500M, BillState.Printed);
 
                 using (var form = new DiscountByTurnoverForm())
                 {
@@ -117,6 +120,7 @@ namespace POS.Tests.Expert
                         ClickOK(form);
                 }
                 Assert.Equal(7M, accService.GetContact(big).DiscountPercent);
+                Assert.Equal(7M, accService.GetContact(printed).DiscountPercent);
                 Assert.NotEqual(7M, accService.GetContact(small).DiscountPercent);
             }
         }
