@@ -10,9 +10,9 @@ namespace POS.DataService.Model
     {
         private int _pkID;
         public int pkID { get { return _pkID; } set { ReportPropertyChanging("pkID"); _pkID = value; ReportPropertyChanged("pkID"); } }
-        private DateTime _complaintDate;
+        private DateTime _complaintDate = DateTime.Today;
         public DateTime ComplaintDate { get { return _complaintDate; } set { ReportPropertyChanging("ComplaintDate"); _complaintDate = value; ReportPropertyChanged("ComplaintDate"); } }
-        private int _complaintState;
+        private int _complaintState = (int)Services.ComplaintState.New;
         public int ComplaintState { get { return _complaintState; } set { ReportPropertyChanging("ComplaintState"); _complaintState = value; ReportPropertyChanged("ComplaintState"); } }
         private Contact _contact;
         public Contact Contact { get { return _contact; } set { ReportPropertyChanging("Contact"); _contact = value; ReportPropertyChanged("Contact"); } }

@@ -248,9 +248,13 @@ namespace POS.Tests.Expert
                 var complaint = posService.GetComplaintList(null, null, ComplaintState.All, contact.pkID).Single();
                 Assert.Equal(itemId, complaint.POSBillItem_FK);
                 Assert.Equal("Tvrdý", complaint.CustomerDescription);
+                // The date and the state the user left untouched.
+                Assert.Equal(DateTime.Today, complaint.ComplaintDate.Date);
+                Assert.Equal((int)ComplaintState.New, complaint.ComplaintState);
                 using (var form = new ComplaintForm(complaint.pkID))
                     Assert.Equal(billNo + " - Rohlík", Field<RadTextBox>(form, "txtPOSBillItem").Text);
             }
         }
+
     }
 }
