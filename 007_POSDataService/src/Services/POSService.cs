@@ -344,14 +344,11 @@ namespace POS.DataService.Services
             return complaint;
         }
 
-        /// <summary>Saves the complaint with the keys of its contact and bill item; a value its metadata rejects throws ValidationException.</summary>
+        /// <summary>Saves the complaint with the contact of its key and the key of its bill item; a value its metadata rejects throws ValidationException.</summary>
         public void SaveComplaint(Complaint complaint)
         {
             Validate(complaint);
-            if (complaint.Contact != null)
-            {
-                complaint.Contact_FK = complaint.Contact.pkID;
-            }
+            complaint.Contact = complaint.Contact_FK.HasValue ? GetById<Contact>(complaint.Contact_FK.Value) : null;
             complaint.POSBillItem_FK = complaint.POSBillItem != null ? (int?)complaint.POSBillItem.pkID : null;
             if (complaint.pkID == 0)
             {

@@ -256,5 +256,26 @@ namespace POS.Tests.Expert
             }
         }
 
+        [Fact]
+        public void ComplaintEditedInTheModuleKeepsTheContactPicked()
+        {
+            Contact first = NewCustomer("Reklamace A"), second = NewCustomer("Reklamace B");
+            var complaint = new Complaint { Contact_FK = first.pkID };
+            using (var posService = ServiceLocator.Current.GetInstance<IPOSService>())
+                posService.SaveComplaint(complaint);
+
+            InModule<ComplaintModule, ComplaintForm>("OpenComplaint_Click", form =>
+            {
+                Enter<ContactBrowser>(form, "cboContact", c => c.SelectedContactID = second.pkID);
+                ClickOK(form);
+                form.DialogResult = DialogResult.OK;
+            }, prepare: module =>
+            {
+                var grid = Field<RadGridView>(module, "grdComplaintList");
+                grid.CurrentRow = grid.Rows.Single(r => ((Complaint)r.DataBoundItem).pkID == complaint.pkID);
+            });
+            using (var posService = ServiceLocator.Current.GetInstance<IPOSService>())
+                Assert.Equal(second.pkID, posService.GetComplaint(complaint.pkID).Contact_FK);
+        }
     }
 }
