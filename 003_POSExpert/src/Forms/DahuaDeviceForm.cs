@@ -9,7 +9,7 @@ using Telerik.WinControls.UI;
 namespace POS.Expert.Forms
 {
     /// <summary>
-    /// Zaznamnik kamer: adresa, port a prihlaseni.
+    /// Zaznamnik kamer: adresa, port, prihlaseni a nazev.
     /// </summary>
     public class DahuaDeviceForm : RadForm
     {
@@ -19,6 +19,7 @@ namespace POS.Expert.Forms
         private readonly RadTextBox txtPort = new RadTextBox { Left = 110, Top = 40, Width = 80 };
         private readonly RadTextBox txtUserName = new RadTextBox { Left = 110, Top = 70, Width = 200 };
         private readonly RadTextBox txtPassword = new RadTextBox { Left = 110, Top = 100, Width = 200, PasswordChar = '*' };
+        private readonly RadTextBox txtName = new RadTextBox { Left = 110, Top = 130, Width = 200 };
 
         public DahuaDeviceForm() : this(new DahuaDevice { Port = 37777 })
         {
@@ -31,20 +32,21 @@ namespace POS.Expert.Forms
         private DahuaDeviceForm(DahuaDevice device)
         {
             _device = device;
-            var cmdOK = new RadButton { Text = "OK", Left = 120, Top = 135, Width = 90 };
-            var cmdCancel = new RadButton { Text = "Storno", Left = 220, Top = 135, Width = 90, DialogResult = DialogResult.Cancel };
+            var cmdOK = new RadButton { Text = "OK", Left = 120, Top = 165, Width = 90 };
+            var cmdCancel = new RadButton { Text = "Storno", Left = 220, Top = 165, Width = 90, DialogResult = DialogResult.Cancel };
             cmdOK.Click += cmdOK_Click;
             Controls.AddRange(new Control[] { new RadLabel { Text = "IP adresa:", Left = 10, Top = 12 }, txtIp,
                 new RadLabel { Text = "Port:", Left = 10, Top = 42 }, txtPort, new RadLabel { Text = "Uživatel:", Left = 10, Top = 72 }, txtUserName,
-                new RadLabel { Text = "Heslo:", Left = 10, Top = 102 }, txtPassword, cmdOK, cmdCancel });
+                new RadLabel { Text = "Heslo:", Left = 10, Top = 102 }, txtPassword, new RadLabel { Text = "Název:", Left = 10, Top = 132 }, txtName, cmdOK, cmdCancel });
             AcceptButton = cmdOK;
             CancelButton = cmdCancel;
-            ClientSize = new Size(320, 170);
+            ClientSize = new Size(320, 200);
             Text = "Záznamník";
             txtIp.Text = device.Ip;
             txtPort.Text = Convert.ToString(device.Port);
             txtUserName.Text = device.UserName;
             txtPassword.Text = device.Password;
+            txtName.Text = device.Name;
         }
 
         private void cmdOK_Click(object sender, EventArgs e)
@@ -59,6 +61,7 @@ namespace POS.Expert.Forms
             _device.Port = port;
             _device.UserName = txtUserName.Text;
             _device.Password = txtPassword.Text;
+            _device.Name = txtName.Text;
             _sysService.SaveDahuaDevice(_device);
             DialogResult = DialogResult.OK;
         }

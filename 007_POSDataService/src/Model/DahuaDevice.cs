@@ -14,6 +14,8 @@ namespace POS.DataService.Model
         public bool Deleted { get { return _deleted; } set { ReportPropertyChanging("Deleted"); _deleted = value; ReportPropertyChanged("Deleted"); } }
         private string _ip;
         public string Ip { get { return _ip; } set { ReportPropertyChanging("Ip"); _ip = value; ReportPropertyChanged("Ip"); } }
+        private string _name;
+        public string Name { get { return _name; } set { ReportPropertyChanging("Name"); _name = value; ReportPropertyChanged("Name"); } }
         private string _password;
         public string Password { get { return _password; } set { ReportPropertyChanging("Password"); _password = value; ReportPropertyChanged("Password"); } }
         private int? _port;

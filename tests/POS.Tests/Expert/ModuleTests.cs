@@ -251,8 +251,9 @@ namespace POS.Tests.Expert
         public void RecorderThatDoesNotAnswerIsListedAndReportedWithoutChannels()
         {
             int deviceId;
+            string name = "Kasa " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (var db = new SystemRepository())
-                deviceId = db.ExecuteScalar<int>("INSERT INTO DahuaDevice (Ip, Port, UserName, Password) VALUES ('127.0.0.1', 37777, 'admin', 'admin') RETURNING pkID");
+                deviceId = db.ExecuteScalar<int>("INSERT INTO DahuaDevice (Name, Ip, Port, UserName, Password) VALUES (@name, '127.0.0.1', 37777, 'admin', 'admin') RETURNING pkID", new { name });
             using (var form = LoggedIn())
             {
                 using (new Answer(DialogResult.OK))
@@ -263,7 +264,20 @@ namespace POS.Tests.Expert
 
                 var lists = Toolbar(form).OfType<CommandBarDropDownList>().ToList();
                 Assert.Equal(deviceId, Id(lists[0].SelectedItem.DataBoundItem));
+                Assert.Equal(name, lists[0].SelectedItem.Text);
                 Assert.Empty(lists[1].Items);
+
+                // A second recorder, named in its dialog, is listed under its name too.
+                Timer boxes = null;
+                WithDialog<DahuaDeviceForm>(dialog =>
+                {
+                    Field<RadTextBox>(dialog, "txtName").Text = name + " sklad";
+                    Field<RadTextBox>(dialog, "txtIp").Text = "127.0.0.2";
+                    boxes = CloseBoxes();
+                    ClickOK(dialog);
+                }, () => Toolbar(form)["NewDevice"].PerformClick());
+                boxes.Dispose();
+                Assert.Contains((IEnumerable<DahuaDevice>)lists[0].DataSource, d => d.Name == name + " sklad");
             }
         }
 
