@@ -10,16 +10,21 @@ using Telerik.WinControls.UI;
 namespace POS.Expert.Forms
 {
     /// <summary>
-    /// Kamery k uctence: prihlasi se k prvnimu zaznamniku, ktery odpovi, a zobrazi obraz jeho prvni kamery.
+    /// Kamery k uctence: prihlasi se k prvnimu zaznamniku, ktery odpovi, a prehraje zaznam jeho prvni kamery kolem casu uctenky.
     /// </summary>
     public class DahuaReplayForm : RadForm
     {
+        private static readonly TimeSpan ReplaySpan = TimeSpan.FromMinutes(1);
+
         private readonly Panel pnlVideo = new Panel { Dock = DockStyle.Fill, BackColor = Color.Black };
+        // SDK si drzi jen ukazatel na delegata, proto je v poli.
+        private readonly fDownLoadPosCallBack _downLoadPos;
 
         public DahuaReplayForm()
         {
             Controls.Add(pnlVideo);
             ClientSize = new Size(640, 480);
+            _downLoadPos = DownLoadPosCallBack;
         }
 
         public POSBill Bill { get; set; }
@@ -27,7 +32,9 @@ namespace POS.Expert.Forms
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            Text = string.Format("Záznam kamer - účtenka {0} ({1})", Bill.BillNo, Bill.Closed ?? Bill.Created);
+            DateTime time = (Bill.Closed ?? Bill.Created).Value;
+            DateTime from = time - ReplaySpan, to = time + ReplaySpan;
+            Text = string.Format("Záznam kamer - účtenka {0} ({1})", Bill.BillNo, time);
             using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
             {
                 foreach (var device in sysService.GetDahuaDeviceList())
@@ -37,15 +44,25 @@ namespace POS.Expert.Forms
                     {
                         IntPtr login = NETClient.Login(device.Ip, (ushort)device.Port.Value, device.UserName, device.Password,
                             EM_LOGIN_SPAC_CAP_TYPE.TCP, IntPtr.Zero, ref info);
-                        NETClient.StartRealPlay(login, 0, pnlVideo.Handle, EM_RealPlayType.Realplay, null, null, IntPtr.Zero, 5000);
+                        NETClient.PlayBackByTime(login, 0, NetTime(from), NetTime(to), pnlVideo.Handle, _downLoadPos, IntPtr.Zero);
                         return;
                     }
                     catch (NETClientExcetion ex)
                     {
-                        MessageBox.Show(ex.Message, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(string.Format("Záznam {0} - {1}: {2}", from, to, ex.Message), Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
+        }
+
+        private static NET_TIME NetTime(DateTime time)
+        {
+            return new NET_TIME { dwYear = (uint)time.Year, dwMonth = (uint)time.Month, dwDay = (uint)time.Day,
+                dwHour = (uint)time.Hour, dwMinute = (uint)time.Minute, dwSecond = (uint)time.Second };
+        }
+
+        private void DownLoadPosCallBack(IntPtr lPlayHandle, uint dwTotalSize, uint dwDownLoadSize, IntPtr dwUser)
+        {
         }
     }
 }

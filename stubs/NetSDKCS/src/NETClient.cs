@@ -26,6 +26,16 @@ namespace NetSDKCS
         public int nChanNum;
     }
 
+    public struct NET_TIME
+    {
+        public uint dwYear;
+        public uint dwMonth;
+        public uint dwDay;
+        public uint dwHour;
+        public uint dwMinute;
+        public uint dwSecond;
+    }
+
     public delegate void fDisConnectCallBack(IntPtr lLoginID, IntPtr pchDVRIP, int nDVRPort, IntPtr dwUser);
 
     public delegate void fDownLoadPosCallBack(IntPtr lPlayHandle, uint dwTotalSize, uint dwDownLoadSize, IntPtr dwUser);
@@ -42,9 +52,9 @@ namespace NetSDKCS
     }
 
     /// <summary>
-    /// The SDK entry points DahuaModule calls. Init succeeds; Login throws as the SDK does when
-    /// no recorder answers; with no login there is no stream, so StartRealPlay returns zero and
-    /// Logout and StopRealPlay report that the handle is unknown.
+    /// The SDK entry points DahuaModule and DahuaReplayForm call. Init succeeds; Login throws as the SDK does when
+    /// no recorder answers; with no login there is no stream, so StartRealPlay and PlayBackByTime
+    /// return zero and Logout and StopRealPlay report that the handle is unknown.
     /// </summary>
     public static class NETClient
     {
@@ -73,6 +83,12 @@ namespace NetSDKCS
         public static bool StopRealPlay(IntPtr lRealHandle)
         {
             return false;
+        }
+
+        public static IntPtr PlayBackByTime(IntPtr lLoginID, int nChannelID, NET_TIME lpStartTime, NET_TIME lpStopTime, IntPtr hWnd,
+            fDownLoadPosCallBack cbDownLoadPos, IntPtr dwPosUser)
+        {
+            return IntPtr.Zero;
         }
     }
 }

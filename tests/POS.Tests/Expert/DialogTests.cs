@@ -193,17 +193,5 @@ namespace POS.Tests.Expert
             using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
                 Assert.Equal(121M, stockService.GetInvoiceList(InvoiceType.Issued, null, null, contact.pkID).Single().TotalAmountWithVat);
         }
-
-        [Fact]
-        public void CameraViewOfABillSaysWhenNoRecorderAnswers()
-        {
-            using (var sysService = ServiceLocator.Current.GetInstance<ISystemService>())
-                sysService.SaveDahuaDevice(new DahuaDevice { Ip = "127.0.0.1", Port = 37777, UserName = "admin", Password = "x" });
-            var boxes = new System.Collections.Generic.List<string>();
-            using (CloseBoxes(boxes))
-            using (var form = new DahuaReplayForm { Bill = new POSBill { BillNo = "1", Closed = DateTime.Today } })
-                form.Show();
-            Assert.NotEmpty(boxes);
-        }
     }
 }

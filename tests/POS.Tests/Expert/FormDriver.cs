@@ -57,7 +57,7 @@ namespace POS.Tests.Expert
             return WatchBoxes(box =>
             {
                 if (texts != null)
-                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    texts.Add(Says(box));
                 box.Close();
             });
         }
@@ -68,7 +68,7 @@ namespace POS.Tests.Expert
             return WatchBoxes(box =>
             {
                 if (texts != null)
-                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    texts.Add(Says(box));
                 box.DialogResult = DialogResult.Yes;
             });
         }
@@ -106,6 +106,13 @@ namespace POS.Tests.Expert
             }
             if (failure != null)
                 throw new Exception("In the dialog: " + failure.Message, failure);
+        }
+
+        /// <summary>The text of a box and its controls: Mono's message box draws its message (msgbox_text) and holds only its buttons.</summary>
+        private static string Says(Form box)
+        {
+            var message = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return string.Join(" ", new[] { message == null ? "" : (string)message.GetValue(box) }.Concat(box.Controls.Cast<Control>().Select(c => c.Text)));
         }
 
         private static Timer WatchBoxes(Action<Form> answer)

@@ -282,6 +282,26 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void CameraButtonOfABillAsksTheRecordersForTheBillsTimeAndSaysWhenNoneAnswers()
+        {
+            POSBill bill = NewBill(BillState.Open);
+            using (var db = new SystemRepository())
+                db.Execute("INSERT INTO DahuaDevice (Name, Ip, Port, UserName, Password) VALUES ('Pokladna', '127.0.0.1', 37777, 'admin', 'x')");
+            var boxes = new List<string>();
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Účtenky" }, typeof(POSBillModule)));
+                Choose(form, bill.POSConfig_FK);
+                form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == bill.pkID).IsCurrent = true;
+
+                using (CloseBoxes(boxes))
+                    Toolbar(form)["DahuaPlayback"].PerformClick();
+            }
+            DateTime time = bill.Closed.Value;
+            Assert.Contains(boxes, b => b.Contains(string.Format("Záznam {0} - {1}: Login to 127.0.0.1:37777 failed", time.AddMinutes(-1), time.AddMinutes(1))));
+        }
+
+        [Fact]
         public void ReadRightTickedForAChosenUserIsSavedAtOnce()
         {
             int userId;
