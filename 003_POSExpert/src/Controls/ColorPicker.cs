@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
@@ -14,6 +15,16 @@ namespace POS.Expert.Controls
         private int? _selectedArgbColor;
 
         public event EventHandler SelectedArgbColorChanged;
+
+        public ColorPicker()
+        {
+            // Vazba v Monu vraci prazdnou barvu do zdroje jako DBNull (DataSourceNullValue), ktery int? neprijme: vrati null.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add)
+                    ((Binding)e.Element).DataSourceNullValue = null;
+            };
+        }
 
         public int? SelectedArgbColor
         {

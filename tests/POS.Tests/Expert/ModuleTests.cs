@@ -97,6 +97,23 @@ namespace POS.Tests.Expert
             }
         }
 
+        /// <summary>The exceptions that reach the program's handler (Application.ThreadException) while the code runs.</summary>
+        private static List<Exception> Errors(Action code)
+        {
+            var errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler record = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += record;
+            try
+            {
+                code();
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            return errors;
+        }
+
         private static IEnumerable<RadGridView> Grids(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(Grids).Concat(control is RadGridView ? new[] { (RadGridView)control } : new RadGridView[0]);
@@ -299,6 +316,16 @@ namespace POS.Tests.Expert
             }
             DateTime time = bill.Closed.Value;
             Assert.Contains(boxes, b => b.Contains(string.Format("Záznam {0} - {1}: Login to 127.0.0.1:37777 failed", time.AddMinutes(-1), time.AddMinutes(1))));
+        }
+
+        [Fact]
+        public void StockItemFormOpensFromTheStockModuleWithoutAnError()
+        {
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Sklad" }, typeof(StockContentModule)));
+                Assert.Empty(Errors(() => WithDialog<StockItemForm>(f => f.DialogResult = DialogResult.Cancel, () => Toolbar(form)["NewStockItem"].PerformClick())));
+            }
         }
 
         [Fact]
