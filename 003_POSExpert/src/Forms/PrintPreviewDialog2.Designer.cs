@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace POS.Expert.Forms
 {
 
@@ -8,7 +10,16 @@ namespace POS.Expert.Forms
         {
             base.OnShown(e);
 
-            System.Windows.Forms.ToolStrip ts = this.Controls[1] as System.Windows.Forms.ToolStrip;
+            // Under Mono the preview has a ToolBar instead of a ToolStrip, and its print button (Tag 0) does not print
+            System.Windows.Forms.ToolBar tb = this.Controls.OfType<System.Windows.Forms.ToolBar>().FirstOrDefault();
+            if (tb != null)
+            {
+                System.Windows.Forms.ToolBarButton printButton = tb.Buttons.Cast<System.Windows.Forms.ToolBarButton>().First(b => 0.Equals(b.Tag));
+                printButton.Tag = null;
+                tb.ButtonClick += (s, a) => { if (a.Button == printButton) MyPrintClick(s, a); };
+                return;
+            }
+            System.Windows.Forms.ToolStrip ts = this.Controls.OfType<System.Windows.Forms.ToolStrip>().First();
             System.Windows.Forms.ToolStripItem printItem = ts.Items["printToolStripButton"];
             // Create a new item to replace the Print item
             System.Windows.Forms.ToolStripItem newPrintItem = ts.Items.Add(printItem.Text, printItem.Image, MyPrintClick);

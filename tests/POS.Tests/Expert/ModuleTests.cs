@@ -329,6 +329,40 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void BarcodesAndLabelsOfTwoItemsArePreviewedWithoutAnError()
+        {
+            int stockId;
+            var items = new List<StockItem>();
+            using (var db = new StockRepository())
+            {
+                stockId = TestData.NewStock(db);
+                for (int i = 0; i < 2; i++)
+                    items.Add(TestData.NewStockItem(db, "L" + Guid.NewGuid().ToString("N").Substring(0, 8)));
+                db.Execute("UPDATE StockItem SET Stock_FK = @stockId WHERE pkID = ANY(@ids)", new { stockId, ids = items.Select(i => i.pkID).ToArray() });
+            }
+            int previews = 0;
+            Action<PrintPreviewDialog2> close = preview => { previews++; preview.DialogResult = DialogResult.Cancel; };
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Sklad" }, typeof(StockContentModule)));
+                Choose(form, stockId);
+                Assert.Empty(Errors(() =>
+                {
+                    WithDialog(close, () => WithDialog<BarCodePrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintBarCodes"].PerformClick()));
+                    WithDialog(close, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintLabels"].PerformClick()));
+                    WithDialog<LabelPrintMultiSelectForm>(multi =>
+                    {
+                        foreach (var item in items)
+                            Call(multi, "_searchForm_OnStockItemInserting", item, null, 1M, null, 21M, null);
+                        WithDialog(close, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Call(multi, "cmdPrintLabels_Click", null, EventArgs.Empty)));
+                        multi.DialogResult = DialogResult.Cancel;
+                    }, () => Toolbar(form)["PrintLabels2"].PerformClick());
+                }));
+            }
+            Assert.Equal(3, previews);
+        }
+
+        [Fact]
         public void ReadRightTickedForAChosenUserIsSavedAtOnce()
         {
             int userId;
