@@ -47,8 +47,8 @@ namespace POS.Expert.Forms
             get { return _sourceItem; }
             set
             {
-                // This only updates the display. The destination filter is not rebuilt here.
                 _sourceItem = value;
+                RefreshDestinationCombo();
                 if (_sourceItem != null)
                 {
                     txtSourceName.Text = string.Format("{0} - {1} - {2}", _sourceItem.ItemNo, _sourceItem.Ean1, _sourceItem.Name);

@@ -307,11 +307,18 @@ namespace POS.Tests.Expert
         {
             var source = NewItem();
             var destination = NewItem();
+            destination.StockCategory_FK = source.StockCategory_FK;
+            _stockService.SaveStockItem(destination);
+            var otherCategory = NewItem();
             Receive(source, 5M);
             source = _stockService.GetStockItem(source.pkID, true);
             using (var form = new StockTransactionChangeForm { SourceStockItem = source, Quantity = source.Quantity })
             {
                 form.Show();
+                // "Same category" is ticked: the list offers the source's category only.
+                var offered = (System.Collections.Generic.IEnumerable<StockItem>)Field<RadMultiColumnComboBox>(Field<StockItemBrowser>(form, "cboDestinationItem"), "cboStockItem").DataSource;
+                Assert.Contains(offered, i => i.pkID == destination.pkID);
+                Assert.DoesNotContain(offered, i => i.pkID == otherCategory.pkID);
                 Enter<RadTextBox>(form, "txtQuantity", c => c.Text = "6");
                 ClickOK(form);
                 Assert.Equal(DialogResult.None, form.DialogResult);
