@@ -97,6 +97,23 @@ namespace POS.Tests.Expert
             }
         }
 
+        /// <summary>The exceptions that reach the program's handler (Application.ThreadException) while the code runs.</summary>
+        private static List<Exception> Errors(Action code)
+        {
+            var errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler record = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += record;
+            try
+            {
+                code();
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            return errors;
+        }
+
         private static IEnumerable<RadGridView> Grids(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(Grids).Concat(control is RadGridView ? new[] { (RadGridView)control } : new RadGridView[0]);
@@ -251,8 +268,9 @@ namespace POS.Tests.Expert
         public void RecorderThatDoesNotAnswerIsListedAndReportedWithoutChannels()
         {
             int deviceId;
+            string name = "Kasa " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (var db = new SystemRepository())
-                deviceId = db.ExecuteScalar<int>("INSERT INTO DahuaDevice (Ip, Port, UserName, Password) VALUES ('127.0.0.1', 37777, 'admin', 'admin') RETURNING pkID");
+                deviceId = db.ExecuteScalar<int>("INSERT INTO DahuaDevice (Name, Ip, Port, UserName, Password) VALUES (@name, '127.0.0.1', 37777, 'admin', 'admin') RETURNING pkID", new { name });
             using (var form = LoggedIn())
             {
                 using (new Answer(DialogResult.OK))
@@ -263,8 +281,85 @@ namespace POS.Tests.Expert
 
                 var lists = Toolbar(form).OfType<CommandBarDropDownList>().ToList();
                 Assert.Equal(deviceId, Id(lists[0].SelectedItem.DataBoundItem));
+                Assert.Equal(name, lists[0].SelectedItem.Text);
                 Assert.Empty(lists[1].Items);
+
+                // A second recorder, named in its dialog, is listed under its name too.
+                Timer boxes = null;
+                WithDialog<DahuaDeviceForm>(dialog =>
+                {
+                    Field<RadTextBox>(dialog, "txtName").Text = name + " sklad";
+                    Field<RadTextBox>(dialog, "txtIp").Text = "127.0.0.2";
+                    boxes = CloseBoxes();
+                    ClickOK(dialog);
+                }, () => Toolbar(form)["NewDevice"].PerformClick());
+                boxes.Dispose();
+                Assert.Contains((IEnumerable<DahuaDevice>)lists[0].DataSource, d => d.Name == name + " sklad");
             }
+        }
+
+        [Fact]
+        public void CameraButtonOfABillAsksTheRecordersForTheBillsTimeAndSaysWhenNoneAnswers()
+        {
+            POSBill bill = NewBill(BillState.Open);
+            using (var db = new SystemRepository())
+                db.Execute("INSERT INTO DahuaDevice (Name, Ip, Port, UserName, Password) VALUES ('Pokladna', '127.0.0.1', 37777, 'admin', 'x')");
+            var boxes = new List<string>();
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Účtenky" }, typeof(POSBillModule)));
+                Choose(form, bill.POSConfig_FK);
+                form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == bill.pkID).IsCurrent = true;
+
+                using (CloseBoxes(boxes))
+                    Toolbar(form)["DahuaPlayback"].PerformClick();
+            }
+            DateTime time = bill.Closed.Value;
+            Assert.Contains(boxes, b => b.Contains(string.Format("Záznam {0} - {1}: Login to 127.0.0.1:37777 failed", time.AddMinutes(-1), time.AddMinutes(1))));
+        }
+
+        [Fact]
+        public void StockItemFormOpensFromTheStockModuleWithoutAnError()
+        {
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Sklad" }, typeof(StockContentModule)));
+                Assert.Empty(Errors(() => WithDialog<StockItemForm>(f => f.DialogResult = DialogResult.Cancel, () => Toolbar(form)["NewStockItem"].PerformClick())));
+            }
+        }
+
+        [Fact]
+        public void BarcodesAndLabelsOfTwoItemsArePreviewedWithoutAnError()
+        {
+            int stockId;
+            var items = new List<StockItem>();
+            using (var db = new StockRepository())
+            {
+                stockId = TestData.NewStock(db);
+                for (int i = 0; i < 2; i++)
+                    items.Add(TestData.NewStockItem(db, "L" + Guid.NewGuid().ToString("N").Substring(0, 8)));
+                db.Execute("UPDATE StockItem SET Stock_FK = @stockId WHERE pkID = ANY(@ids)", new { stockId, ids = items.Select(i => i.pkID).ToArray() });
+            }
+            int previews = 0;
+            Action<PrintPreviewDialog2> close = preview => { previews++; preview.DialogResult = DialogResult.Cancel; };
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Sklad" }, typeof(StockContentModule)));
+                Choose(form, stockId);
+                Assert.Empty(Errors(() =>
+                {
+                    WithDialog(close, () => WithDialog<BarCodePrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintBarCodes"].PerformClick()));
+                    WithDialog(close, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintLabels"].PerformClick()));
+                    WithDialog<LabelPrintMultiSelectForm>(multi =>
+                    {
+                        foreach (var item in items)
+                            Call(multi, "_searchForm_OnStockItemInserting", item, null, 1M, null, 21M, null);
+                        WithDialog(close, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Call(multi, "cmdPrintLabels_Click", null, EventArgs.Empty)));
+                        multi.DialogResult = DialogResult.Cancel;
+                    }, () => Toolbar(form)["PrintLabels2"].PerformClick());
+                }));
+            }
+            Assert.Equal(3, previews);
         }
 
         [Fact]
