@@ -62,7 +62,7 @@ namespace POS.Expert.Forms
             Bootstrapper.ConfigureUnityContainer();
             if (!AskLogIn())
             {
-                Close();
+                Environment.Exit(0);
                 return;
             }
             try
@@ -72,7 +72,7 @@ namespace POS.Expert.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
+                Environment.Exit(0);
                 return;
             }
             moduleList.InitMenu();
