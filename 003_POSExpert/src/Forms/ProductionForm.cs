@@ -58,6 +58,22 @@ namespace POS.Expert.Forms
             DataBind();
         }
 
+        /// <summary>
+        /// A new production copied from the source (read with its items): same stock, plan, note and items, dated
+        /// today; it is saved as a new production on OK.
+        /// </summary>
+        public ProductionForm(Production source)
+        {
+            InitializeComponent();
+            Initialize();
+
+            _production = new Production { DocDate = DateTime.Today, Stock_FK = source.Stock_FK, PlanNo = source.PlanNo, Note = source.Note };
+            foreach (var item in source.ProductionItem.Where(p => !p.Deleted))
+                _production.ProductionItem.Add(new ProductionItem { PrintOrder = item.PrintOrder, StockItem = item.StockItem, StockItem_FK = item.StockItem_FK,
+                    Quantity = item.Quantity, UnitPrice = item.UnitPrice, VatRate = item.VatRate });
+            DataBind();
+        }
+
         //METHODS
         private void Initialize()
         {

@@ -371,7 +371,15 @@ namespace POS.Expert.Modules
 
         private void CloneProduction_Click(object sender, EventArgs e)
         {
-            
+            // The copy, read with its items, opens as a new production; saved, it is appended beside the original.
+            if (grdProduction.CurrentRow != null && grdProduction.CurrentRow.DataBoundItem != null)
+            {
+                using (var frmProd = new ProductionForm(_prodService.GetProduction(((Production)grdProduction.CurrentRow.DataBoundItem).pkID)))
+                {
+                    if (frmProd.ShowDialog(this) == DialogResult.OK)
+                        _data.Add(frmProd.Production);
+                }
+            }
         }
 
         private void dTo_ValueChanged(object sender, EventArgs e)

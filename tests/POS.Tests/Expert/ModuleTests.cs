@@ -317,5 +317,38 @@ namespace POS.Tests.Expert
             using (var db = new StockRepository())
                 Assert.True(db.ExecuteScalar<bool>("SELECT Deleted FROM " + table + " WHERE pkID = @id", new { id }));
         }
+
+        [Fact]
+        public void ClonedProductionIsSavedAsANewProductionWithTheSameItemsBesideTheOriginal()
+        {
+            int stockId, id;
+            using (var db = new StockRepository())
+            {
+                stockId = TestData.NewStock(db);
+                id = db.ExecuteScalar<int>("INSERT INTO Production (DocNo, DocDate, Stock_FK, PlanNo) VALUES ('V1', @now, @stockId, 2) RETURNING pkID", new { now = DateTime.Now, stockId });
+                foreach (var quantity in new[] { 3M, 5M })
+                    db.Execute("INSERT INTO ProductionItem (Production_FK, StockItem_FK, Quantity, UnitPrice, VatRate) VALUES (@id, @itemId, @quantity, 10, 21)",
+                        new { id, itemId = TestData.NewStockItem(db, "C" + Guid.NewGuid().ToString("N").Substring(0, 8)).pkID, quantity });
+            }
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Výroba" }, typeof(ProductionModule)));
+                Choose(form, stockId);
+                Grids(form.CurrentModule).Single().Rows.Single(r => Id(r.DataBoundItem) == id).IsCurrent = true;
+
+                WithDialog<ProductionForm>(f => { ClickOK(f); f.DialogResult = DialogResult.OK; }, () => Toolbar(form)["CloneProduction"].PerformClick());
+
+                var shown = Shown(form.CurrentModule).OfType<Production>().ToList();
+                Assert.Equal(2, shown.Count);
+                Assert.Contains(shown, p => p.pkID == id);
+                using (var prodService = ServiceLocator.Current.GetInstance<IProductionService>())
+                {
+                    var original = prodService.GetProduction(id);
+                    var copy = prodService.GetProduction(shown.Single(p => p.pkID != id).pkID);
+                    Assert.Equal(new object[] { stockId, 2 }, new object[] { copy.Stock_FK, copy.PlanNo });
+                    Assert.Equal(original.ProductionItem.Select(i => new { i.StockItem_FK, i.Quantity }), copy.ProductionItem.Select(i => new { i.StockItem_FK, i.Quantity }));
+                }
+            }
+        }
     }
 }
