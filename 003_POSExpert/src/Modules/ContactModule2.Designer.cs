@@ -50,6 +50,7 @@ namespace POS.Expert.Modules {
             this.grdContactList.TabIndex = 0;
             this.grdContactList.Text = "radGridView1";
             this.grdContactList.VirtualMode = true;
+            this.grdContactList.CellDoubleClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.radGridView1_CellDoubleClick);
             // 
             // ContactModule2
             // 

@@ -140,6 +140,25 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void DoubleClickOnAContactInTheCustomersModuleOpensIt()
+        {
+            string name = "Dvojklik " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id = NewCustomer(name).pkID, opened = 0;
+            using (var host = new MainForm())
+            {
+                Assert.True(host.LogIn("admin", "admin"));
+                host.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Odběratelé" }, typeof(CustomerModule2)));
+                CreateHandles(host.CurrentModule);
+                var grid = Field<ContactGrid>(host.CurrentModule, "grdContactList");
+                grid.FilterDescriptors.Add(new Telerik.WinControls.Data.FilterDescriptor("CompanyName", Telerik.WinControls.Data.FilterOperator.Contains, name));
+                grid.CurrentRow = grid.Rows.Single();
+                WithDialog<ContactForm>(form => { opened = form.Contact.pkID; form.DialogResult = DialogResult.Cancel; },
+                    () => Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0)));
+            }
+            Assert.Equal(id, opened);
+        }
+
+        [Fact]
         public void BatchChangeSetsTheDiscountOfTheFilteredContactsOnly()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
