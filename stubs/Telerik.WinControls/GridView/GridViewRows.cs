@@ -21,7 +21,20 @@ namespace Telerik.WinControls.UI
         }
 
         public RadGridView Grid { get; private set; }
-        public object DataBoundItem { get; internal set; }
+
+        /// <summary>The item the data source holds at the row's place now (see RadGridView.ItemNow).</summary>
+        public object DataBoundItem
+        {
+            get { return Grid != null ? Grid.ItemNow(this) : BoundItem; }
+            internal set { BoundItem = value; }
+        }
+
+        /// <summary>The item the row was made for or last given.</summary>
+        internal object BoundItem { get; set; }
+
+        /// <summary>Where the row was last found among the grid's rows (a hint for ItemNow).</summary>
+        internal int ListIndex { get; set; }
+
         public object Tag { get; set; }
         internal DataGridViewRow GridRow { get; set; }
 

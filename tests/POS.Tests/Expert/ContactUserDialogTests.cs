@@ -140,6 +140,32 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void CreditIsAddedRightAfterTheContactIsEdited()
+        {
+            int id = NewCustomer("Kredit " + Guid.NewGuid().ToString("N").Substring(0, 8)).pkID;
+            using (var host = new MainForm())
+            {
+                Assert.True(host.LogIn("admin", "admin"));
+                host.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Zákazníci" }, typeof(CustomerModule)));
+                CreateHandles(host.CurrentModule);
+                var grid = Field<RadGridView>(host.CurrentModule, "grdContactList");
+                grid.CurrentRow = grid.Rows.Single(r => ((Contact)r.DataBoundItem).pkID == id);
+                WithDialog<ContactForm>(form =>
+                {
+                    ClickOK(form);
+                    form.DialogResult = DialogResult.OK;
+                }, () => Call(host.CurrentModule, "OpenItem_Click", null, EventArgs.Empty));
+                WithDialog<ContactAddCreditForm>(form =>
+                {
+                    Enter<RadTextBox>(form, "txtAmount", c => c.Text = "150");
+                    ClickOK(form);
+                    form.DialogResult = DialogResult.OK;
+                }, () => Call(host.CurrentModule, "AddCredit_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal(150M, _accService.GetContact(id).CreditAmount);
+        }
+
+        [Fact]
         public void BatchChangeSetsTheDiscountOfTheFilteredContactsOnly()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -100,6 +100,34 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void InvoiceOpenedFromItsModuleShowsTheSavedTotalInTheList()
+        {
+            var item = NewItem();
+            int invoiceId;
+            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
+                ClickOK(form);
+                invoiceId = form.Invoice.pkID;
+            }
+            using (var main = new MainForm())
+            {
+                Assert.True(main.LogIn("admin", "admin"));
+                main.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Faktury" }, typeof(IssuedInvoiceModule)));
+                var grid = Field<RadGridView>(main.CurrentModule, "grdInvoice");
+                grid.CurrentRow = grid.Rows.Single(r => ((Invoice)r.DataBoundItem).pkID == invoiceId);
+                WithDialog<InvoiceForm>(form =>
+                {
+                    Call(form, "_searchForm_OnStockItemInserting", item, null, 1M, (decimal?)100M, 21M, item.StockUnit);
+                    ClickOK(form);
+                }, () => Call(main.CurrentModule, "OpenItem_Click", null, EventArgs.Empty));
+
+                Assert.Equal(363M, grid.CurrentRow.Cells["TotalAmountWithVat"].Value);
+            }
+        }
+
+        [Fact]
         public void DeliveryNoteReleasesItsItemsFromTheStock()
         {
             var item = NewItem();
@@ -164,6 +192,8 @@ namespace POS.Tests.Expert
                     window.Show();
                     var grid = Field<RadGridView>(module, "grdOrders");
                     grid.CurrentRow = grid.Rows.Single(r => ((Order)r.DataBoundItem).pkID == order.pkID);
+                    // Opened and confirmed first: the module puts the saved order in place of the row's.
+                    WithDialog<OrderForm>(ClickOK, () => Call(module, "OpenItem_Click", null, EventArgs.Empty));
                     using (AnswerYes(texts))
                         Call(module, "ProcessOrder_Click", new CommandBarButton { Name = "CreateReceipt" }, EventArgs.Empty);
                 }
