@@ -53,9 +53,22 @@ namespace Telerik.WinControls.UI
             set { base.DropDownStyle = (ComboBoxStyle)value; }
         }
 
+        /// <summary>The entries; for a bound list a read-only view of the bound objects, one entry each.</summary>
         public new RadListDataItemCollection Items
         {
-            get { return items; }
+            get
+            {
+                if (DataSource == null)
+                    return items;
+                return new RadListDataItemCollection(base.Items.Cast<object>().Select(BoundEntry).ToList());
+            }
+        }
+
+        /// <summary>The entry of a bound object: the object, its ValueMember (the object without one) and its text.</summary>
+        private RadListDataItem BoundEntry(object bound)
+        {
+            object value = string.IsNullOrEmpty(ValueMember) ? bound : FilterItemOnProperty(bound, ValueMember);
+            return new RadListDataItem { DataBoundItem = bound, Value = value, Text = GetItemText(bound) };
         }
 
         /// <summary>The selected entry; for a bound list a view of the bound object and its value.</summary>
@@ -69,7 +82,7 @@ namespace Telerik.WinControls.UI
                 RadListDataItem item = selected as RadListDataItem;
                 if (item != null)
                     return item;
-                return new RadListDataItem { DataBoundItem = selected, Value = SelectedValue, Text = GetItemText(selected) };
+                return BoundEntry(selected);
             }
         }
 

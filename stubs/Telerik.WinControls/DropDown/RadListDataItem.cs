@@ -38,6 +38,11 @@ namespace Telerik.WinControls.UI
             this.owner = owner;
         }
 
+        /// <summary>The entries of a bound list, which can't be changed through the collection.</summary>
+        internal RadListDataItemCollection(IList<RadListDataItem> boundItems) : base(new ReadOnlyCollection<RadListDataItem>(boundItems))
+        {
+        }
+
         public void AddRange(IEnumerable<string> texts)
         {
             owner.BeginUpdate();

@@ -288,6 +288,32 @@ namespace POS.Tests.Expert
             }
         }
 
+        [Fact]
+        public void TaxPickedFromThePriceChangeListIsSetOnTheShownItems()
+        {
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int id;
+            using (var db = new StockRepository())
+                id = TestData.NewStockItem(db, name).pkID;
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = name }, typeof(StockContentModule)));
+                Field<RadGridView>(form.CurrentModule, "grdStockContent").FilterDescriptors.Add(
+                    new Telerik.WinControls.Data.FilterDescriptor("Name", Telerik.WinControls.Data.FilterOperator.Contains, name));
+                WithDialog<PriceChangeForm>(dialog =>
+                {
+                    Field<RadRadioButton>(dialog, "rbChangeTax").IsChecked = true;
+                    var taxes = Field<RadDropDownList>(dialog, "cboTax");
+                    var listed = taxes.Items;
+                    taxes.SelectedIndex = listed.IndexOf(listed.Single(i => ((Tax)i.DataBoundItem).Value == 12M));
+                    ClickOK(dialog);
+                    dialog.DialogResult = DialogResult.OK;
+                }, () => Toolbar(form)["ChangePrices"].PerformClick());
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(12M, db.ExecuteScalar<decimal>("SELECT t.Value FROM StockItem i JOIN Tax t ON t.pkID = i.VatRate_FK WHERE i.pkID = @id", new { id }));
+        }
+
         [Theory]
         [InlineData(typeof(StockContentModule), "Delete", "StockItem", "SELECT @item")]
         [InlineData(typeof(InventoryCheckModule), "Delete", "InventoryCheck", "INSERT INTO InventoryCheck (DocNo, CheckDate, Stock_FK) VALUES (@name, @now, 1) RETURNING pkID")]
