@@ -128,6 +128,30 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void InvoiceFormShowsTheNameAndAddressOfThePickedCustomer()
+        {
+            Contact customer;
+            using (var accService = ServiceLocator.Current.GetInstance<IAccountService>())
+                customer = accService.SaveContact(new Contact { CompanyName = "Odběratel " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                    Street = "Dlouhá 5", City = "Brno", Category = (int)ContactCategory.Customer });
+            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
+            {
+                form.Show();
+                WithDialog<ContactSearchForm>(dialog =>
+                {
+                    var found = Field<BindingSource>(dialog, "_data");
+                    found.Position = found.List.Cast<Contact>().ToList().FindIndex(c => c.pkID == customer.pkID);
+                    Call(dialog, "cmdOK_Click", null, EventArgs.Empty);
+                    dialog.DialogResult = DialogResult.OK;
+                }, () => Call(form, "cmdSearchCustomer_Click", null, EventArgs.Empty));
+
+                Assert.Equal(customer.CompanyName, Field<RadTextBox>(form, "txtCompanyName").Text);
+                Assert.Equal("Dlouhá 5", Field<RadTextBox>(form, "txtStreet").Text);
+                Assert.Equal("Brno", Field<RadDropDownList>(form, "cboCity").Text);
+            }
+        }
+
+        [Fact]
         public void DeliveryNoteReleasesItsItemsFromTheStock()
         {
             var item = NewItem();
