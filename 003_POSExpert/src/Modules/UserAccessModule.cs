@@ -340,15 +340,14 @@ namespace POS.Expert.Modules
                    
                     this.listView1.Items.Add(row);
                 }
-                // select first item in list
-                if (listView1.Items.Count > 0)
-                    this.listView1.Items[0].Selected = true;
-
                 // change header text
                 this.dataGridView1.Columns[0].HeaderText = Localization.UserAccessModule.ModuleName;
                 // In user mode the grid's first column shows module names. The binding property is
                 // switched here because the same column serves both modes.
                 this.dataGridView1.Columns[0].DataPropertyName = "ModuleName";
+                // select first item in list
+                if (listView1.Items.Count > 0)
+                    this.listView1.Items[0].Selected = true;
             }
             else
             {
@@ -369,13 +368,13 @@ namespace POS.Expert.Modules
                     row.SubItems.Add(new ListViewItem.ListViewSubItem() { Text = mdl.ModuleGUID.ToString() });
                     this.listView1.Items.Add(row);
                 }
-                // select first item in list
-                if (listView1.Items.Count > 0)
-                    this.listView1.Items[0].Selected = true;
                 // change header text
                 this.dataGridView1.Columns[0].HeaderText = Localization.UserAccessModule.UserName;
                 // In module mode the first column shows user names instead.
                 this.dataGridView1.Columns[0].DataPropertyName = "UserName";
+                // select first item in list
+                if (listView1.Items.Count > 0)
+                    this.listView1.Items[0].Selected = true;
             }
         }
 

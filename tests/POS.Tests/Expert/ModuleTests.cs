@@ -289,6 +289,24 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void ModulesViewListsTheUsersOfTheFirstModuleByName()
+        {
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Uživatelé" }, typeof(UserAccessModule)));
+                Assert.NotEqual(IntPtr.Zero, Field<ListView>(form.CurrentModule, "listView1").Handle);
+                // The user checks the button that switches to the modules and their users.
+                var toggle = (CommandBarToggleButton)Toolbar(form)["UsersOrModule"];
+                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                toggle.PerformClick();
+
+                var rows = Field<DataGridView>(form.CurrentModule, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
+                Assert.NotEmpty(rows);
+                Assert.All(rows, r => Assert.Equal(Convert.ToString(((ModuleUserView)r.DataBoundItem).UserName), Convert.ToString(r.Cells[0].Value)));
+            }
+        }
+
+        [Fact]
         public void TaxPickedFromThePriceChangeListIsSetOnTheShownItems()
         {
             string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
