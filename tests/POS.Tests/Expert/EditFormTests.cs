@@ -100,6 +100,58 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void InvoiceOpenedFromItsModuleShowsTheSavedTotalInTheList()
+        {
+            var item = NewItem();
+            int invoiceId;
+            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
+                ClickOK(form);
+                invoiceId = form.Invoice.pkID;
+            }
+            using (var main = new MainForm())
+            {
+                Assert.True(main.LogIn("admin", "admin"));
+                main.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Faktury" }, typeof(IssuedInvoiceModule)));
+                var grid = Field<RadGridView>(main.CurrentModule, "grdInvoice");
+                grid.CurrentRow = grid.Rows.Single(r => ((Invoice)r.DataBoundItem).pkID == invoiceId);
+                WithDialog<InvoiceForm>(form =>
+                {
+                    Call(form, "_searchForm_OnStockItemInserting", item, null, 1M, (decimal?)100M, 21M, item.StockUnit);
+                    ClickOK(form);
+                }, () => Call(main.CurrentModule, "OpenItem_Click", null, EventArgs.Empty));
+
+                Assert.Equal(363M, grid.CurrentRow.Cells["TotalAmountWithVat"].Value);
+            }
+        }
+
+        [Fact]
+        public void InvoiceFormShowsTheNameAndAddressOfThePickedCustomer()
+        {
+            Contact customer;
+            using (var accService = ServiceLocator.Current.GetInstance<IAccountService>())
+                customer = accService.SaveContact(new Contact { CompanyName = "Odběratel " + Guid.NewGuid().ToString("N").Substring(0, 8),
+                    Street = "Dlouhá 5", City = "Brno", Category = (int)ContactCategory.Customer });
+            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
+            {
+                form.Show();
+                WithDialog<ContactSearchForm>(dialog =>
+                {
+                    var found = Field<BindingSource>(dialog, "_data");
+                    found.Position = found.List.Cast<Contact>().ToList().FindIndex(c => c.pkID == customer.pkID);
+                    Call(dialog, "cmdOK_Click", null, EventArgs.Empty);
+                    dialog.DialogResult = DialogResult.OK;
+                }, () => Call(form, "cmdSearchCustomer_Click", null, EventArgs.Empty));
+
+                Assert.Equal(customer.CompanyName, Field<RadTextBox>(form, "txtCompanyName").Text);
+                Assert.Equal("Dlouhá 5", Field<RadTextBox>(form, "txtStreet").Text);
+                Assert.Equal("Brno", Field<RadDropDownList>(form, "cboCity").Text);
+            }
+        }
+
+        [Fact]
         public void DeliveryNoteReleasesItsItemsFromTheStock()
         {
             var item = NewItem();
@@ -164,6 +216,8 @@ namespace POS.Tests.Expert
                     window.Show();
                     var grid = Field<RadGridView>(module, "grdOrders");
                     grid.CurrentRow = grid.Rows.Single(r => ((Order)r.DataBoundItem).pkID == order.pkID);
+                    // Opened and confirmed first: the module puts the saved order in place of the row's.
+                    WithDialog<OrderForm>(ClickOK, () => Call(module, "OpenItem_Click", null, EventArgs.Empty));
                     using (AnswerYes(texts))
                         Call(module, "ProcessOrder_Click", new CommandBarButton { Name = "CreateReceipt" }, EventArgs.Empty);
                 }
