@@ -181,11 +181,11 @@ namespace POS.Pub.Modules
                 // edited.
                 _area = _pubService.SavePUBArea(_area);
                 _srcArea.Add(_area);
+                // The terminal links are saved only after the area itself is saved.
+                _pubService.SavePOSPUBArea(f.POSAreas);
                 // As in RefreshModule: binding may not raise CurrentChanged for the first row.
                 if (_srcArea.Count == 1)
                     ShowCurrentArea();
-                // The terminal links are saved only after the area itself is saved.
-                _pubService.SavePOSPUBArea(f.POSAreas);
             }
 
             f.Dispose();
