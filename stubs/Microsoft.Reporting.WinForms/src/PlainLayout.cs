@@ -14,8 +14,12 @@ namespace ReportStandIn
     internal sealed class PlainTable
     {
         public string Title;
+        /// <summary>The name of the group whose rows the table holds (null: all rows of its data set).</summary>
+        public string Group;
         public readonly List<string> Columns = new List<string>();
         public readonly List<object[]> Rows = new List<object[]>();
+        /// <summary>The totals shown under the table.</summary>
+        public readonly List<string> Totals = new List<string>();
 
         /// <summary>Reads the named fields of each item (properties, or columns of a DataRowView); a field the item lacks stays empty.</summary>
         public static PlainTable FromData(string title, IList<KeyValuePair<string, string>> fields, IEnumerable data)
@@ -36,6 +40,24 @@ namespace ReportStandIn
                 }).ToArray());
             }
             return table;
+        }
+
+        /// <summary>The rows split by the values of the given columns, in the order they first come: a table of the named group for each.</summary>
+        public IEnumerable<PlainTable> Split(string group, IEnumerable<string> columns)
+        {
+            int[] keys = columns.Select(c => Columns.IndexOf(c)).Where(i => i >= 0).ToArray();
+            Group = group;
+            if (Rows.Count == 0)
+            {
+                return new[] { this };
+            }
+            return Rows.GroupBy(r => string.Join("\u0001", keys.Select(i => Format(r[i])))).Select(rows =>
+            {
+                var table = new PlainTable { Title = Title, Group = group };
+                table.Columns.AddRange(Columns);
+                table.Rows.AddRange(rows);
+                return table;
+            }).ToList();
         }
 
         /// <summary>The sum of a column: a whole number when the column holds whole numbers.</summary>
@@ -148,6 +170,7 @@ namespace ReportStandIn
                 }
                 if (table.Rows.Count < 2 || cols.Length == 0)
                 {
+                    table.Totals.ForEach(t => text(lineHeight * 1.2f, t, true));
                     continue;
                 }
                 float gap = lineHeight / 2;
@@ -179,6 +202,7 @@ namespace ReportStandIn
                     }
                     lines.Add(l);
                 }
+                table.Totals.ForEach(t => text(lineHeight * 1.2f, t, true));
             }
             if (Totals.Count > 0)
             {

@@ -12,6 +12,7 @@ namespace Microsoft.Reporting.WinForms
 {
     internal sealed class RdlDefinition
     {
+        static readonly Regex FieldExpr = new Regex(@"^=Fields!(\w+)\.Value$");
         static readonly Regex SumExpr = new Regex(@"Sum\(\s*Fields!(\w+)\.Value\s*(?:,\s*""([^""]+)"")?\s*\)");
 
         readonly XElement _root;
@@ -121,11 +122,20 @@ namespace Microsoft.Reporting.WinForms
             doc.Notes.AddRange(notes);
             foreach (var ds in DataSets)
             {
-                doc.Tables.Add(PlainTable.FromData(ds.Key, ds.Value, data(ds.Key)));
+                PlainTable table = PlainTable.FromData(ds.Key, ds.Value, data(ds.Key));
+                // A group of a data region over the data set lays each group of rows out as a table of its own.
+                XElement group = All("Group").FirstOrDefault(g => g.Ancestors().Any(r => Child(r, "DataSetName") == ds.Key));
+                doc.Tables.AddRange(group == null ? new[] { table } : table.Split((string)group.Attribute("Name"),
+                    group.Descendants().Where(e => e.Name.LocalName == "GroupExpression").Select(e => FieldExpr.Match(e.Value).Groups[1].Value)));
             }
             foreach (Match m in SumExpr.Matches(_root.ToString()))
             {
                 string field = m.Groups[1].Value, scope = m.Groups[2].Value;
+                // A sum in a group's scope is a total of each of the group's tables.
+                foreach (PlainTable t in doc.Tables.Where(x => scope.Length > 0 && x.Group == scope))
+                {
+                    t.Totals.Add("\u03a3 " + field + ": " + PlainTable.Format(t.Sum(field)));
+                }
                 PlainTable table = doc.Tables.FirstOrDefault(t => t.Columns.Contains(field) && (scope.Length == 0 || t.Title == scope));
                 string line = "\u03a3 " + field + ": " + PlainTable.Format(table == null ? 0m : table.Sum(field));
                 if (table != null && !doc.Totals.Contains(line))

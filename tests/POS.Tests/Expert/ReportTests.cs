@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using CommonServiceLocator;
 using POS.DataService.Model;
+using POS.DataService.Repository;
 using POS.DataService.Services;
 using POS.Expert;
 using POS.Expert.Forms;
@@ -22,10 +23,12 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
-        public void InvoiceExportedToPdfHoldsItsNumberAndTotal()
+        public void InvoiceExportedToPdfHoldsItsNumberAndTotalOnEachCopy()
         {
-            var invoice = new Invoice { InvoiceType = (int)InvoiceType.Issued, Contact_FK = 1, Department_FK = 1, InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(14) };
+            var invoice = new Invoice { InvoiceType = (int)InvoiceType.Issued, Department_FK = 1, InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(14) };
             invoice.InvoiceItem.Add(new InvoiceItem { ItemText = "Oprava", Quantity = 2M, UnitPrice = 1234.5M, VatRate = 21M });
+            using (var db = new StockRepository())
+                invoice.Contact_FK = db.ExecuteScalar<int>("INSERT INTO Contact (CompanyName, Category, CountOfCopyOfInvoice) VALUES ('Dvě kopie', 1, 2) RETURNING pkID");
             using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
                 invoice = stockService.SaveInvoice(invoice);
             string pdf = Path.Combine(Path.GetTempPath(), "faktura-" + invoice.InvoiceNo + ".pdf");
@@ -40,7 +43,7 @@ namespace POS.Tests.Expert
             string text = PdfText(pdf);
             File.Delete(pdf);
             Assert.Contains(invoice.InvoiceNo, text);
-            Assert.Contains(2987.50M.ToString("N2"), text);
+            Assert.Equal(2, text.Split(new[] { ": " + 2987.50M.ToString("N2") }, StringSplitOptions.None).Length - 1);
         }
 
         static string PdfText(string pdf)
