@@ -226,7 +226,7 @@ INSERT INTO AppConfig (itemKey, configCategory, itemTitle, itemDescription, data
     ('PriceLevelCount', 'Sklad', 'Počet cenových hladin', 'Počet prodejních cenových hladin.', 'System.Int32', '3', false),
     ('PrintDiscountOnShiftReport', 'Pokladna', 'Slevy na uzávěrce', 'Uzávěrka směny ukazuje slevy.', 'System.Boolean', 'False', false),
     ('PrintInvoiceUrl', 'Reporty', 'Report faktury', 'Report faktury na serveru (prázdné: místní report).', 'System.String', '', false),
-    ('Rpt_ProductPrice', 'Reporty', 'Report ceníku', 'Report ceníku výrobků.', 'System.String', '', false),
+    ('Rpt_ProductPrice', 'Reporty', 'Report ceníku', 'Report ceníku výrobků.', 'System.String', '/POSExpert/Custom/ProductPrice', false),
     ('ShowPricesWithVat', 'Sklad', 'Ceny s DPH', 'Skladové karty ukazují ceny s DPH.', 'System.Boolean', 'True', false),
     ('StockCalcStartDate', 'Sklad', 'Počátek výpočtu skladu', 'Datum, od kterého se počítají stavy skladu.', 'System.DateTime', '2020-01-01', false),
     ('StockCategoryContainsProducts', 'Sklad', 'Kategorie s výrobky', 'Kategorie obsahují výrobky.', 'System.Boolean', 'False', false),

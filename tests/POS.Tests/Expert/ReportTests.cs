@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using CommonServiceLocator;
 using POS.DataService.Model;
 using POS.DataService.Repository;
@@ -9,7 +11,11 @@ using POS.DataService.Services;
 using POS.Expert;
 using POS.Expert.Forms;
 using POS.Expert.Modules;
+using POS.Tests.DataService;
+using Telerik.WinControls.UI;
 using Xunit;
+
+using static POS.Tests.Expert.FormDriver;
 
 namespace POS.Tests.Expert
 {
@@ -44,6 +50,37 @@ namespace POS.Tests.Expert
             File.Delete(pdf);
             Assert.Contains(invoice.InvoiceNo, text);
             Assert.Equal(2, text.Split(new[] { ": " + 2987.50M.ToString("N2") }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void ProductListPrintListsTheChosenProductsWithQuantityAndPrice()
+        {
+            StockItem product;
+            using (var db = new StockRepository())
+            {
+                product = TestData.NewStockItem(db, "Výrobek " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                db.Execute("UPDATE StockItem SET IsProduct = true, SalePrice = 45.5 WHERE pkID = @pkID", new { product.pkID });
+            }
+            string pdf = Path.Combine(Path.GetTempPath(), "cenik-" + product.pkID + ".pdf");
+
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new Module { Name = "Výroba" }, typeof(ProductionModule)));
+                WithDialog<ProductPrintForm>(f =>
+                {
+                    Call(f, "_searchForm_OnStockItemInserting", product, null, 3M, null, 21M, null);
+                    // the next dialog is the viewer (a message box instead fails the cast and is closed)
+                    WithDialog<Form>(v => { ((ReportViewForm)v).RenderServerToPDF(pdf); v.Close(); }, () => ClickOK(f));
+                    f.Close();
+                }, () => form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items["PrintProductionList"].PerformClick());
+            }
+
+            string text = PdfText(pdf);
+            File.Delete(pdf);
+            Assert.Contains(product.Name, text);
+            Assert.Contains(3M.ToString("N2"), text);
+            Assert.Contains(45.5M.ToString("N2"), text);
         }
 
         static string PdfText(string pdf)
