@@ -10,6 +10,8 @@ INSERT INTO POSConfig (pkID, Name, Number, StockItemSource_FK, ProductSource_FK,
     VALUES (1, 'Pokladna 1', '1', 1, 1, 0, 1, 1, 'BillPrinter', 1, 1, 5, 5, 'Děkujeme za návštěvu');
 -- Templates of the pub designer's objects: its toolbar offers one button for each.
 INSERT INTO PubComponent (pkID, Name) VALUES (1, 'Stůl'), (2, 'Bar');
+-- Categories of the pub menu's items: PubMenuForm puts a picked item into the first by name.
+INSERT INTO PubMenuItemCategory (pkID, Name) VALUES (1, 'Hlavní jídla'), (2, 'Polévky'), (3, 'Moučníky');
 
 -- The first user: login admin, password admin, all rights on every module.
 INSERT INTO "user" (pkID, Contact_FK, FirstName, LastName, LoginName, LoginPassword, LoginDate) VALUES

@@ -18,15 +18,17 @@ namespace Telerik.WinControls.UI
         [DefaultValue("")]
         public string ThemeName { get; set; }
 
-        /// <summary>The shown date; a text that is no date (the designer writes the picker's name) leaves the value as it is.</summary>
+        /// <summary>The shown date: a date read in the current culture is set as the value; a text that is no date (the designer writes the picker's name) leaves the value as it is.</summary>
         public override string Text
         {
             get { return base.Text; }
             set
             {
                 DateTime parsed;
-                if (string.IsNullOrEmpty(value) || DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed))
+                if (string.IsNullOrEmpty(value))
                     base.Text = value;
+                else if (DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed))
+                    Value = parsed;
             }
         }
 

@@ -199,6 +199,49 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void PubMenuWithAnItemIsMadeAndEditedThroughTheCalendarUnderCzechCulture()
+        {
+            StockItem item;
+            using (var db = new StockRepository())
+                item = TestData.NewStockItem(db, "Guláš " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string title = "Menu " + item.pkID;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ");
+            try
+            {
+                using (var form = LoggedIn())
+                {
+                    form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Jídelní lístek" }, typeof(PubMenuModule)));
+                    var scheduler = Field<RadScheduler>(form.CurrentModule, "schMenu");
+                    WithDialog<PubMenuForm>(f =>
+                    {
+                        Field<RadTextBox>(f, "txtSubject").Text = title;
+                        Call(f, "_searchFrm_OnStockItemInserting", item, null, 1M, null, 21M, null);
+                        Field<RadButton>(f, "cmdOK").PerformClick();
+                    }, () => scheduler.AddNewAppointment(DateTime.Today.AddHours(11), DateTime.Today.AddHours(14)));
+
+                    var shown = scheduler.Appointments.OfType<PubMenuScheduleItem>().Single(a => a.Summary == title);
+                    WithDialog<PubMenuForm>(f =>
+                    {
+                        Assert.Equal(item.pkID, Field<RadGridView>(f, "grdMenuItem").Rows.Select(r => ((PubMenuItem)r.DataBoundItem).StockItem_FK).Single());
+                        Field<RadButton>(f, "cmdOK").PerformClick();
+                    }, () => scheduler.EditAppointment(shown));
+
+                    using (var pubService = ServiceLocator.Current.GetInstance<IPUBService>())
+                    {
+                        var read = pubService.GetPUBMenu(shown.Menu.pkID);
+                        Assert.Equal(DateTime.Today.AddHours(11), read.DateFrom);
+                        Assert.NotNull(read.PubMenuItem.Single().PubMenuItemCategory);
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ReceiptIsCreatedFromTheSelectedTransferAndTheTransferLeavesTheList()
         {
             int transferId;
