@@ -84,6 +84,35 @@ namespace POS.Tests.Expert
             }
         }
 
+        [Fact]
+        public void FirstAreaOfAnEmptyDesignerHasItsTillUntickedForGood()
+        {
+            string name = "Terasa " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new Module { Name = "Rozvržení" }, typeof(PubDesignerModule)));
+                var toolbar = form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items;
+                // the designer as it starts on a database without areas
+                FormDriver.Field<BindingSource>(form.CurrentModule, "_srcArea").Clear();
+
+                Func<PubAreaForm, CheckedListBox> tills = f => f.Controls.OfType<CheckedListBox>().Single();
+                Action<PubAreaForm> ok = f => f.Controls.OfType<RadButton>().Single(b => b.Text == "OK").PerformClick();
+
+                // New area with the first till; edited again, the till shows ticked and is unticked.
+                FormDriver.WithDialog<PubAreaForm>(f => { f.Controls.OfType<RadTextBox>().Single().Text = name; tills(f).SetItemChecked(0, true); ok(f); },
+                    () => toolbar["NewArea"].PerformClick());
+                FormDriver.WithDialog<PubAreaForm>(f => { Assert.True(tills(f).GetItemChecked(0)); tills(f).SetItemChecked(0, false); ok(f); },
+                    () => toolbar["EditArea"].PerformClick());
+
+                // Reopened, the area's till stays unticked.
+                form.CurrentModule.RefreshModule();
+                var list = Find<ListBox>(form.CurrentModule).Single();
+                list.SelectedItem = list.Items.Cast<PubArea>().Single(a => a.Name == name);
+                FormDriver.WithDialog<PubAreaForm>(f => { Assert.False(tills(f).GetItemChecked(0)); f.Close(); }, () => toolbar["EditArea"].PerformClick());
+            }
+        }
+
         /// <summary>Answers the next modal dialog that <paramref name="answer"/> takes (returns true for) once the program waits in it.</summary>
         private static void Answer(Func<Form, bool> answer)
         {
