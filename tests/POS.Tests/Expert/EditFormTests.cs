@@ -285,6 +285,7 @@ namespace POS.Tests.Expert
                 using (var form = new ProductionForm(StockId, DateTime.Today))
                 {
                     form.Show();
+                    Call(form, "_searchForm_OnStockItemInserting", component, null, 1M, null, 21M, component.StockUnit);
                     Call(form, "_searchForm_OnStockItemInserting", product, null, 3M, null, 21M, product.StockUnit);
                     ClickOK(form);
                     Assert.Equal(DialogResult.OK, form.DialogResult);
@@ -297,7 +298,7 @@ namespace POS.Tests.Expert
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
             }
-            Assert.Empty(boxes);
+            Assert.Contains("Položka není výrobek", Assert.Single(boxes));
             Assert.Equal(3M, _stockService.GetStockItem(product.pkID).Quantity);
             Assert.Equal(4M, _stockService.GetStockItem(component.pkID).Quantity);
         }

@@ -51,13 +51,20 @@ namespace POS.Tests.Expert
                 binding.WriteValue();
         }
 
+        /// <summary>The text of a message box (Mono's MessageBoxForm paints it from a field of its own), else the form's controls' texts.</summary>
+        public static string Message(Form box)
+        {
+            var field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field != null ? (string)field.GetValue(box) : string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
         /// <summary>Closes the message boxes the code under test shows, keeping their texts when asked.</summary>
         public static Timer CloseBoxes(List<string> texts = null)
         {
             return WatchBoxes(box =>
             {
                 if (texts != null)
-                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    texts.Add(Message(box));
                 box.Close();
             });
         }
@@ -68,7 +75,7 @@ namespace POS.Tests.Expert
             return WatchBoxes(box =>
             {
                 if (texts != null)
-                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    texts.Add(Message(box));
                 box.DialogResult = DialogResult.Yes;
             });
         }

@@ -52,18 +52,25 @@ namespace POS.Tests.Expert
             return form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items;
         }
 
-        /// <summary>Answers the message boxes the program waits in, in turn, with the given results (the last one again for more boxes).</summary>
+        /// <summary>Answers the message boxes the program waits in, in turn, with the given results (the last one again for more boxes), keeping their texts when asked.</summary>
         private sealed class Answer : IDisposable
         {
             private readonly EventHandler _idle;
 
-            public Answer(params DialogResult[] results)
+            public Answer(params DialogResult[] results) : this(null, results)
+            {
+            }
+
+            public Answer(List<string> texts, params DialogResult[] results)
             {
                 var answers = new Queue<DialogResult>(results);
                 _idle = (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        texts?.Add(Message(box));
                         box.DialogResult = answers.Count > 1 ? answers.Dequeue() : answers.Peek();
+                    }
                 };
                 Application.Idle += _idle;
             }
@@ -283,8 +290,11 @@ namespace POS.Tests.Expert
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Fronta skladových pohybů" }, typeof(StockTransactionQueueModule)));
 
                 // Process? Yes; the whole queue (Yes) or the shown rows (No)? No.
-                using (new Answer(DialogResult.Yes, DialogResult.No))
+                var texts = new List<string>();
+                using (new Answer(texts, DialogResult.Yes, DialogResult.No))
                     Toolbar(form)["ProcessQueue"].PerformClick();
+                Assert.Contains("Opravdu chcete zpracovat", texts[0]);
+                Assert.Contains("Ne: zpracují se jen zobrazené položky", texts[1]);
             }
             using (var db = new StockRepository())
                 Assert.Equal(2M, db.GetById<StockTransactionQueue>(queueId).ProcessedQuantity);
