@@ -10,6 +10,8 @@ INSERT INTO POSConfig (pkID, Name, Number, StockItemSource_FK, ProductSource_FK,
     VALUES (1, 'Pokladna 1', '1', 1, 1, 0, 1, 1, 'BillPrinter', 1, 1, 5, 5, 'Děkujeme za návštěvu');
 -- Templates of the pub designer's objects: its toolbar offers one button for each.
 INSERT INTO PubComponent (pkID, Name) VALUES (1, 'Stůl'), (2, 'Bar');
+-- Categories of the pub menu's items: PubMenuForm puts a picked item into the first by name.
+INSERT INTO PubMenuItemCategory (pkID, Name) VALUES (1, 'Hlavní jídla'), (2, 'Polévky'), (3, 'Moučníky');
 
 -- The first user: login admin, password admin, all rights on every module.
 INSERT INTO "user" (pkID, Contact_FK, FirstName, LastName, LoginName, LoginPassword, LoginDate) VALUES
@@ -226,7 +228,7 @@ INSERT INTO AppConfig (itemKey, configCategory, itemTitle, itemDescription, data
     ('PriceLevelCount', 'Sklad', 'Počet cenových hladin', 'Počet prodejních cenových hladin.', 'System.Int32', '3', false),
     ('PrintDiscountOnShiftReport', 'Pokladna', 'Slevy na uzávěrce', 'Uzávěrka směny ukazuje slevy.', 'System.Boolean', 'False', false),
     ('PrintInvoiceUrl', 'Reporty', 'Report faktury', 'Report faktury na serveru (prázdné: místní report).', 'System.String', '', false),
-    ('Rpt_ProductPrice', 'Reporty', 'Report ceníku', 'Report ceníku výrobků.', 'System.String', '', false),
+    ('Rpt_ProductPrice', 'Reporty', 'Report ceníku', 'Report ceníku výrobků.', 'System.String', '/POSExpert/Custom/ProductPrice', false),
     ('ShowPricesWithVat', 'Sklad', 'Ceny s DPH', 'Skladové karty ukazují ceny s DPH.', 'System.Boolean', 'True', false),
     ('StockCalcStartDate', 'Sklad', 'Počátek výpočtu skladu', 'Datum, od kterého se počítají stavy skladu.', 'System.DateTime', '2020-01-01', false),
     ('StockCategoryContainsProducts', 'Sklad', 'Kategorie s výrobky', 'Kategorie obsahují výrobky.', 'System.Boolean', 'False', false),

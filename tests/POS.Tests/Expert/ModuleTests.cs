@@ -52,18 +52,25 @@ namespace POS.Tests.Expert
             return form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items;
         }
 
-        /// <summary>Answers the message boxes the program waits in, in turn, with the given results (the last one again for more boxes).</summary>
+        /// <summary>Answers the message boxes the program waits in, in turn, with the given results (the last one again for more boxes), keeping their texts when asked.</summary>
         private sealed class Answer : IDisposable
         {
             private readonly EventHandler _idle;
 
-            public Answer(params DialogResult[] results)
+            public Answer(params DialogResult[] results) : this(null, results)
+            {
+            }
+
+            public Answer(List<string> texts, params DialogResult[] results)
             {
                 var answers = new Queue<DialogResult>(results);
                 _idle = (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        texts?.Add(Message(box));
                         box.DialogResult = answers.Count > 1 ? answers.Dequeue() : answers.Peek();
+                    }
                 };
                 Application.Idle += _idle;
             }
@@ -216,6 +223,49 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void PubMenuWithAnItemIsMadeAndEditedThroughTheCalendarUnderCzechCulture()
+        {
+            StockItem item;
+            using (var db = new StockRepository())
+                item = TestData.NewStockItem(db, "Guláš " + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string title = "Menu " + item.pkID;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ");
+            try
+            {
+                using (var form = LoggedIn())
+                {
+                    form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Jídelní lístek" }, typeof(PubMenuModule)));
+                    var scheduler = Field<RadScheduler>(form.CurrentModule, "schMenu");
+                    WithDialog<PubMenuForm>(f =>
+                    {
+                        Field<RadTextBox>(f, "txtSubject").Text = title;
+                        Call(f, "_searchFrm_OnStockItemInserting", item, null, 1M, null, 21M, null);
+                        Field<RadButton>(f, "cmdOK").PerformClick();
+                    }, () => scheduler.AddNewAppointment(DateTime.Today.AddHours(11), DateTime.Today.AddHours(14)));
+
+                    var shown = scheduler.Appointments.OfType<PubMenuScheduleItem>().Single(a => a.Summary == title);
+                    WithDialog<PubMenuForm>(f =>
+                    {
+                        Assert.Equal(item.pkID, Field<RadGridView>(f, "grdMenuItem").Rows.Select(r => ((PubMenuItem)r.DataBoundItem).StockItem_FK).Single());
+                        Field<RadButton>(f, "cmdOK").PerformClick();
+                    }, () => scheduler.EditAppointment(shown));
+
+                    using (var pubService = ServiceLocator.Current.GetInstance<IPUBService>())
+                    {
+                        var read = pubService.GetPUBMenu(shown.Menu.pkID);
+                        Assert.Equal(DateTime.Today.AddHours(11), read.DateFrom);
+                        Assert.NotNull(read.PubMenuItem.Single().PubMenuItemCategory);
+                    }
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ReceiptIsCreatedFromTheSelectedTransferAndTheTransferLeavesTheList()
         {
             int transferId;
@@ -257,8 +307,11 @@ namespace POS.Tests.Expert
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Fronta skladových pohybů" }, typeof(StockTransactionQueueModule)));
 
                 // Process? Yes; the whole queue (Yes) or the shown rows (No)? No.
-                using (new Answer(DialogResult.Yes, DialogResult.No))
+                var texts = new List<string>();
+                using (new Answer(texts, DialogResult.Yes, DialogResult.No))
                     Toolbar(form)["ProcessQueue"].PerformClick();
+                Assert.Contains("Opravdu chcete zpracovat", texts[0]);
+                Assert.Contains("Ne: zpracují se jen zobrazené položky", texts[1]);
             }
             using (var db = new StockRepository())
                 Assert.Equal(2M, db.GetById<StockTransactionQueue>(queueId).ProcessedQuantity);

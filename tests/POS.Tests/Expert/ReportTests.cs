@@ -2,13 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using CommonServiceLocator;
 using POS.DataService.Model;
+using POS.DataService.Repository;
 using POS.DataService.Services;
 using POS.Expert;
 using POS.Expert.Forms;
 using POS.Expert.Modules;
+using POS.Tests.DataService;
+using Telerik.WinControls.UI;
 using Xunit;
+
+using static POS.Tests.Expert.FormDriver;
 
 namespace POS.Tests.Expert
 {
@@ -22,10 +29,12 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
-        public void InvoiceExportedToPdfHoldsItsNumberAndTotal()
+        public void InvoiceExportedToPdfHoldsItsNumberAndTotalOnEachCopy()
         {
-            var invoice = new Invoice { InvoiceType = (int)InvoiceType.Issued, Contact_FK = 1, Department_FK = 1, InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(14) };
+            var invoice = new Invoice { InvoiceType = (int)InvoiceType.Issued, Department_FK = 1, InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(14) };
             invoice.InvoiceItem.Add(new InvoiceItem { ItemText = "Oprava", Quantity = 2M, UnitPrice = 1234.5M, VatRate = 21M });
+            using (var db = new StockRepository())
+                invoice.Contact_FK = db.ExecuteScalar<int>("INSERT INTO Contact (CompanyName, Category, CountOfCopyOfInvoice) VALUES ('Dvě kopie', 1, 2) RETURNING pkID");
             using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
                 invoice = stockService.SaveInvoice(invoice);
             string pdf = Path.Combine(Path.GetTempPath(), "faktura-" + invoice.InvoiceNo + ".pdf");
@@ -40,7 +49,38 @@ namespace POS.Tests.Expert
             string text = PdfText(pdf);
             File.Delete(pdf);
             Assert.Contains(invoice.InvoiceNo, text);
-            Assert.Contains(2987.50M.ToString("N2"), text);
+            Assert.Equal(2, text.Split(new[] { ": " + 2987.50M.ToString("N2") }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void ProductListPrintListsTheChosenProductsWithQuantityAndPrice()
+        {
+            StockItem product;
+            using (var db = new StockRepository())
+            {
+                product = TestData.NewStockItem(db, "Výrobek " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                db.Execute("UPDATE StockItem SET IsProduct = true, SalePrice = 45.5 WHERE pkID = @pkID", new { product.pkID });
+            }
+            string pdf = Path.Combine(Path.GetTempPath(), "cenik-" + product.pkID + ".pdf");
+
+            using (var form = new MainForm())
+            {
+                Assert.True(form.LogIn("admin", "admin"));
+                form.ShowModule(new ModuleRef(new Module { Name = "Výroba" }, typeof(ProductionModule)));
+                WithDialog<ProductPrintForm>(f =>
+                {
+                    Call(f, "_searchForm_OnStockItemInserting", product, null, 3M, null, 21M, null);
+                    // the next dialog is the viewer (a message box instead fails the cast and is closed)
+                    WithDialog<Form>(v => { ((ReportViewForm)v).RenderServerToPDF(pdf); v.Close(); }, () => ClickOK(f));
+                    f.Close();
+                }, () => form.Controls.OfType<RadCommandBar>().Single().Rows[0].Strips[1].Items["PrintProductionList"].PerformClick());
+            }
+
+            string text = PdfText(pdf);
+            File.Delete(pdf);
+            Assert.Contains(product.Name, text);
+            Assert.Contains(3M.ToString("N2"), text);
+            Assert.Contains(45.5M.ToString("N2"), text);
         }
 
         static string PdfText(string pdf)
