@@ -101,13 +101,14 @@ namespace POS.Expert.Modules
 			RefreshData();
 			
 			// Users without full access get a read-only grid; otherwise grid row changes are
-			// handled by grdStock_RowsChanged. Each call subscribes that handler once more.
+			// handled by grdStock_RowsChanged, subscribed once however often the module is refreshed.
 			if (!CheckPermission(POS.Security.AccessRight.FullAccess))
 			{
 				this.grdStock.ReadOnly = true;
 			} 
 			else
 			{
+				this.grdStock.RowsChanged -= grdStock_RowsChanged;
 				this.grdStock.RowsChanged += grdStock_RowsChanged;
 			}
 		}

@@ -150,9 +150,14 @@ namespace POS.DataService.Services
                 new { departmentId }, "Name, pkID");
         }
 
+        /// <summary>Stores the stock; a new one without a department belongs to the working department (CurrentDepartment).</summary>
         public Stock SaveStock(Stock stock)
         {
             Validate(stock);
+            if (stock.Department_FK == 0)
+            {
+                stock.Department_FK = (int)GetConfigValue(ConfigKey.CurrentDepartment);
+            }
             return Save(stock);
         }
 

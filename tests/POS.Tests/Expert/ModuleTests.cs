@@ -248,6 +248,24 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void NewStockFromTheToolbarIsSavedOnceInTheWorkingDepartment()
+        {
+            string name = "Sklad Bar " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var form = LoggedIn())
+            {
+                var stocks = new ModuleRef(new POS.DataService.Model.Module { Name = "Sklady" }, typeof(StockCategoryModule));
+                form.ShowModule(stocks);
+                form.ShowModule(stocks);
+                WithDialog<InputForm>(f => { Field<RadTextBox>(f, "txtValue").Text = name; Call(f, "cmdOK_Click", null, EventArgs.Empty); },
+                    () => Toolbar(form)["NewStock"].PerformClick());
+
+                Assert.Single(Field<MulticastDelegate>(Field<RadGridView>(form.CurrentModule, "grdStock"), "RowsChanged").GetInvocationList());
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(1, db.GetList<Stock>("Name = @name", new { name }).Single().Department_FK);
+        }
+
+        [Fact]
         public void RecorderThatDoesNotAnswerIsListedAndReportedWithoutChannels()
         {
             int deviceId;
