@@ -955,7 +955,7 @@ namespace POS.DataService.Services
 
         /// <summary>
         /// Releases what the entries (those dated up to the cut-off date, all without one) still wait for, as far as the
-        /// stock has it now: one release per stock, and the released quantity is added to ProcessedQuantity.
+        /// stock has it now: one release by POS per stock, and the released quantity is added to ProcessedQuantity.
         /// </summary>
         public void ProcessTransactionQueue(IQueryable<StockTransactionQueue> queue, DateTime? date)
         {
@@ -963,7 +963,7 @@ namespace POS.DataService.Services
             {
                 foreach (var group in queue.ToList().Where(p => date == null || p.Date <= date).GroupBy(p => p.Stock_FK))
                 {
-                    StockDocument doc = new StockDocument() { DocType = (int)StockDocumentType.Release, Stock_FK = group.Key, DocDate = DateTime.Now, Note = "Fronta skladových pohybů" };
+                    StockDocument doc = new StockDocument() { DocType = (int)StockDocumentType.ReleaseByPOS, Stock_FK = group.Key, DocDate = DateTime.Now, Note = "Fronta skladových pohybů" };
                     Dictionary<int, decimal> available = new Dictionary<int, decimal>();
                     foreach (StockTransactionQueue entry in group)
                     {

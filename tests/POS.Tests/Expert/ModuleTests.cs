@@ -228,9 +228,10 @@ namespace POS.Tests.Expert
         public void ShownQueueRowsAreReleasedAsFarAsTheStockHasTheItem()
         {
             int queueId;
+            StockItem item;
             using (var db = new StockRepository())
             {
-                var item = TestData.NewStockItem(db, "Q" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                item = TestData.NewStockItem(db, "Q" + Guid.NewGuid().ToString("N").Substring(0, 8));
                 db.Execute("UPDATE StockItem SET Quantity = 2 WHERE pkID = @pkID", new { item.pkID });
                 queueId = db.ExecuteScalar<int>("INSERT INTO StockTransactionQueue (Stock_FK, StockItem_FK, QuantityToProcess, Date) VALUES (1, @itemId, 3, @now) RETURNING pkID",
                     new { itemId = item.pkID, now = DateTime.Now });
@@ -242,6 +243,9 @@ namespace POS.Tests.Expert
                 // Process? Yes; the whole queue (Yes) or the shown rows (No)? No.
                 using (new Answer(DialogResult.Yes, DialogResult.No))
                     Toolbar(form)["ProcessQueue"].PerformClick();
+
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Výdeje z pokladen" }, typeof(StockDocumentModule_ReleaseByPOS)));
+                Assert.Contains(Shown(form.CurrentModule).OfType<StockDocument>(), d => d.StockTransaction.Any(t => t.StockItem_FK == item.pkID));
             }
             using (var db = new StockRepository())
                 Assert.Equal(2M, db.GetById<StockTransactionQueue>(queueId).ProcessedQuantity);
