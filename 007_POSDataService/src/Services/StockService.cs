@@ -874,7 +874,7 @@ namespace POS.DataService.Services
 
         public IList<NonRecievedTransfersDetail> GetNonRecievedTransfersDetail(int stockDocumentId)
         {
-            return Query<NonRecievedTransfersDetail>("SELECT i.pkID AS StockItemID, i.ItemNo, i.Name AS StockItemName, t.Quantity AS transferedQty, t.Quantity AS recievedQty, t.UnitPrice " +
+            return Query<NonRecievedTransfersDetail>("SELECT i.pkID AS StockItemID, i.ItemNo, i.Name AS StockItemName, t.Quantity AS transferedQty, 0::numeric AS recievedQty, t.UnitPrice " +
                 "FROM StockTransaction t JOIN StockItem i ON i.pkID = t.StockItem_FK WHERE t.StockDocument_FK = @stockDocumentId ORDER BY t.printOrder, t.pkID", new { stockDocumentId });
         }
 

@@ -213,6 +213,11 @@ namespace POS.Tests.Expert
             {
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Nepotvrzené převodky" }, typeof(NonConfirmedTransferModule)));
                 form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == transferId).IsCurrent = true;
+                var transfers = Field<System.ComponentModel.BindingList<NonRecievedTransfers>>(form.CurrentModule, "_data");
+                form.CurrentModule.BindingContext[transfers].Position = transfers.IndexOf(transfers.Single(t => t.pkID == transferId));
+                var line = Field<RadGridView>(form.CurrentModule, "grdDetail").Rows.Single();
+                // sent, received, not received
+                Assert.Equal(new[] { 4M, 0M, 4M }, new[] { 2, 3, 4 }.Select(i => Convert.ToDecimal(line.Cells[i].Value)));
 
                 using (new Answer(DialogResult.Yes))
                     Toolbar(form)["CreateReceiprFromRelease"].PerformClick();
