@@ -1016,7 +1016,7 @@ namespace POS.DataService.Services
             return list;
         }
 
-        /// <summary>Receives a transfer from another department into the stock named by it: a receipt of its items on the date.</summary>
+        /// <summary>Receives a transfer from another department into the stock named by it: a receipt of its items (in the quantities the caller hands over) on the date.</summary>
         public void ProcessDepartmentTransaction(DepartmentTransactionQueue transaction, DateTime date)
         {
             using (Scope tran = Begin())
@@ -1040,7 +1040,7 @@ namespace POS.DataService.Services
                     CustomDocNo = stored.OriginDocNo,
                     Note = "Převod " + stored.OriginDocNo
                 };
-                foreach (DepartmentTransactionQueueItem line in GetList<DepartmentTransactionQueueItem>("DepartmentTransactionQueue_FK = @pkID", new { stored.pkID }))
+                foreach (DepartmentTransactionQueueItem line in transaction.DepartmentTransactionQueueItem)
                 {
                     StockItem item = GetStockItem(line.StockItem_FK);
                     if (item.Stock_FK != stock.pkID)

@@ -117,9 +117,10 @@ namespace POS.Tests.DataService
                 service.Insert(new DepartmentTransactionQueueItem() { DepartmentTransactionQueue_FK = transfer.pkID, StockItem_FK = item.pkID, Quantity = 7M, UnitPrice = 50M });
 
                 DepartmentTransactionQueue queued = service.GetDepartmentTransactions(30).Single(p => p.pkID == transfer.pkID);
+                queued.DepartmentTransactionQueueItem.Single().Quantity = 5M;
                 service.ProcessDepartmentTransaction(queued, DateTime.Today);
 
-                Assert.Equal(7M, service.GetStockItem(item.pkID).Quantity);
+                Assert.Equal(5M, service.GetStockItem(item.pkID).Quantity);
                 Assert.NotNull(queued.StockDocument_FK);
                 Assert.Throws<ApplicationException>(() => service.ProcessDepartmentTransaction(queued, DateTime.Today));
             }
