@@ -54,7 +54,7 @@ namespace POS.DataService.Services
             return production;
         }
 
-        /// <summary>Checks and stores a production not yet created, with its items, and returns it read again.</summary>
+        /// <summary>Checks and stores a production not yet created (numbered in its stock's series when new), with its items, and returns it read again.</summary>
         public Production SaveProduction(Production production)
         {
             Validate(production);
@@ -67,6 +67,11 @@ namespace POS.DataService.Services
                 if (production.pkID == 0)
                 {
                     production.Created = DateTime.Now;
+                    if (string.IsNullOrEmpty(production.DocNo))
+                    {
+                        production.DocNo = string.Format("VR{0}-{1:D5}", production.Stock_FK,
+                            ExecuteScalar<int>("SELECT count(*) + 1 FROM Production WHERE Stock_FK = @Stock_FK", new { production.Stock_FK }));
+                    }
                 }
                 production.Modified = DateTime.Now;
                 Save(production);

@@ -289,6 +289,7 @@ namespace POS.Tests.Expert
                     ClickOK(form);
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                     productionId = form.Production.pkID;
+                    Assert.StartsWith("VR" + StockId + "-", form.Production.DocNo);
                 }
                 using (var form = new ProductionForm(productionId))
                 {
