@@ -187,7 +187,7 @@ namespace POS.DataService.Services
             return GetList<StockUnit>("NOT Deleted" + (unitGroup.HasValue ? " AND UnitGroup = @unitGroup" : ""), new { unitGroup }, "UnitGroup, Ratio, pkID");
         }
 
-        /// <summary>Categories of the stock (not deleted), each with its sub-categories in StockCategory1.</summary>
+        /// <summary>Categories of the stock (not deleted), each with its sub-categories in StockCategory1 and its items in StockItem.</summary>
         public IList<StockCategory> GetStockCategories(int stockId)
         {
             return LoadCategories(stockId, false).ToList();
@@ -202,9 +202,11 @@ namespace POS.DataService.Services
         private IList<StockCategory> LoadCategories(int stockId, bool includeDeleted)
         {
             IList<StockCategory> all = GetList<StockCategory>("Stock_FK = @stockId" + (includeDeleted ? "" : " AND NOT Deleted"), new { stockId }, "printOrder, Name, pkID");
+            ILookup<int, StockItem> items = GetList<StockItem>("Stock_FK = @stockId" + (includeDeleted ? "" : " AND NOT Deleted"), new { stockId }, "Name, pkID").ToLookup(p => p.StockCategory_FK);
             foreach (StockCategory category in all)
             {
                 category.StockCategory1 = Collection(all.Where(p => p.StockCategory_FK == category.pkID));
+                category.StockItem = Collection(items[category.pkID]);
             }
             return all;
         }

@@ -39,12 +39,12 @@ namespace POS.Tests.Expert
         }
 
         /// <summary>A stock item of the seeded stock whose price level 1 sells at 121 with VAT.</summary>
-        private StockItem NewItem()
+        private StockItem NewItem(int stockId = StockId)
         {
-            var category = _stockService.SaveStockCategory(new StockCategory { Name = "Test " + Guid.NewGuid().ToString("N"), Stock_FK = StockId, Visible = true });
+            var category = _stockService.SaveStockCategory(new StockCategory { Name = "Test " + Guid.NewGuid().ToString("N"), Stock_FK = stockId, Visible = true });
             var item = _stockService.NewStockItem(1);
             item.Name = item.ItemNo = Guid.NewGuid().ToString("N").Substring(0, 12);
-            item.Stock_FK = StockId;
+            item.Stock_FK = stockId;
             item.StockCategory_FK = category.pkID;
             item.StockUnit_FK = 1;
             item.DefaultPrice = item.StockItemPrices.First(p => p.PriceLevel == 1);
@@ -170,6 +170,27 @@ namespace POS.Tests.Expert
                 var grid = Field<Telerik.WinControls.UI.RadGridView>(form, "grdTransactions");
                 Assert.Equal(new[] { 5M, -2M }, grid.Rows.Select(r => (decimal)r.Cells["Quantity"].Value).ToArray());
             }
+        }
+
+        [Fact]
+        public void ItemsOfTheTickedCategoriesAreCopiedToTheChosenStock()
+        {
+            int source, target;
+            using (var db = new POS.DataService.Repository.StockRepository())
+            {
+                source = POS.Tests.DataService.TestData.NewStock(db);
+                target = POS.Tests.DataService.TestData.NewStock(db);
+            }
+            var items = new[] { NewItem(source), NewItem(source) };
+            using (CloseBoxes())
+            using (var form = new CopyStockItemsForm(source))
+            {
+                Field<Telerik.WinControls.UI.RadDropDownList>(form, "cboStock").SelectedValue = target;
+                ClickOK(form);
+                for (var until = DateTime.Now.AddSeconds(30); form.DialogResult != DialogResult.OK && DateTime.Now < until; )
+                    Application.DoEvents();
+            }
+            Assert.Equal(items.Select(i => i.ItemNo).OrderBy(n => n), _stockService.GetStockItemList(target, null).Select(i => i.ItemNo).OrderBy(n => n));
         }
 
         [Fact]
