@@ -385,6 +385,13 @@ namespace POS.DataService.Services
                     item.DefaultPrice_FK = null;
                 }
                 Save(item);
+                // A net price stands: a price with VAT that does not belong to it (at the price's VAT) follows from it at the item's VAT.
+                decimal rate = GetById<Tax>(item.VatRate_FK).Value;
+                foreach (StockItemPrice price in item.StockItemPrices.Where(p => !p.Deleted && p.SalePrice != 0M
+                    && Math.Round(p.SalePrice, 2, MidpointRounding.AwayFromZero) != NetPrice(p.SalePriceWithVAT, GetById<Tax>(p.SaleVat_FK))))
+                {
+                    price.SalePriceWithVAT = Math.Round(price.SalePrice * (100M + rate) / 100M, 2, MidpointRounding.AwayFromZero);
+                }
                 SaveChildren(item.StockItemPrices, p => p.StockItem_FK = item.pkID);
                 SaveChildren(item.StockProductItems, p => p.ParentStockItem_FK = item.pkID);
                 SaveChildren(item.StockItemVolume, p => p.StockItem_FK = item.pkID);
@@ -397,7 +404,8 @@ namespace POS.DataService.Services
                 {
                     item.DefaultPrice_FK = item.DefaultPrice.pkID;
                 }
-                item.SalePrice = item.DefaultPrice != null ? item.DefaultPrice.SalePriceWithVAT : 0M;
+                StockItemPrice defaultPrice = item.DefaultPrice ?? item.StockItemPrices.FirstOrDefault(p => p.pkID == item.DefaultPrice_FK);
+                item.SalePrice = defaultPrice != null ? defaultPrice.SalePriceWithVAT : 0M;
                 Execute("UPDATE StockItem SET DefaultPrice_FK = @DefaultPrice_FK, SalePrice = @SalePrice WHERE pkID = @pkID",
                     new { item.DefaultPrice_FK, item.SalePrice, item.pkID });
                 tran.Commit();

@@ -61,6 +61,22 @@ namespace POS.Tests.DataService
         }
 
         [Fact]
+        public void NetPriceStandsAndThePriceWithVatFollowsIt()
+        {
+            using (StockService service = NewService())
+            {
+                // As the CSV import of StockContentModule saves a new item: net prices, then the default price by its key.
+                StockItem item = NewItem(service, "Džus");
+                item.StockItemPrices.First(p => p.PriceLevel == 1).SalePrice = 100M;
+                item.DefaultPrice_FK = item.StockItemPrices.First(p => p.PriceLevel == 1).pkID;
+                service.SaveStockItem(item);
+
+                StockItem read = service.GetStockItem(item.pkID);
+                Assert.Equal(new[] { 100M, 121M, 121M }, new[] { read.DefaultPrice.SalePrice, read.DefaultPrice.SalePriceWithVAT, read.SalePrice });
+            }
+        }
+
+        [Fact]
         public void ReceiptRaisesStockAndReleaseLowersIt()
         {
             using (StockService service = NewService())
