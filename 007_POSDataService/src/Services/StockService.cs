@@ -150,9 +150,14 @@ namespace POS.DataService.Services
                 new { departmentId }, "Name, pkID");
         }
 
+        /// <summary>Stores the stock; a new one without a department belongs to the working department (CurrentDepartment).</summary>
         public Stock SaveStock(Stock stock)
         {
             Validate(stock);
+            if (stock.Department_FK == 0)
+            {
+                stock.Department_FK = (int)GetConfigValue(ConfigKey.CurrentDepartment);
+            }
             return Save(stock);
         }
 
@@ -182,7 +187,7 @@ namespace POS.DataService.Services
             return GetList<StockUnit>("NOT Deleted" + (unitGroup.HasValue ? " AND UnitGroup = @unitGroup" : ""), new { unitGroup }, "UnitGroup, Ratio, pkID");
         }
 
-        /// <summary>Categories of the stock (not deleted), each with its sub-categories in StockCategory1.</summary>
+        /// <summary>Categories of the stock (not deleted), each with its sub-categories in StockCategory1 and its items in StockItem.</summary>
         public IList<StockCategory> GetStockCategories(int stockId)
         {
             return LoadCategories(stockId, false).ToList();
@@ -197,9 +202,11 @@ namespace POS.DataService.Services
         private IList<StockCategory> LoadCategories(int stockId, bool includeDeleted)
         {
             IList<StockCategory> all = GetList<StockCategory>("Stock_FK = @stockId" + (includeDeleted ? "" : " AND NOT Deleted"), new { stockId }, "printOrder, Name, pkID");
+            ILookup<int, StockItem> items = GetList<StockItem>("Stock_FK = @stockId" + (includeDeleted ? "" : " AND NOT Deleted"), new { stockId }, "Name, pkID").ToLookup(p => p.StockCategory_FK);
             foreach (StockCategory category in all)
             {
                 category.StockCategory1 = Collection(all.Where(p => p.StockCategory_FK == category.pkID));
+                category.StockItem = Collection(items[category.pkID]);
             }
             return all;
         }
@@ -378,6 +385,13 @@ namespace POS.DataService.Services
                     item.DefaultPrice_FK = null;
                 }
                 Save(item);
+                // A net price stands: a price with VAT that does not belong to it (at the price's VAT) follows from it at the item's VAT.
+                decimal rate = GetById<Tax>(item.VatRate_FK).Value;
+                foreach (StockItemPrice price in item.StockItemPrices.Where(p => !p.Deleted && p.SalePrice != 0M
+                    && Math.Round(p.SalePrice, 2, MidpointRounding.AwayFromZero) != NetPrice(p.SalePriceWithVAT, GetById<Tax>(p.SaleVat_FK))))
+                {
+                    price.SalePriceWithVAT = Math.Round(price.SalePrice * (100M + rate) / 100M, 2, MidpointRounding.AwayFromZero);
+                }
                 SaveChildren(item.StockItemPrices, p => p.StockItem_FK = item.pkID);
                 SaveChildren(item.StockProductItems, p => p.ParentStockItem_FK = item.pkID);
                 SaveChildren(item.StockItemVolume, p => p.StockItem_FK = item.pkID);
@@ -390,7 +404,8 @@ namespace POS.DataService.Services
                 {
                     item.DefaultPrice_FK = item.DefaultPrice.pkID;
                 }
-                item.SalePrice = item.DefaultPrice != null ? item.DefaultPrice.SalePriceWithVAT : 0M;
+                StockItemPrice defaultPrice = item.DefaultPrice ?? item.StockItemPrices.FirstOrDefault(p => p.pkID == item.DefaultPrice_FK);
+                item.SalePrice = defaultPrice != null ? defaultPrice.SalePriceWithVAT : 0M;
                 Execute("UPDATE StockItem SET DefaultPrice_FK = @DefaultPrice_FK, SalePrice = @SalePrice WHERE pkID = @pkID",
                     new { item.DefaultPrice_FK, item.SalePrice, item.pkID });
                 tran.Commit();
@@ -869,7 +884,7 @@ namespace POS.DataService.Services
 
         public IList<NonRecievedTransfersDetail> GetNonRecievedTransfersDetail(int stockDocumentId)
         {
-            return Query<NonRecievedTransfersDetail>("SELECT i.pkID AS StockItemID, i.ItemNo, i.Name AS StockItemName, t.Quantity AS transferedQty, t.Quantity AS recievedQty, t.UnitPrice " +
+            return Query<NonRecievedTransfersDetail>("SELECT i.pkID AS StockItemID, i.ItemNo, i.Name AS StockItemName, t.Quantity AS transferedQty, 0::numeric AS recievedQty, t.UnitPrice " +
                 "FROM StockTransaction t JOIN StockItem i ON i.pkID = t.StockItem_FK WHERE t.StockDocument_FK = @stockDocumentId ORDER BY t.printOrder, t.pkID", new { stockDocumentId });
         }
 
@@ -950,7 +965,7 @@ namespace POS.DataService.Services
 
         /// <summary>
         /// Releases what the entries (those dated up to the cut-off date, all without one) still wait for, as far as the
-        /// stock has it now: one release per stock, and the released quantity is added to ProcessedQuantity.
+        /// stock has it now: one release by POS per stock, and the released quantity is added to ProcessedQuantity.
         /// </summary>
         public void ProcessTransactionQueue(IQueryable<StockTransactionQueue> queue, DateTime? date)
         {
@@ -958,7 +973,7 @@ namespace POS.DataService.Services
             {
                 foreach (var group in queue.ToList().Where(p => date == null || p.Date <= date).GroupBy(p => p.Stock_FK))
                 {
-                    StockDocument doc = new StockDocument() { DocType = (int)StockDocumentType.Release, Stock_FK = group.Key, DocDate = DateTime.Now, Note = "Fronta skladových pohybů" };
+                    StockDocument doc = new StockDocument() { DocType = (int)StockDocumentType.ReleaseByPOS, Stock_FK = group.Key, DocDate = DateTime.Now, Note = "Fronta skladových pohybů" };
                     Dictionary<int, decimal> available = new Dictionary<int, decimal>();
                     foreach (StockTransactionQueue entry in group)
                     {
@@ -1011,7 +1026,7 @@ namespace POS.DataService.Services
             return list;
         }
 
-        /// <summary>Receives a transfer from another department into the stock named by it: a receipt of its items on the date.</summary>
+        /// <summary>Receives a transfer from another department into the stock named by it: a receipt of its items (in the quantities the caller hands over) on the date.</summary>
         public void ProcessDepartmentTransaction(DepartmentTransactionQueue transaction, DateTime date)
         {
             using (Scope tran = Begin())
@@ -1035,7 +1050,7 @@ namespace POS.DataService.Services
                     CustomDocNo = stored.OriginDocNo,
                     Note = "Převod " + stored.OriginDocNo
                 };
-                foreach (DepartmentTransactionQueueItem line in GetList<DepartmentTransactionQueueItem>("DepartmentTransactionQueue_FK = @pkID", new { stored.pkID }))
+                foreach (DepartmentTransactionQueueItem line in transaction.DepartmentTransactionQueueItem)
                 {
                     StockItem item = GetStockItem(line.StockItem_FK);
                     if (item.Stock_FK != stock.pkID)

@@ -280,6 +280,11 @@ namespace POS.Tests.Expert
             {
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Nepotvrzené převodky" }, typeof(NonConfirmedTransferModule)));
                 form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == transferId).IsCurrent = true;
+                var transfers = Field<System.ComponentModel.BindingList<NonRecievedTransfers>>(form.CurrentModule, "_data");
+                form.CurrentModule.BindingContext[transfers].Position = transfers.IndexOf(transfers.Single(t => t.pkID == transferId));
+                var line = Field<RadGridView>(form.CurrentModule, "grdDetail").Rows.Single();
+                // sent, received, not received
+                Assert.Equal(new[] { 4M, 0M, 4M }, new[] { 2, 3, 4 }.Select(i => Convert.ToDecimal(line.Cells[i].Value)));
 
                 using (new Answer(DialogResult.Yes))
                     Toolbar(form)["CreateReceiprFromRelease"].PerformClick();
@@ -295,9 +300,10 @@ namespace POS.Tests.Expert
         public void ShownQueueRowsAreReleasedAsFarAsTheStockHasTheItem()
         {
             int queueId;
+            StockItem item;
             using (var db = new StockRepository())
             {
-                var item = TestData.NewStockItem(db, "Q" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                item = TestData.NewStockItem(db, "Q" + Guid.NewGuid().ToString("N").Substring(0, 8));
                 db.Execute("UPDATE StockItem SET Quantity = 2 WHERE pkID = @pkID", new { item.pkID });
                 queueId = db.ExecuteScalar<int>("INSERT INTO StockTransactionQueue (Stock_FK, StockItem_FK, QuantityToProcess, Date) VALUES (1, @itemId, 3, @now) RETURNING pkID",
                     new { itemId = item.pkID, now = DateTime.Now });
@@ -312,9 +318,30 @@ namespace POS.Tests.Expert
                     Toolbar(form)["ProcessQueue"].PerformClick();
                 Assert.Contains("Opravdu chcete zpracovat", texts[0]);
                 Assert.Contains("Ne: zpracují se jen zobrazené položky", texts[1]);
+
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Výdeje z pokladen" }, typeof(StockDocumentModule_ReleaseByPOS)));
+                Assert.Contains(Shown(form.CurrentModule).OfType<StockDocument>(), d => d.StockTransaction.Any(t => t.StockItem_FK == item.pkID));
             }
             using (var db = new StockRepository())
                 Assert.Equal(2M, db.GetById<StockTransactionQueue>(queueId).ProcessedQuantity);
+        }
+
+        [Fact]
+        public void NewStockFromTheToolbarIsSavedOnceInTheWorkingDepartment()
+        {
+            string name = "Sklad Bar " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var form = LoggedIn())
+            {
+                var stocks = new ModuleRef(new POS.DataService.Model.Module { Name = "Sklady" }, typeof(StockCategoryModule));
+                form.ShowModule(stocks);
+                form.ShowModule(stocks);
+                WithDialog<InputForm>(f => { Field<RadTextBox>(f, "txtValue").Text = name; Call(f, "cmdOK_Click", null, EventArgs.Empty); },
+                    () => Toolbar(form)["NewStock"].PerformClick());
+
+                Assert.Single(Field<MulticastDelegate>(Field<RadGridView>(form.CurrentModule, "grdStock"), "RowsChanged").GetInvocationList());
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(1, db.GetList<Stock>("Name = @name", new { name }).Single().Department_FK);
         }
 
         [Fact]
