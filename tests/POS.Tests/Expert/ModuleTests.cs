@@ -268,20 +268,24 @@ namespace POS.Tests.Expert
         [Fact]
         public void ReceiptIsCreatedFromTheSelectedTransferAndTheTransferLeavesTheList()
         {
-            int transferId;
+            var transfers = new List<int>();
             using (var db = new StockRepository())
             {
                 var item = TestData.NewStockItem(db, "T" + Guid.NewGuid().ToString("N").Substring(0, 8));
-                transferId = db.ExecuteScalar<int>("INSERT INTO StockDocument (DocNo, DocType, Stock_FK, DestinationStock_FK, DocDate) VALUES ('P1', 3, @stockId, 1, @now) RETURNING pkID",
-                    new { stockId = TestData.NewStock(db), now = DateTime.Now });
-                db.Execute("INSERT INTO StockTransaction (StockDocument_FK, StockItem_FK, Quantity, UnitPrice) VALUES (@transferId, @itemId, 4, 10)", new { transferId, itemId = item.pkID });
+                foreach (var quantity in new[] { 6, 4 })
+                {
+                    int transferId = db.ExecuteScalar<int>("INSERT INTO StockDocument (DocNo, DocType, Stock_FK, DestinationStock_FK, DocDate) VALUES ('P1', 3, @stockId, 1, @now) RETURNING pkID",
+                        new { stockId = TestData.NewStock(db), now = DateTime.Now });
+                    db.Execute("INSERT INTO StockTransaction (StockDocument_FK, StockItem_FK, Quantity, UnitPrice) VALUES (@transferId, @itemId, @quantity, 10)", new { transferId, itemId = item.pkID, quantity });
+                    transfers.Add(transferId);
+                }
             }
             using (var form = LoggedIn())
             {
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Nepotvrzené převodky" }, typeof(NonConfirmedTransferModule)));
-                form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == transferId).IsCurrent = true;
-                var transfers = Field<System.ComponentModel.BindingList<NonRecievedTransfers>>(form.CurrentModule, "_data");
-                form.CurrentModule.BindingContext[transfers].Position = transfers.IndexOf(transfers.Single(t => t.pkID == transferId));
+                // The detail follows the row the user makes current: the first transfer, then the second.
+                foreach (var id in transfers)
+                    form.CurrentModule.ExcelExportGrid.Rows.Single(r => Id(r.DataBoundItem) == id).IsCurrent = true;
                 var line = Field<RadGridView>(form.CurrentModule, "grdDetail").Rows.Single();
                 // sent, received, not received
                 Assert.Equal(new[] { 4M, 0M, 4M }, new[] { 2, 3, 4 }.Select(i => Convert.ToDecimal(line.Cells[i].Value)));
@@ -289,11 +293,11 @@ namespace POS.Tests.Expert
                 using (new Answer(DialogResult.Yes))
                     Toolbar(form)["CreateReceiprFromRelease"].PerformClick();
 
-                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == transferId);
+                Assert.DoesNotContain(Shown(form.CurrentModule), o => Id(o) == transfers[1]);
             }
             using (var db = new StockRepository())
                 Assert.Equal(4M, db.ExecuteScalar<decimal>("SELECT t.Quantity FROM StockDocument d JOIN StockTransaction t ON t.StockDocument_FK = d.pkID " +
-                    "WHERE d.pkID = (SELECT TransferReceipt_FK FROM StockDocument WHERE pkID = @transferId) AND d.DocType = 1 AND d.Stock_FK = 1", new { transferId }));
+                    "WHERE d.pkID = (SELECT TransferReceipt_FK FROM StockDocument WHERE pkID = @transferId) AND d.DocType = 1 AND d.Stock_FK = 1", new { transferId = transfers[1] }));
         }
 
         [Fact]
