@@ -124,6 +124,8 @@ namespace POS.Expert.Modules
 
         private void PrintBill_Click(object sender, EventArgs e)
         {
+            // Mono's preview pane leaves its own print controller on the shared document (.NET puts the old one back).
+            billPrint.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
             if (billPrint.Bill != null)
             {
                 // The selected till in the toolbar, not the bill's own till, decides whether the

@@ -136,6 +136,8 @@ namespace POS.Expert.Modules
 
         void PrintShift_Click(object sender, EventArgs e)
         {
+            // Mono's preview pane leaves its own print controller on the shared document (.NET puts the old one back).
+            shiftPrint.Document.PrintController = new System.Drawing.Printing.StandardPrintController();
             if (shiftPrint.Shift != null)
                 shiftPrint.Document.Print();
         }

@@ -81,16 +81,17 @@ namespace POS.Tests.Expert
                 && ((System.Collections.IEnumerable)d.DataSource).Cast<object>().Any(i => Id(i) == id)).SelectedValue = id;
         }
 
-        /// <summary>A new till with a bill of today in a shift of today.</summary>
+        /// <summary>A new till with a (printable) bill of today in a shift of today.</summary>
         private static POSBill NewBill(int state)
         {
             using (var db = new POSRepository())
             {
-                var till = db.Insert(new POSConfig { Name = "Pokladna " + Guid.NewGuid().ToString("N").Substring(0, 6), StockItemSource_FK = 1 });
-                var shift = db.Insert(new POSShift { Pos_FK = till.pkID, Created = DateTime.Now, ShiftBegin = DateTime.Now, ShiftEnd = DateTime.Now });
+                var till = db.Insert(new POSConfig { Name = "Pokladna " + Guid.NewGuid().ToString("N").Substring(0, 6), StockItemSource_FK = 1, BillFont = "DejaVu Sans", BillFontSizeRatio = 1 });
+                var shift = db.Insert(new POSShift { Pos_FK = till.pkID, Created = DateTime.Now, ShiftBegin = DateTime.Now, ShiftEnd = DateTime.Now, ModifiedBy_FK = 1 });
                 var item = TestData.NewStockItem(db, "Pivo " + till.pkID);
                 var bill = db.Insert(new POSBill { POSConfig_FK = till.pkID, POSShift_FK = shift.pkID, State = state, PaymentType = 1,
-                    BillAmount = 100, BillNo = "U" + till.pkID, Created = DateTime.Now, Closed = DateTime.Now, ExchangeRate = 1 });
+                    BillAmount = 100, BillNo = "U" + till.pkID, Created = DateTime.Now, Closed = DateTime.Now, ExchangeRate = 1,
+                    Currency_FK = 1, PaidAmount = 100, ReturnedAmount = 0 });
                 db.Insert(new POSBillItem { POSBill_FK = bill.pkID, StockItem_FK = item.pkID, ShortName = "Pivo", Quantity = 2, SaleVat = 21,
                     UnitPriceWithVat = 50, TotalPriceWithCaseAndVatAndDiscount = 100, TotalPriceWithCaseAndVat = 100 });
                 return bill;
@@ -178,6 +179,36 @@ namespace POS.Tests.Expert
                 var print = Field<ShiftReportPrint>(form.CurrentModule, "shiftPrint");
                 Assert.Equal(bill.POSShift_FK, print.Shift.pkID);
                 Assert.Equal(100M, print.ShiftCash.Single(c => c.PrintBold).Amount);
+            }
+        }
+
+        /// <summary>The jobs the CUPS queue has taken so far (stubs/printers/start.sh).</summary>
+        private static int Jobs(string queue)
+        {
+            using (var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o " + queue) { UseShellExecute = false, RedirectStandardOutput = true }))
+                return lpstat.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
+
+        [Theory]
+        [InlineData(typeof(POSBillModule), "billPreview")]
+        [InlineData(typeof(POSShiftModule), "shiftPreview")]
+        public void PrintAfterThePreviewReachesThePrinter(Type moduleType, string preview)
+        {
+            POSBill bill = NewBill(BillState.Open);
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Tisk" }, moduleType));
+                Choose(form, bill.POSConfig_FK);
+                var pane = Field<PrintPreviewControl>(form.CurrentModule, preview);
+                // the pane paints its preview, as it does when the user sees the module
+                using (var g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(pane.Width, pane.Height)))
+                    Call(pane, "OnPaint", new PaintEventArgs(g, pane.ClientRectangle));
+                string queue = pane.Document.PrinterSettings.PrinterName;
+                int before = Jobs(queue);
+
+                Toolbar(form)["Print"].PerformClick();
+
+                Assert.Equal(before + 1, Jobs(queue));
             }
         }
 
