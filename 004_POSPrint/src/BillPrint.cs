@@ -750,11 +750,8 @@ namespace POS.Print
 
         public void RawPrint()
         {
-            // Integer division happens before the multiplication. With 42 characters and a column
-            // size of 60, 42/100 gives 0, so both widths become 0 and the price column gets the
-            // whole line.
-            int lineWidth20_13_7 = _rawPrintLineLen / 100 * _bill.POSConfig.BillTextColumnSize;
-            int lineWidth20_7_13 = _rawPrintLineLen / 100 * _bill.POSConfig.BillVatColumnSize;
+            int lineWidth20_13_7 = _rawPrintLineLen * _bill.POSConfig.BillTextColumnSize / 100;
+            int lineWidth20_7_13 = _rawPrintLineLen * _bill.POSConfig.BillVatColumnSize / 100;
             int lineWidth13_13_14 = _rawPrintLineLen - lineWidth20_13_7 - lineWidth20_7_13;
 
             StringBuilder rawPrint = new StringBuilder();
@@ -2389,7 +2386,7 @@ namespace POS.Print
             {
                 Application.DoEvents();
                 //sending/receiving complete
-                return iResult != 0;
+                return iResult == 0;
             }
         }
 

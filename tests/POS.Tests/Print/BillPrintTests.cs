@@ -61,6 +61,19 @@ namespace POS.Tests.Print
         }
 
         [Fact]
+        public void RawReceiptWithTheVatColumnKeepsTheConfiguredColumnsWithinTheLine()
+        {
+            var cfg = Bills.Config();
+            cfg.BillPrintVatColumn = true;
+            byte[] cut;
+            var lines = RawPrint(Bills.Bill(cfg, 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M)), out cut);
+
+            Assert.All(lines, l => Assert.True(l.Length <= 40, l));
+            Assert.Contains("2x45,00 - Pivo".PadRight(24) + "21%".PadLeft(4) + "90,00 Kc".PadLeft(12), lines);
+            Assert.Contains("Limonada".PadRight(24) + "12%".PadLeft(4) + "35,00 Kc".PadLeft(12), lines);
+        }
+
+        [Fact]
         public void GroupedReceiptMergesLinesOfTheSameItemAndPrice()
         {
             var cfg = Bills.Config();

@@ -144,6 +144,19 @@ namespace POS.Tests.Print
         }
 
         [Fact]
+        public void CashDepositGoesToTheElcomRegisterAndSucceeds()
+        {
+            string log = Path.Combine(PrintEnvironment.Work, "comm32-" + Guid.NewGuid().ToString("N") + ".log");
+            Environment.SetEnvironmentVariable("COMM32_LOG", log);
+            var cfg = Bills.Config();
+            cfg.FiscalType = 3;
+            cfg.FiscalPrinterPort = "COM3";
+
+            Assert.True(new BillPrint().FiscalAddRemoveCash(cfg, 500M, true));
+            Assert.Contains("SendData 0x43 0;--;--;0;6;50000", File.ReadAllLines(log));
+        }
+
+        [Fact]
         public void BillGoesToTheBowaModuleWhichGivesTheReceiptItsDeviceCode()
         {
             string log = Path.Combine(PrintEnvironment.Work, "fm-" + Guid.NewGuid().ToString("N") + ".log");
