@@ -52,7 +52,11 @@ namespace POS.Expert.Code
             mail.AppendLine("--" + boundary + "--");
             string eml = Path.Combine(Path.GetTempPath(), "Mail_" + DateTime.Now.Ticks + ".eml");
             File.WriteAllText(eml, mail.ToString());
-            Process.Start(eml);
+            // Mono (6.8) u souboru, ktery neni program, xdg-open jen vyhleda a nespusti: na Linuxu mu zpravu preda sam.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + eml + "\"");
+            else
+                Process.Start(eml);
             return eml;
         }
     }

@@ -213,6 +213,37 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void InvoiceMailedGoesToTheMailProgramWithItsPdf()
+        {
+            string mails = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pos-mail-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("POS_MAIL_OUT", mails);   // where stubs/mail-client keeps what it is given
+            Invoice invoice;
+            using (var db = new StockRepository())
+            using (var stockService = ServiceLocator.Current.GetInstance<IStockService>())
+            {
+                int contactId = db.ExecuteScalar<int>("INSERT INTO Contact (CompanyName, Category, Email1) VALUES ('Odběratel s e-mailem', 1, 'odberatel@example.cz') RETURNING pkID");
+                invoice = new Invoice { InvoiceType = (int)InvoiceType.Issued, Contact_FK = contactId, Department_FK = 1, InvoiceDate = DateTime.Today, DueDate = DateTime.Today.AddDays(14) };
+                invoice.InvoiceItem.Add(new InvoiceItem { ItemText = "Oprava", Quantity = 1M, UnitPrice = 100M, VatRate = 21M });
+                invoice = stockService.SaveInvoice(invoice);
+            }
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Vydané faktury" }, typeof(IssuedInvoiceModule)));
+                Field<RadGridView>(form.CurrentModule, "grdInvoice").Rows.Single(r => Id(r.DataBoundItem) == invoice.pkID).IsCurrent = true;
+
+                Toolbar(form)["SendByMail"].PerformClick();
+            }
+
+            for (int i = 0; i < 100 && !(System.IO.Directory.Exists(mails) && System.IO.Directory.GetFiles(mails).Length > 0); i++)
+                System.Threading.Thread.Sleep(100);
+            string mail = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(mails, "*.eml").Single());
+            Assert.Contains("To: odberatel@example.cz", mail);
+            Assert.Contains("Subject: =?utf-8?B?" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Faktura " + invoice.InvoiceNo)) + "?=", mail);
+            Assert.Matches("filename=\"Invoice_[0-9]+\\.pdf\"", mail);
+            Assert.Contains("\nJVBERi0", mail);   // the attachment begins %PDF-
+        }
+
+        [Fact]
         public void PubMenuCalendarShowsASavedMenu()
         {
             PubMenu menu;
