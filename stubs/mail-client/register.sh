@@ -1,6 +1,6 @@
 #!/bin/sh
 # Registers the mail program's stand-in (mail-client beside this script) as the desktop's default application for
-# e-mail messages (message/rfc822): Mono's Process.Start(<file>.eml) runs xdg-open, which starts it. Needs root and
+# e-mail messages (message/rfc822): MAPI.cs hands each <file>.eml to xdg-open, which starts it. Needs root and
 # the Debian packages xdg-utils and libfile-mimeinfo-perl (its mimetype tells xdg-open the type by the extension).
 set -e
 DIR=$(cd "$(dirname "$0")" && pwd)
