@@ -47,6 +47,18 @@ namespace POS.Tests.Expert
             Call(form, "cmdOK_Click", null, EventArgs.Empty);
         }
 
+        /// <summary>An issued invoice of two of the item at 100 + 21 % VAT, made and saved in its form.</summary>
+        private static int NewInvoice(StockItem item)
+        {
+            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
+            {
+                form.Show();
+                Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
+                ClickOK(form);
+                return form.Invoice.pkID;
+            }
+        }
+
         private StockItem NewItem(decimal salePriceWithVat = 121M, int stockId = StockId)
         {
             var category = _stockService.SaveStockCategory(new StockCategory { Name = "Test " + Guid.NewGuid().ToString("N"), Stock_FK = stockId, Visible = true });
@@ -103,14 +115,7 @@ namespace POS.Tests.Expert
         public void InvoiceOpenedFromItsModuleShowsTheSavedTotalInTheList()
         {
             var item = NewItem();
-            int invoiceId;
-            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
-            {
-                form.Show();
-                Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
-                ClickOK(form);
-                invoiceId = form.Invoice.pkID;
-            }
+            int invoiceId = NewInvoice(item);
             using (var main = new MainForm())
             {
                 Assert.True(main.LogIn("admin", "admin"));
@@ -298,14 +303,7 @@ namespace POS.Tests.Expert
         public void CreditNoteOfAnInvoiceTakesItsItemsNegatedAndTheInvoiceReopensAndSaves()
         {
             var item = NewItem();
-            int invoiceId;
-            using (var form = new InvoiceForm(InvoiceType.IssuedInvoice))
-            {
-                form.Show();
-                Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
-                ClickOK(form);
-                invoiceId = form.Invoice.pkID;
-            }
+            int invoiceId = NewInvoice(item);
             using (var form = new InvoiceForm(invoiceId, false, false))
             {
                 form.Show();
