@@ -126,14 +126,22 @@ namespace POS.Tests.Print
             }
         }
 
-        [Fact]
-        public void BillGoesToTheElcomRegisterThroughComm32()
+        /// <summary>A till with the Elcom register on COM3; the Comm32 stand-in logs its calls to <paramref name="log"/>.</summary>
+        private static POS.DataService.Model.POSConfig ElcomConfig(out string log)
         {
-            string log = Path.Combine(PrintEnvironment.Work, "comm32-" + Guid.NewGuid().ToString("N") + ".log");
+            log = Path.Combine(PrintEnvironment.Work, "comm32-" + Guid.NewGuid().ToString("N") + ".log");
             Environment.SetEnvironmentVariable("COMM32_LOG", log);
             var cfg = Bills.Config();
             cfg.FiscalType = 3;
             cfg.FiscalPrinterPort = "COM3";
+            return cfg;
+        }
+
+        [Fact]
+        public void BillGoesToTheElcomRegisterThroughComm32()
+        {
+            string log;
+            var cfg = ElcomConfig(out log);
             var print = new BillPrint();
             print.Bill = Bills.Bill(cfg, 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M));
 
@@ -146,11 +154,8 @@ namespace POS.Tests.Print
         [Fact]
         public void CashDepositGoesToTheElcomRegisterAndSucceeds()
         {
-            string log = Path.Combine(PrintEnvironment.Work, "comm32-" + Guid.NewGuid().ToString("N") + ".log");
-            Environment.SetEnvironmentVariable("COMM32_LOG", log);
-            var cfg = Bills.Config();
-            cfg.FiscalType = 3;
-            cfg.FiscalPrinterPort = "COM3";
+            string log;
+            var cfg = ElcomConfig(out log);
 
             Assert.True(new BillPrint().FiscalAddRemoveCash(cfg, 500M, true));
             Assert.Contains("SendData 0x43 0;--;--;0;6;50000", File.ReadAllLines(log));
