@@ -36,6 +36,8 @@ namespace POS.Expert.Forms
             System.Windows.Forms.PrintDialog pd = new System.Windows.Forms.PrintDialog { AllowSelection = true, ShowNetwork = true, Document = Document };
             if (pd.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
+                // Mono's preview pane leaves its own print controller on the document (.NET puts the old one back).
+                Document.PrintController = new System.Drawing.Printing.StandardPrintController();
                 Document.Print();
             }
             pd.Dispose();

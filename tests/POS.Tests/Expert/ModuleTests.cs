@@ -475,7 +475,7 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
-        public void BarcodesAndLabelsOfTwoItemsArePreviewedWithoutAnError()
+        public void BarcodesAndLabelsOfTwoItemsArePrintedFromTheirPreview()
         {
             int stockId;
             var items = new List<StockItem>();
@@ -486,26 +486,44 @@ namespace POS.Tests.Expert
                     items.Add(TestData.NewStockItem(db, "L" + Guid.NewGuid().ToString("N").Substring(0, 8)));
                 db.Execute("UPDATE StockItem SET Stock_FK = @stockId WHERE pkID = ANY(@ids)", new { stockId, ids = items.Select(i => i.pkID).ToArray() });
             }
-            int previews = 0;
-            Action<PrintPreviewDialog2> close = preview => { previews++; preview.DialogResult = DialogResult.Cancel; };
+            int previews = 0, before = Jobs("LabelPrinter");
+            Action<PrintPreviewDialog2> print = preview =>
+            {
+                previews++;
+                // the pane paints the preview the user sees, then Print, the LabelPrinter and OK in the print dialog
+                var pane = preview.PrintPreviewControl;
+                using (var g = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(pane.Width, pane.Height)))
+                    Call(pane, "OnPaint", new PaintEventArgs(g, pane.ClientRectangle));
+                var toolbar = preview.Controls.OfType<ToolBar>().Single();
+                WithDialog<Form>(dialog =>
+                {
+                    Func<Control, IEnumerable<Control>> all = null;
+                    all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+                    all(dialog).OfType<ComboBox>().Single().SelectedItem = "LabelPrinter";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }, () => Call(toolbar, "OnButtonClick", new ToolBarButtonClickEventArgs(toolbar.Buttons[0])));
+                preview.DialogResult = DialogResult.Cancel;
+            };
             using (var form = LoggedIn())
             {
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Sklad" }, typeof(StockContentModule)));
                 Choose(form, stockId);
                 Assert.Empty(Errors(() =>
                 {
-                    WithDialog(close, () => WithDialog<BarCodePrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintBarCodes"].PerformClick()));
-                    WithDialog(close, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintLabels"].PerformClick()));
+                    WithDialog(print, () => WithDialog<BarCodePrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintBarCodes"].PerformClick()));
+                    WithDialog(print, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Toolbar(form)["PrintLabels"].PerformClick()));
                     WithDialog<LabelPrintMultiSelectForm>(multi =>
                     {
                         foreach (var item in items)
                             Call(multi, "_searchForm_OnStockItemInserting", item, null, 1M, null, 21M, null);
-                        WithDialog(close, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Call(multi, "cmdPrintLabels_Click", null, EventArgs.Empty)));
+                        WithDialog(print, () => WithDialog<LabelPrintForm>(f => f.DialogResult = DialogResult.OK, () => Call(multi, "cmdPrintLabels_Click", null, EventArgs.Empty)));
+                        WithDialog(print, () => WithDialog<BarCodePrintForm>(f => f.DialogResult = DialogResult.OK, () => Call(multi, "cmdBarCodePrint_Click", null, EventArgs.Empty)));
                         multi.DialogResult = DialogResult.Cancel;
                     }, () => Toolbar(form)["PrintLabels2"].PerformClick());
                 }));
             }
-            Assert.Equal(3, previews);
+            Assert.Equal(4, previews);
+            Assert.Equal(before + 4, Jobs("LabelPrinter"));
         }
 
         [Fact]
