@@ -639,7 +639,14 @@ namespace POS.Tests.Expert
                 Choose(form, stockId);
                 Grids(form.CurrentModule).Single().Rows.Single(r => Id(r.DataBoundItem) == id).IsCurrent = true;
 
-                WithDialog<ProductionForm>(f => { ClickOK(f); f.DialogResult = DialogResult.OK; }, () => Toolbar(form)["CloneProduction"].PerformClick());
+                var questions = new List<string>();
+                WithDialog<ProductionForm>(f =>
+                {
+                    Enter<RadTextBox>(f, "txtNote", c => c.Text = "kopie");
+                    WithDialog<Form>(box => { questions.Add(Message(box)); box.DialogResult = DialogResult.Yes; }, () => Field<RadButton>(f, "cmdOK").PerformClick());
+                }, () => Toolbar(form)["CloneProduction"].PerformClick());
+
+                Assert.Empty(questions);
 
                 var shown = Shown(form.CurrentModule).OfType<Production>().ToList();
                 Assert.Equal(2, shown.Count);
@@ -648,7 +655,7 @@ namespace POS.Tests.Expert
                 {
                     var original = prodService.GetProduction(id);
                     var copy = prodService.GetProduction(shown.Single(p => p.pkID != id).pkID);
-                    Assert.Equal(new object[] { stockId, 2 }, new object[] { copy.Stock_FK, copy.PlanNo });
+                    Assert.Equal(new object[] { stockId, 2, "kopie" }, new object[] { copy.Stock_FK, copy.PlanNo, copy.Note });
                     Assert.Equal(original.ProductionItem.Select(i => new { i.StockItem_FK, i.Quantity }), copy.ProductionItem.Select(i => new { i.StockItem_FK, i.Quantity }));
                 }
             }
