@@ -13,6 +13,12 @@ namespace POS.Tests.Expert
     /// </summary>
     internal static class FormDriver
     {
+        /// <summary>The controls of type T in the parent and its children, at any depth.</summary>
+        public static IEnumerable<T> Find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(Find<T>(c)));
+        }
+
         public static T Field<T>(object owner, string name)
         {
             var type = owner.GetType();

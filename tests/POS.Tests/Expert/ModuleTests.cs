@@ -497,9 +497,7 @@ namespace POS.Tests.Expert
                 var toolbar = preview.Controls.OfType<ToolBar>().Single();
                 WithDialog<Form>(dialog =>
                 {
-                    Func<Control, IEnumerable<Control>> all = null;
-                    all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
-                    all(dialog).OfType<ComboBox>().Single().SelectedItem = "LabelPrinter";
+                    Find<ComboBox>(dialog).Single().SelectedItem = "LabelPrinter";
                     ((Button)dialog.AcceptButton).PerformClick();
                 }, () => Call(toolbar, "OnButtonClick", new ToolBarButtonClickEventArgs(toolbar.Buttons[0])));
                 preview.DialogResult = DialogResult.Cancel;

@@ -14,6 +14,8 @@ using POS.Pub.Modules;
 using Telerik.WinControls.UI;
 using Xunit;
 
+using static POS.Tests.Expert.FormDriver;
+
 namespace POS.Tests.Expert
 {
     /// <summary>The pub designer module (005_POSPubModules) in MainForm's host, used through its toolbar and dialogs.</summary>
@@ -123,11 +125,6 @@ namespace POS.Tests.Expert
                     Application.Idle -= idle;
             };
             Application.Idle += idle;
-        }
-
-        private static IEnumerable<T> Find<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(Find<T>(c)));
         }
     }
 }
