@@ -86,6 +86,15 @@ namespace DrariNia
 
         private string szLastError = "";
 
+        private int iPendingByte = -1;
+
+        private int QUANOLOR_ReadByte()
+        {
+            int iByte = iPendingByte;
+            iPendingByte = -1;
+            return iByte >= 0 ? iByte : SerialPortConnection.ReadByte();
+        }
+
         public QUANOLOR_CptCommunication()
         {
             // The default speed only matters until QUANOLOR_OpenConnection sets the requested one.
@@ -327,7 +336,7 @@ namespace DrariNia
 			        return Results.WRITE_NO_DATA_TO_TRANSFER;
 
 		        if(SerialPortConnection.IsOpen)
-                    SerialPortConnection.Write(Encoding.Default.GetBytes(szData), 0, szData.Length);
+                    SerialPortConnection.Write(Encoding.Default.GetBytes(szData), 0, Encoding.Default.GetByteCount(szData));
 		        else
 			        return Results.COMPORT_NOT_OPEN;
 	        }
@@ -384,18 +393,21 @@ namespace DrariNia
                         // Once data has started, 0 is stored like any other byte. ReadByte throws
                         // on the port's own ReadTimeout, so the timeout branch below is seldom the
                         // one that fires.
-                        if ((btLast = (byte)SerialPortConnection.ReadByte()) > 0 || iReadChars > 0)
+                        if ((btLast = (byte)QUANOLOR_ReadByte()) > 0 || iReadChars > 0)
                         {
                             // The terminator itself is never stored. A full buffer is treated as
                             // if the terminator arrived, so anything past READ_BUFFER_SIZE bytes
-                            // stays in the port for the next read.
+                            // is kept for the next read.
                             if (btLast != 13)
                             {
                                 // Check max length to avoid overwritting buffer
 						        if(iReadChars < READ_BUFFER_SIZE)
                                     btRead[iReadChars++] = btLast;
 						        else
+						        {
+							        iPendingByte = btLast;
 							        btLast = 13;
+						        }
                             }
 
                             // The timer restarts on every accepted byte, so ReadTimeout limits the
@@ -409,7 +421,7 @@ namespace DrariNia
                         return Results.READ_FAILED;
                     }
 
-                    if (DateTime.Now.Subtract(dtStart).TotalMilliseconds > SerialPortConnection.ReadTimeout)
+                    if (SerialPortConnection.ReadTimeout != SerialPort.InfiniteTimeout && DateTime.Now.Subtract(dtStart).TotalMilliseconds > SerialPortConnection.ReadTimeout)
                     {
                         szOutput = Encoding.Default.GetString(btRead, 0, iReadChars);
                         LastError = "Read TimeOut " + SerialPortConnection.ReadTimeout.ToString();
@@ -451,7 +463,7 @@ namespace DrariNia
                     btLast = 0;
                     // Unlike the string overload, ReadByte errors are not caught here; they go to
                     // the outer handler, which may report them as READ_TIMEOUT.
-                    if ((btLast = (byte)SerialPortConnection.ReadByte()) > 0 || iReadChars > 0)
+                    if ((btLast = (byte)QUANOLOR_ReadByte()) > 0 || iReadChars > 0)
                     {
                         if (btLast != 13)
                         {
@@ -459,13 +471,16 @@ namespace DrariNia
                             if (iReadChars < READ_BUFFER_SIZE)
                                 btRead[iReadChars++] = btLast;
                             else
+                            {
+                                iPendingByte = btLast;
                                 btLast = 13;
+                            }
                         }
 
                         dtStart = DateTime.Now;
                     }
 
-                    if (DateTime.Now.Subtract(dtStart).TotalMilliseconds > SerialPortConnection.ReadTimeout)
+                    if (SerialPortConnection.ReadTimeout != SerialPort.InfiniteTimeout && DateTime.Now.Subtract(dtStart).TotalMilliseconds > SerialPortConnection.ReadTimeout)
                     {
                         btOutput = new byte[iReadChars];
                         for (i = 0; i < iReadChars; i++)
@@ -512,7 +527,7 @@ namespace DrariNia
                     btLast = 0;
                     try
                     {
-                        if ((btLast = (byte)SerialPortConnection.ReadByte()) > 0 || iReadChars > 0)
+                        if ((btLast = (byte)QUANOLOR_ReadByte()) > 0 || iReadChars > 0)
                         {
                             if (btLast != (byte)cEndTransmissionChar)
                             {
@@ -532,7 +547,7 @@ namespace DrariNia
                         return Results.READ_FAILED;
                     }
 
-                    if (DateTime.Now.Subtract(dtStart).TotalMilliseconds > SerialPortConnection.ReadTimeout)
+                    if (SerialPortConnection.ReadTimeout != SerialPort.InfiniteTimeout && DateTime.Now.Subtract(dtStart).TotalMilliseconds > SerialPortConnection.ReadTimeout)
                     {
                         LastError = "Read TimeOut " + SerialPortConnection.ReadTimeout.ToString();
                         szOutput = Encoding.Default.GetString(btRead, 0, iReadChars);

@@ -69,6 +69,20 @@ namespace POS.Tests.DrariNia
         }
 
         [Fact]
+        public void ReadsAWholeRecordWithThePortsDefaultInfiniteTimeout()
+        {
+            var cpt = new QUANOLOR_CptCommunication();
+            Assert.Equal(Results.OK, cpt.QUANOLOR_OpenConnection(Port, CommunicationBaudRates.BR_115200, CommunicationTypes.RS_232));
+            byte[] record;
+            string text;
+            Assert.Equal(Results.OK, cpt.QUANOLOR_SendData("ACK\r"));
+            Assert.Equal(Results.OK, cpt.QUANOLOR_ReadData(out record));
+            Assert.Equal(Results.OK, cpt.QUANOLOR_VerifyData(record, 0, out text));
+            Assert.Equal("8594000000019;12", text);
+            Assert.Equal(Results.OK, cpt.QUANOLOR_CloseConnection());
+        }
+
+        [Fact]
         public void ReportsARecordWithABadChecksum()
         {
             byte[] record = Terminal.Frame("8594000000019;12", false);
