@@ -84,6 +84,7 @@ namespace POS.Expert.Controls
                 }
                 else
                 {
+                    _selectedItem = null;
                     radDropDownButton1.Text = "";
                 }
             }
