@@ -75,7 +75,7 @@ namespace POS.Expert.Controls
                 tempVat = tempBases[taxIndex] * (_taxes[taxIndex].Value / 100);
                 total = tempVat + tempBases[taxIndex];
 
-                txtRates[taxIndex].Text = _taxes[taxIndex].Value.ToString("N0");
+                txtRates[taxIndex].Text = _taxes[taxIndex].Value.ToString("0.##");
                 txtBases[taxIndex].Text = tempBases[taxIndex].ToString("N2");
                 txtVats[taxIndex].Text = tempVat.ToString("N2");
                 txtTotals[taxIndex].Text = total.ToString("N2");
