@@ -190,6 +190,10 @@ namespace POS.Expert.Forms
         private void backgroundWorker1_RunWorkerCompleted_1(object sender, RunWorkerCompletedEventArgs e)
         {
             cmdCancel.Enabled = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.ToString(), Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             if (_OnFinishProc != null)
             {
                 _OnFinishProc(this, EventArgs.Empty);
