@@ -104,6 +104,10 @@ namespace POS.Expert.Forms
             {
                 _transToDelete.Add(data);
             }
+            else
+            {
+                _transToAdd.Remove(data);
+            }
         }
 
         private void SetValues()
@@ -137,6 +141,10 @@ namespace POS.Expert.Forms
                 }
                 else
                 {
+                    if (pi == null || cfg.value == null)
+                    {
+                        continue;
+                    }
                     value = Convert.ChangeType(cfg.value, Type.GetType(cfg.dataType));
                 }
 
@@ -228,7 +236,7 @@ namespace POS.Expert.Forms
                     fb = tb.DefineField("_" + cfg.itemKey, configType, FieldAttributes.Private);
                     pb = tb.DefineProperty(cfg.itemTitle, System.Reflection.PropertyAttributes.None, configType, new[] { configType });
 
-                    MethodBuilder mbGet = tb.DefineMethod("get_value", getSetAttr, configType, Type.EmptyTypes);
+                    MethodBuilder mbGet = tb.DefineMethod("get_" + cfg.itemTitle, getSetAttr, configType, Type.EmptyTypes);
 
                     cab = new CustomAttributeBuilder(
                         typeof(CategoryAttribute).GetConstructor(new Type[] { typeof(string) }),
@@ -256,7 +264,7 @@ namespace POS.Expert.Forms
                     customerGetIL.Emit(OpCodes.Ldfld, fb);
                     customerGetIL.Emit(OpCodes.Ret);
 
-                    MethodBuilder mbSet = tb.DefineMethod("set_value", getSetAttr, null, new Type[] { configType });
+                    MethodBuilder mbSet = tb.DefineMethod("set_" + cfg.itemTitle, getSetAttr, null, new Type[] { configType });
 
                     ILGenerator customerSetIL = mbSet.GetILGenerator();
                     // Setter body: load this and the incoming value, store it into the backing
