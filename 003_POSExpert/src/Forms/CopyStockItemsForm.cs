@@ -90,7 +90,11 @@ namespace POS.Expert.Forms
         {
             EnableDisableControls(true);
             // After a cancel the dialog stays open with its controls re-enabled.
-            if (!e.Cancelled)
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else if (!e.Cancelled)
             {
                 MessageBox.Show("Hotovo");
                 DialogResult = DialogResult.OK;
