@@ -404,6 +404,12 @@ namespace POS.Expert.Forms
                         if (item == null || (item != null && item.StockItem_FK != _currentStockItem.pkID))
                         {
                             var stockItemView = _stockService.GetStockOnTheDate(p => p.pkID == _currentStockItem.pkID, _inventoryCheck.CheckDate).FirstOrDefault();
+                            if (stockItemView == null)
+                            {
+                                MessageBox.Show(StockDocumentModule.StockItemNotExists, null, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                e.Cancel = true;
+                                return;
+                            }
                             var price = _stockService.GetAveragePurchasePriceOnTheDate(stockItemView.pkID, _inventoryCheck.CheckDate);
                             if (item != null)
                             {
@@ -466,6 +472,7 @@ namespace POS.Expert.Forms
                                         : 0);
                 // The converted amount is added to NewQuantity, not assigned.
                 item.NewQuantity += quantity;
+                item.ContentQuantity = 0;
                 item.IsChanged = true;
             }
         }
@@ -548,6 +555,7 @@ namespace POS.Expert.Forms
             catch (ApplicationException ex)
             {
                 MessageBox.Show(ex.Message);
+                srcItems.DataSource = _inventoryCheck.InventoryCheckItem;
             }
         }
 
@@ -674,7 +682,7 @@ namespace POS.Expert.Forms
                             continue;
                         }
                         //Otestuji zda ve stavovém dokumentu již není
-                        InventoryCheckItem myItem = _inventoryCheck.InventoryCheckItem.Where(x => x.StockItem.ItemNo == stockItemNo).FirstOrDefault();
+                        InventoryCheckItem myItem = _inventoryCheck.InventoryCheckItem.Where(x => !x.Deleted && x.StockItem.ItemNo == stockItemNo).FirstOrDefault();
                         if (myItem == null)
                         {
                             StockItem item;
@@ -773,7 +781,7 @@ namespace POS.Expert.Forms
                     {
                         // Scanned records are matched to existing rows by Ean1. A match adds the
                         // scanned quantity.
-                        var dItem = _inventoryCheck.InventoryCheckItem.Where(x => x.StockItem.Ean1 == item.EAN).FirstOrDefault();
+                        var dItem = _inventoryCheck.InventoryCheckItem.Where(x => !x.Deleted && x.StockItem.Ean1 == item.EAN).FirstOrDefault();
                         if (dItem == null)
                         {
                             DialogResult result = DialogResult.None;
@@ -868,6 +876,7 @@ namespace POS.Expert.Forms
                 catch (ApplicationException ex)
                 {
                     MessageBox.Show(ex.Message);
+                    srcItems.DataSource = _inventoryCheck.InventoryCheckItem;
                 }
             }
         }
