@@ -323,7 +323,8 @@ namespace POS.Expert.Forms {
 			int i;
 			int progress;
 			string fileName = argument as string;
-			int total = _order.OrderItem.Count;
+			var items = _order.OrderItem.Where(p => !p.Deleted).ToList();
+			int total = items.Count;
 
 			DataTable table = new DataTable("CSVExport");
 			table.Columns.AddRange(new[]{
@@ -338,7 +339,7 @@ namespace POS.Expert.Forms {
 				new DataColumn("VatRate", typeof(decimal))
             });
 			i = 1;
-			foreach (var order in _order.OrderItem) {
+			foreach (var order in items) {
 				// For example, with 4 items the progress steps are 25, 50, 75 and 100. When there
 				// are no items, the loop never runs.
 				progress = (int)(100 / (double)total * i++);
