@@ -115,14 +115,15 @@ namespace POS.Expert.Forms
         /// <param name="elem"></param>
         public virtual void SaveCustomUserPreferences(UserPreference sender, XmlElement elem)
         {
+            var bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
             XmlElement elSize = elem.OwnerDocument.CreateElement("FormSize");
             // Written as "width,height", e.g. "800,600", the format LoadCustomUserPreferences
             // parses back.
-            elSize.InnerText = string.Format("{0},{1}", Size.Width, Size.Height);
+            elSize.InnerText = string.Format("{0},{1}", bounds.Width, bounds.Height);
             elem.AppendChild(elSize);
 
             XmlElement elLoc = elem.OwnerDocument.CreateElement("FormLocation");
-            elLoc.InnerText = string.Format("{0},{1}", Location.X, Location.Y);
+            elLoc.InnerText = string.Format("{0},{1}", bounds.X, bounds.Y);
             elem.AppendChild(elLoc);
         }
 
