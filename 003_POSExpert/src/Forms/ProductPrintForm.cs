@@ -150,7 +150,7 @@ namespace POS.Expert.Forms
                     // Each row becomes "id,quantity;" with the quantity rounded to two places,
                     // e.g. pkID 12 and quantity 3 give "12,3.00;", and two rows give
                     // "12,3.00;7,1.00;". With no rows the parameter is an empty string.
-                    products.AppendFormat(new System.Globalization.CultureInfo(culture), "{0},{1:N2};", item.pkID, item.PrintQuantity);                   
+                    products.AppendFormat(new System.Globalization.CultureInfo(culture), "{0},{1:F2};", item.pkID, item.PrintQuantity);                   
                 }
 
                 parameters.Add(new ReportParameter("products", products.ToString()));
