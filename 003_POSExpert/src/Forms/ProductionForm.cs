@@ -452,6 +452,10 @@ namespace POS.Expert.Forms
                     }
                     DialogResult = DialogResult.OK;
                 }
+                else
+                {
+                    this.DialogResult = DialogResult.None;
+                }
             }
             catch (ApplicationException error)
             {
