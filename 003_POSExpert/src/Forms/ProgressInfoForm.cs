@@ -69,7 +69,7 @@ namespace POS.Expert.Forms
 
         private void bkWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            if (!e.Cancelled && e.Error == null)
             {
                 MessageBox.Show(POS.Expert.Localization.ProgressInfoForm.Done);
                 this.DialogResult = DialogResult.OK;
