@@ -44,6 +44,7 @@ namespace POS.Expert.Forms
             set
             {
                 _sourceItem = value;
+                RefreshDestinationCombo();
                 // Null clears the display instead of formatting it.
                 if (_sourceItem != null)
                 {
