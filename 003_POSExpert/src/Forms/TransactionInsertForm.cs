@@ -94,7 +94,7 @@ namespace POS.Expert.Forms
             txtName.Text = item.Name;
             _qty = 1;
             _price = price;
-            _vatRate = item.Tax.Value;
+            _vatRate = vatRate;
             //
             // Bind Data
             //

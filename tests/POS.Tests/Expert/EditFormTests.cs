@@ -392,11 +392,12 @@ namespace POS.Tests.Expert
         public void QuantityAndPriceEnteredForAnInsertedItemAreHandedBack()
         {
             var item = _stockService.GetStockItem(NewItem().pkID, true);
-            using (var form = new TransactionInsertForm(item, 100M, 21M, StockDocumentType.DebitNote))
+            // The rate handed in, not the item's own 21 %, prices the line.
+            using (var form = new TransactionInsertForm(item, 100M, 12M, StockDocumentType.DebitNote))
             {
                 form.Show();
                 Enter<RadTextBox>(form, "txtQuantity", c => c.Text = "3");
-                Enter<RadTextBox>(form, "txtPriceWithVAT", c => c.Text = (60.5M).ToString());
+                Enter<RadTextBox>(form, "txtPriceWithVAT", c => c.Text = (56M).ToString());
                 Assert.Equal(3M, form.Quantity);
                 Assert.Equal(50M, form.Price);
                 Assert.Equal(item.StockUnit_FK, form.SelectedUnit.pkID);
