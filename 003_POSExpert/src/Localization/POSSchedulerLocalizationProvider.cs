@@ -85,11 +85,11 @@ namespace POS.Expert.Localization
                             string msg = base.GetLocalizedString(id);
                             if (msg == "Day View")
                             {
-                                msg = "test";
+                                msg = "Denní zobrazení";
                             }
                             if (msg == "Show Weekend")
                             {
-                                msg = "test";
+                                msg = "Zobrazit víkend";
                             }
                             return msg;
                     }
