@@ -253,6 +253,11 @@ namespace POS.Expert.Modules
         /// </summary>
         private void BatchChange_Click(object sender, EventArgs e)
         {
+            if (!CheckPermission(POS.Security.AccessRight.Add))
+            {
+                MessageBox.Show(Properties.Resources.AccessDenied, Properties.Resources.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             IAccountService _accountService = ServiceLocator.Current.GetInstance<IAccountService>();
             ContactChangeForm changeForm = new ContactChangeForm();
             if (changeForm.ShowDialog(this) == DialogResult.OK)
