@@ -244,7 +244,7 @@ namespace POS.Expert.Modules
 
         private void ShowChannel_Click(object sender, EventArgs e)
         {
-            if (_currentBox != null && _currentDeviceLoginID != null)
+            if (_currentBox != null && _currentDeviceLoginID != null && _currentDeviceLoginID.LoginID != IntPtr.Zero && _cboChannels.SelectedIndex >= 0)
             {
                 // The channel is the zero-based position in the channel list, not the dictionary
                 // key.
@@ -255,13 +255,17 @@ namespace POS.Expert.Modules
         private void ShowAllChannels_Click(object sender, EventArgs e)
         {
             var i = 0;
-            if (_currentDeviceLoginID != null)
+            if (_currentDeviceLoginID != null && _currentDeviceLoginID.LoginID != IntPtr.Zero)
             {
                 // Channels are handed out by the order in which boxes were added to the grid. For
-                // example, in layout 1 the six tiles get channels 0 to 5, whatever number of
-                // channels the device reports.
+                // example, in layout 1 the six tiles get channels 0 to 5; tiles beyond the number
+                // of channels the device reports are left as they are.
                 foreach (var box in _pnlBoxes.Controls)
                 {
+                    if (i >= _currentDeviceLoginID.CountOfChannels)
+                    {
+                        break;
+                    }
                     ((DahuaBox) box).RealPlay(_currentDeviceLoginID.LoginID, i++);
                 }
             }
