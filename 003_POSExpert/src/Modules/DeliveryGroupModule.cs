@@ -388,9 +388,9 @@ namespace POS.Expert.Modules
             {
                 DeliveryGroupContact currentContact = grdDeliveryGroupContact.CurrentRow.DataBoundItem as DeliveryGroupContact;
 
-                if (grdDeliveryGroupContact.CurrentRow.Index > 0)
+                if (grdDeliveryGroupContact.ChildRows.IndexOf(grdDeliveryGroupContact.CurrentRow) > 0)
                 {
-                    DeliveryGroupContact contactUP = GetDeliveryGroupContactByIndex(grdDeliveryGroupContact.CurrentRow.Index - 1);
+                    DeliveryGroupContact contactUP = GetDeliveryGroupContactByIndex(grdDeliveryGroupContact.ChildRows.IndexOf(grdDeliveryGroupContact.CurrentRow) - 1);
 
                     int orderBuff = contactUP.ContactOrder;
 
@@ -416,9 +416,9 @@ namespace POS.Expert.Modules
             {
                 DeliveryGroupContact currentContact = grdDeliveryGroupContact.CurrentRow.DataBoundItem as DeliveryGroupContact;
 
-                if (grdDeliveryGroupContact.CurrentRow.Index < grdDeliveryGroupContact.RowCount - 1)
+                if (grdDeliveryGroupContact.ChildRows.IndexOf(grdDeliveryGroupContact.CurrentRow) < grdDeliveryGroupContact.ChildRows.Count - 1)
                 {
-                    DeliveryGroupContact contactDOWN = GetDeliveryGroupContactByIndex(grdDeliveryGroupContact.CurrentRow.Index + 1);
+                    DeliveryGroupContact contactDOWN = GetDeliveryGroupContactByIndex(grdDeliveryGroupContact.ChildRows.IndexOf(grdDeliveryGroupContact.CurrentRow) + 1);
 
                     int orderBuff = contactDOWN.ContactOrder;
 
@@ -437,9 +437,9 @@ namespace POS.Expert.Modules
         /// </summary>
         private DeliveryGroupContact GetDeliveryGroupContactByIndex(int index)
         {
-            foreach (GridViewRowInfo row in grdDeliveryGroupContact.Rows)
+            foreach (GridViewRowInfo row in grdDeliveryGroupContact.ChildRows)
             {
-                if (row.Index == index)
+                if (grdDeliveryGroupContact.ChildRows.IndexOf(row) == index)
                 {
                     return (DeliveryGroupContact)row.DataBoundItem;
                 }
