@@ -136,7 +136,7 @@ namespace POS.Expert.Modules
 
         private void OpenDiscount(object sender, EventArgs e)
         {
-            if (grdDiscount.CurrentRow != null)
+            if (grdDiscount.CurrentRow != null && grdDiscount.CurrentRow.DataBoundItem != null)
             {
                 DataService.Model.DiscountDefinition dd = (DataService.Model.DiscountDefinition)grdDiscount.CurrentRow.DataBoundItem;
 
