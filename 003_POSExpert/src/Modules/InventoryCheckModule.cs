@@ -172,7 +172,9 @@ namespace POS.Expert.Modules
       // is used.
       checkDate = checkDate.Add(checkTime.HasValue ? checkTime.Value : DateTime.Now.TimeOfDay);      
 
-      // Requires a selected stock; _selectedStockID.Value throws when no stock is chosen.
+      // Requires a selected stock; nothing is created when no stock is chosen.
+      if (!_selectedStockID.HasValue)
+        return;
       InventoryCheckCreateForm create = new InventoryCheckCreateForm(_selectedStockID.Value, checkDate);
       if (!CheckPermission(AccessRight.ReadWrite))
       {
