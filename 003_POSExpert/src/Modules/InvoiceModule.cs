@@ -309,8 +309,8 @@ namespace POS.Expert.Modules
             }
             #endregion
 
-            // CurrentRow is dereferenced without a null check here.
-            Invoice item = (Invoice)this.grdInvoice.CurrentRow.DataBoundItem;
+            // CurrentRow is checked for null before it is dereferenced.
+            Invoice item = this.grdInvoice.CurrentRow != null ? (Invoice)this.grdInvoice.CurrentRow.DataBoundItem : null;
 
              if(item != null)
              {
@@ -341,7 +341,7 @@ namespace POS.Expert.Modules
             }
             #endregion
 
-            Invoice item = (Invoice)this.grdInvoice.CurrentRow.DataBoundItem;
+            Invoice item = this.grdInvoice.CurrentRow != null ? (Invoice)this.grdInvoice.CurrentRow.DataBoundItem : null;
        
           
             if (item != null)
@@ -1062,8 +1062,8 @@ namespace POS.Expert.Modules
                     //items
                     xmlEl = xd.CreateElement("SeznamPolozek");
                     xmlI.AppendChild(xmlEl);
-                    // Unlike the totals above, this list also includes items marked deleted.
-                    foreach(var item in inv.InvoiceItem)
+                    // Like the totals above, this list skips items marked deleted.
+                    foreach(var item in inv.InvoiceItem.Where(p => p.Deleted == false))
                     {
                         var xmlItem = xd.CreateElement("Polozka");
                         xmlEl.AppendChild(xmlItem);
@@ -1111,7 +1111,7 @@ namespace POS.Expert.Modules
                 foreach (GridViewRowInfo rw in this.grdInvoice.ChildRows)
                 {
                     Invoice invoice = (Invoice)rw.DataBoundItem;
-                    fileName = System.IO.Path.Combine(folderBackup.SelectedPath, invoice.InvoiceNo + ".isdoc");
+                    fileName = System.IO.Path.Combine(folderBackup.SelectedPath, invoice.InvoiceNo.Replace('/', '_') + ".isdoc");
                     var xd = ISDOCInvoiceExport(firm, invoice);
                     xd.Save(fileName);
                 }
@@ -1498,7 +1498,7 @@ namespace POS.Expert.Modules
 
             // The supplier account is expected as "number/bank code"; e.g. "123456789/0100" gives
             // ID 123456789 and bank code 0100, and without a slash the bank code is left empty.
-            var contactAcc = supplier.BankAccountNo.Split('/');
+            var contactAcc = (supplier.BankAccountNo ?? "").Split('/');
 
             el3 = xd.CreateElement("ID");
             if (contactAcc.Length >= 1)
