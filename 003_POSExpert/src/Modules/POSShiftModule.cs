@@ -216,10 +216,10 @@ namespace POS.Expert.Modules
 
         private void ShowCurrentShift()
         {
-            // With an empty list, Current is null and the preview keeps showing the previously
-            // selected shift.
+            // With an empty list, Current is null and the previously selected shift is cleared
+            // from the preview and from printing.
             var shift = (POSShift)_data.Current;
-            if (shift != null)
+            if (shift != null || this.shiftPrint.Shift != null)
             {
                 this.shiftPrint.Shift = shift;
                 if (shift != null)
