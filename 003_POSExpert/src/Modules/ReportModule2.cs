@@ -121,11 +121,11 @@ namespace POS.Expert.Modules
         private List<string> ValueToList(object o)
         {
             var result=new List<string>();
-            // Only an exact object[] is split into items; any other value, including other array
-            // types, is stored as one string via ToString.
-            if (o.GetType() == typeof(object[]))
+            // Any array is split into items; any other value is stored as one string via
+            // ToString.
+            if (o is Array)
             {
-                foreach (object p in (object[]) o)
+                foreach (object p in (Array) o)
                 {
                     result.Add(p.ToString());
                 }
