@@ -47,29 +47,20 @@ namespace POS.Expert.Modules
 			_currentDepartment = (int)_stockService.GetConfigValue(ConfigKey.CurrentDepartment);
 
 			trvStockCategories.DragEnded += new RadTreeView.DragEndedHandler(TrvStockCategories_DragEnded);
-			trvStockCategories.DragEnding += new RadTreeView.DragEndingHandler(TrvStockCategories_DragEnding);
 
 		           
 		}
 
-		private DropPosition _lastDropPosition;
-        private void TrvStockCategories_DragEnding(object sender, RadTreeViewDragCancelEventArgs e)
-        {
-            _lastDropPosition = e.DropPosition;
-        }
-
         private void TrvStockCategories_DragEnded(object sender, RadTreeViewDragEventArgs e)
         {
-            // DragEnded exposes no drop position, so the value captured in DragEnding is read
-            // here. Only a drop onto a node changes the parent key; drops above or below a node
-            // are settled by renumbering alone.
-            if (_lastDropPosition == DropPosition.AsChildNode)
+            // The parent key follows the node's new parent for every drop position.
+            if (e.Node != null)
             {
                 var category = e.Node.Tag as StockCategory;
-                var targetCategory = e.TargetNode.Tag as StockCategory;
+                var targetCategory = e.Node.Parent?.Tag as StockCategory;
 
-                // Dropping onto the root node, whose Tag is null, clears the parent key so the
-                // category becomes top level.
+                // A new parent that is the root node, whose Tag is null, clears the parent key so
+                // the category becomes top level.
                 category.StockCategory_FK = targetCategory?.pkID;
                 _stockService.SaveStockCategory(category);
             }
@@ -214,9 +205,9 @@ namespace POS.Expert.Modules
         {
             var res = false;
 
-            // Expects a current row; the delete button and the grid's delete both reach this
-            // through the selected row.
-            var stock = (Stock)grdStock.CurrentRow.DataBoundItem;
+            // The delete button and the grid's delete both reach this through the selected row;
+            // without a current row nothing is deleted.
+            var stock = (Stock)grdStock.CurrentRow?.DataBoundItem;
             if (stock != null)
             {
                 //check if stock contains stockitems - if yes, do not delete the stock
