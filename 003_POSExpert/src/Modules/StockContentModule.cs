@@ -145,9 +145,9 @@ namespace POS.Expert.Modules
 
                 if (!_selectedDepartment.HasValue)
                 {
-                    // With no department chosen yet, the first one is used. This needs at least
-                    // one department, because First throws on an empty list.
-                    _selectedDepartment = departmentList.First().pkID;
+                    // With no department chosen yet, the first one is used; with no department
+                    // there is none.
+                    _selectedDepartment = departmentList.Select(d => (int?)d.pkID).FirstOrDefault();
                 }
             }
             else
@@ -305,7 +305,10 @@ namespace POS.Expert.Modules
                 this._cboDepartment.SelectedValue = this._selectedDepartment;
                 // Loads the stocks of the selected department into the stock combo. This must
                 // happen before the default stock is chosen from that combo's data source below.
-                this.SelectDepartment(this._selectedDepartment.Value);
+                if (this._selectedDepartment.HasValue)
+                    this.SelectDepartment(this._selectedDepartment.Value);
+                else
+                    this._cboStock.DataSource = new List<Stock>();
             }
 
             //Add Last
@@ -688,10 +691,10 @@ namespace POS.Expert.Modules
 
         void NewItem_Click(object sender, EventArgs e)
         {
+            // New items are created in the currently selected stock; with none, nothing opens.
+            if (!_selectedStockID.HasValue) return;
             if (this.CheckPermission(POS.Security.AccessRight.Append))
             {
-                // New items are created in the currently selected stock, so _selectedStockID must
-                // have a value here.
                 var frmItem = new StockItemForm(_selectedStockID.Value, (string)null, false);
                 if (frmItem.ShowDialog() == DialogResult.OK)
                 {
@@ -709,6 +712,7 @@ namespace POS.Expert.Modules
 
         void NewItemProduct_Click(object sender, EventArgs e)
         {
+            if (!_selectedStockID.HasValue) return;
             if (this.CheckPermission(POS.Security.AccessRight.Append))
             {
                 var frmItem = new StockItemForm(_selectedStockID.Value, (string)null, true);
@@ -796,7 +800,7 @@ namespace POS.Expert.Modules
                         // Items are matched by ItemNo within the stock currently selected in the
                         // combo. A match is updated, and no match creates a new item in that
                         // stock.
-                        var sItem = _stockService.GetStockItemByItemNo((int)_cboStock.SelectedValue, row["ItemNo"] as string, false);
+                        var sItem = _stockService.GetStockItemByItemNo((int)_cboStock.SelectedValue, (row["ItemNo"] as string).Trim(), false);
 
                         string unitName = row["Unit"] as string;
                         var unit = unitList.Where(p => p.Name.Trim() == unitName.Trim()).FirstOrDefault();
@@ -954,8 +958,9 @@ namespace POS.Expert.Modules
                             {
                                 // Without a Category column every item goes into the first
                                 // category of the stock. If the stock has no categories,
-                                // categoryUnknow is null here.
-                                sItem.StockCategory_FK = categoryUnknow.pkID;
+                                // the item's category is left as it is.
+                                if (categoryUnknow != null)
+                                    sItem.StockCategory_FK = categoryUnknow.pkID;
                             }
 
                             if (sItem.pkID == 0)
