@@ -78,9 +78,9 @@ namespace POS.Expert.Modules
                 departmentList = _stockService.GetDepartmentList(false);
 
                 _cboDepartment = new CommandBarDropDownList() { DropDownStyle = RadDropDownStyle.DropDownList, DataSource = departmentList, DisplayMember = "Name", ValueMember = "pkID" };
-                // With departments enabled, the first department is the default, which assumes the
-                // list is not empty.
-                if (_selectedDepartment == null) _selectedDepartment = departmentList.First().pkID;
+                // With departments enabled, the first department is the default; with no
+                // department there is none.
+                if (_selectedDepartment == null) _selectedDepartment = departmentList.Select(d => (int?)d.pkID).FirstOrDefault();
 
 
 
@@ -162,7 +162,10 @@ namespace POS.Expert.Modules
                 _cboDepartment.SelectedValue = _selectedDepartment;
                 // Fills the stock combo for the chosen department. It also clears
                 // _selectedStockID, which is why selStock was saved earlier.
-                SelectDepartment((int)_selectedDepartment);
+                if (_selectedDepartment.HasValue)
+                    SelectDepartment((int)_selectedDepartment);
+                else
+                    _cboStock.DataSource = new List<Stock>();
             }
 
                  toolBar.Items.AddRange(new RadCommandBarBaseItem[]
@@ -317,7 +320,8 @@ namespace POS.Expert.Modules
 
         private void NewItem_Click(object sender, EventArgs e)
         {
-            // Casting the combo value throws an exception when no stock is selected.
+            // Nothing is opened when no stock is selected.
+            if (_cboStock.SelectedValue == null) return;
             StockItemForm frm = new StockItemForm((int)_cboStock.SelectedValue, "", false);
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -327,6 +331,7 @@ namespace POS.Expert.Modules
 
         private void NewItemProduct_Click(object sender, EventArgs e)
         {
+            if (_cboStock.SelectedValue == null) return;
             StockItemForm frm = new StockItemForm((int)_cboStock.SelectedValue, "", true);
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -412,7 +417,7 @@ namespace POS.Expert.Modules
                         // An existing item with the same ItemNo in the selected stock is updated
                         // in place instead of being duplicated. This relies on the stock combo
                         // having a value.
-                        sItem = _stockService.GetStockItemByItemNo((int)_cboStock.SelectedValue, row["ItemNo"] as string, false);
+                        sItem = _stockService.GetStockItemByItemNo((int)_cboStock.SelectedValue, (row["ItemNo"] as string).Trim(), false);
                         
 
                         unitName = row["Unit"] as string;
