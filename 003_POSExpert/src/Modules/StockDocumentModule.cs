@@ -123,7 +123,6 @@ namespace POS.Expert.Modules
                 DisplayMember = "Name",
                 ValueMember = "pkID"
             };
-            _cboStock.ListElement.SelectedIndexChanged += Stock_SelectedIndexChanged;
 
             // The stock restored from earlier is captured before the combos are rebuilt, because
             // SelectDepartment resets _selectedStockID to null.
@@ -140,10 +139,9 @@ namespace POS.Expert.Modules
                     DisplayMember = "Name",
                     ValueMember = "pkID",
                 };
-                // First() throws if the department list is empty, so at least one department must
-                // exist when DistinguishDepartment is on.
+                // With no department there is no default department.
                 if (!this._selectedDepartment.HasValue)
-                    this._selectedDepartment = departmentList.First().pkID;
+                    this._selectedDepartment = departmentList.Select(d => (int?)d.pkID).FirstOrDefault();
             } else { 
                 //stock
                 var stockList = _stockService.GetStockList(false);
@@ -237,7 +235,10 @@ namespace POS.Expert.Modules
             if (this._cboDepartment != null) {
                 toolBar.Items.Add(this._cboDepartment);
                 _cboDepartment.SelectedValue = _selectedDepartment;
-                SelectDepartment(_selectedDepartment.Value);
+                if (_selectedDepartment.HasValue)
+                    SelectDepartment(_selectedDepartment.Value);
+                else
+                    _cboStock.DataSource = new List<Stock>();
             }
             toolBar.Items.AddRange(new RadCommandBarBaseItem[]
             {
@@ -379,6 +380,9 @@ namespace POS.Expert.Modules
                 return;
             }
 
+            if (!this._selectedStockID.HasValue)
+                return;
+
             using (var itemForm = new StockDocumentForm(this.DocumentTypeFilter, this._selectedStockID.Value))
             {
                 // A pkID of 0 means the document was never stored, so nothing is added to the list
@@ -482,7 +486,7 @@ namespace POS.Expert.Modules
         {
             this.grdDocument.Columns.AddRange(new Telerik.WinControls.UI.GridViewDataColumn[]
             {     
-                new GridViewDateTimeColumn("pkID") { HeaderText="ID" },
+                new GridViewDecimalColumn("pkID") { HeaderText="ID", DecimalPlaces = 0 },
                 new GridViewDateTimeColumn("DocDate"){ HeaderText=typeof(StockDocument.StockDocumentMetadata).GetDisplayName("DocDate"), FormatString="{0:d}"},
                 new GridViewTextBoxColumn("DocNo"){ HeaderText=typeof(StockDocument.StockDocumentMetadata).GetDisplayName("DocNo") },
                 new GridViewTextBoxColumn("CustomDocNo"){ HeaderText=typeof(StockDocument.StockDocumentMetadata).GetDisplayName("CustomDocNo") },
