@@ -120,7 +120,8 @@ namespace POS.Expert.Modules
             commandBarDropDownList.ListElement.SelectedIndexChanged += cboStock_SelectedIndexChanged;
 
             // Remember the initially selected stock
-            _selectedStockID = (int)commandBarDropDownList.SelectedValue;
+            if (commandBarDropDownList.SelectedValue != null)
+                _selectedStockID = (int)commandBarDropDownList.SelectedValue;
         }
 
         /// <summary>
@@ -234,7 +235,7 @@ namespace POS.Expert.Modules
             StockTransactionQueueChangeForm form = new StockTransactionQueueChangeForm();
 
             // Choose the stock item
-            if (this.grdQueue.CurrentRow != null)
+            if (this.grdQueue.CurrentRow != null && this.grdQueue.CurrentRow.DataBoundItem is StockTransactionQueue)
             {
                 // Suggests the item of the current row as the source. Without a current row, the
                 // user picks one in the form.
