@@ -82,7 +82,7 @@ namespace POS.Expert.Modules
                     new CommandBarToggleButton()
                     {
                         Name = "UsersOrModule",
-                        CheckState = _showUsers ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked,
+                        CheckState = _showUsers ? System.Windows.Forms.CheckState.Unchecked : System.Windows.Forms.CheckState.Checked,
                         Text = Localization.UserAccessModule.UsersOrModule,
                         ToolTipText = Localization.UserAccessModule.UsersOrModuleToolTip,
                         Image = Properties.Resources.Config_SwitchUser,
@@ -491,19 +491,14 @@ namespace POS.Expert.Modules
                 return;
             }
 
-            // The current row is taken from the binding context of the grid source. If the grid
-            // has no rows there is no current item, the form is not shown and the click does
-            // nothing.
-            ModuleUserView mudView = this.dataGridView1.BindingContext[this._srcModuleUsers].Current as ModuleUserView;
-            if (mudView != null)
-            {
-                Expert.Forms.UserForm frm = new Expert.Forms.UserForm();
-                // The user list is rebuilt only when the dialog returns OK, so cancelling keeps
-                // the current selection and grid.
-                if (frm.ShowDialog(this) == DialogResult.OK)
-                    this.RefreshList();
-                frm.Dispose();
-            }
+            // A new user needs no current grid row, so the form opens even when the grid is
+            // empty.
+            Expert.Forms.UserForm frm = new Expert.Forms.UserForm();
+            // The user list is rebuilt only when the dialog returns OK, so cancelling keeps the
+            // current selection and grid.
+            if (frm.ShowDialog(this) == DialogResult.OK)
+                this.RefreshList();
+            frm.Dispose();
         }
 
         private void EditUser_Click(object sender, EventArgs e)

@@ -552,10 +552,9 @@ namespace POS.Tests.Expert
             {
                 form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Uživatelé" }, typeof(UserAccessModule)));
                 Assert.NotEqual(IntPtr.Zero, Field<ListView>(form.CurrentModule, "listView1").Handle);
-                // The user checks the button that switches to the modules and their users.
-                var toggle = (CommandBarToggleButton)Toolbar(form)["UsersOrModule"];
-                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
-                toggle.PerformClick();
+                // The user clicks the button once to switch to the modules and their users.
+                Find<ToolStrip>(form).Select(s => s.Items["UsersOrModule"]).Single(i => i != null).PerformClick();
+                Assert.Equal(CheckState.Checked, ((CommandBarToggleButton)Toolbar(form)["UsersOrModule"]).CheckState);
 
                 var rows = Field<DataGridView>(form.CurrentModule, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
                 Assert.NotEmpty(rows);
