@@ -76,7 +76,7 @@ namespace POS.Print
 
             base.PrintPage(e);
             lastYPosition = _lineHeight;
-            if (_data != null)
+            if (_data != null && _data.Current != null)
             {
                 // Counts the slips printed in this run.
                 _currentLabelIdx++;
