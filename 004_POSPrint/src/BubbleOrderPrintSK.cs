@@ -92,7 +92,7 @@ namespace POS.Print
 
             float yPos = e.MarginBounds.Top;
 
-            if (_data != null)
+            if (_data != null && _data.Current != null)
             {
                 _currentLabelIdx++;
 
