@@ -586,7 +586,7 @@ namespace POS.Print.Fiscal
             byte[] cmd = System.Text.Encoding.ASCII.GetBytes(command);
             foreach (byte B in cmd)
                 result[i++] = B;
-            _counter++;
+            _counter = (_counter + 1) % 100;
             return result;
         }
 
