@@ -304,8 +304,7 @@ namespace POS.Print
             {
                 for (int i = 0; i < data.Length; i++)
                 {
-                    while (!port.CtsHolding)
-                        Thread.Sleep(5);
+                    WaitForCts(port);
                     port.Write(data, i, 1);
                 }
                 Thread.Sleep(100);
@@ -332,6 +331,17 @@ namespace POS.Print
             }
             return (char)0;
         }
+
+        private static void WaitForCts(SerialPort port)
+        {
+            DateTime start = DateTime.UtcNow;
+            while (!port.CtsHolding)
+            {
+                if (port.ReadTimeout != SerialPort.InfiniteTimeout && (DateTime.UtcNow - start).TotalMilliseconds > port.ReadTimeout)
+                    throw new TimeoutException();
+                Thread.Sleep(5);
+            }
+        }
         /// <summary>
         /// Opens the fiscal printer's port from config, defaulting to 9600 baud, no parity, 8 data
         /// bits and one stop bit, sends data byte by byte under CTS flow control, then returns the
@@ -351,8 +361,7 @@ namespace POS.Print
             port.DiscardOutBuffer();
             for (int i = 0; i < data.Length; i++)
             {
-                while (!port.CtsHolding)
-                    Thread.Sleep(5);
+                WaitForCts(port);
                 port.Write(data, i, 1);
             }
             char status = GetVarosFiscalStatus(port);
