@@ -170,9 +170,8 @@ namespace POS.Print
             // ASCII.
             string printString = sb.ToString().RemoveDiacritics().Replace('\u00A0',' ');
 
-            // A new PrinterSettings names the system default printer, not the one chosen by
-            // SetPrinterName.
-            var printer = new PrinterSettings();
+            // The printer chosen by SetPrinterName is taken from the document settings.
+            var printer = Document.PrinterSettings;
             RawPrinterHelper.SendStringToPrinter(printer.PrinterName, printString);
 
             byte[] bufferToPrint = new byte[] { 0x1D, 0x56, 0x42, 0x00, 0x0A}; //cut

@@ -28,7 +28,7 @@ namespace POS.Tests.Print
                     new PUBOrderItem { BillItemID = 1, StockItemName = "Guláš", Quantity = 2M, Note = "bez cibule, knedlík místo chleba, prosím rychle" }
                 }
             };
-            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
+            string printer = "KitchenPrinter";
             int before = PrintEnvironment.RawJobs(printer, 0).Length;
 
             new PubOrderPrint().DoPrint(order, "17", "Zahrádka", "5", true);
