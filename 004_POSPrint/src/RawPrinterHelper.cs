@@ -149,14 +149,14 @@ namespace POS.Print
             return bSuccess;
         }
         /// <summary>
-        /// The string is encoded as ASCII, so characters outside it become '?'. Always returns true
-        /// whatever the spooler result.
+        /// The string is encoded as ASCII, so characters outside it become '?'. Returns true
+        /// only if the spooler accepted the bytes.
         /// </summary>
         public static bool SendStringToPrinter(string szPrinterName, string szString)
 		{
 			// Send the string to the printer as ASCII text.
-            SendBytesToPrinter(szPrinterName, Encoding.ASCII.GetBytes(szString), Encoding.ASCII.GetBytes(szString).Length);
-            return true;
+            bool bSuccess = SendBytesToPrinter(szPrinterName, Encoding.ASCII.GetBytes(szString), Encoding.ASCII.GetBytes(szString).Length);
+            return bSuccess;
 		}
 		#endregion
 	}   
