@@ -109,7 +109,7 @@ namespace POS.Print
 
             // Looks for QR.jpg next to this assembly, not in the working directory. If the file
             // exists, a QR page is queued after the items.
-            FileInfo f = new FileInfo(new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath);
+            FileInfo f = new FileInfo(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             f = new FileInfo(Path.Combine(f.DirectoryName, "QR.jpg"));
 
             if (f.Exists)
@@ -203,7 +203,7 @@ namespace POS.Print
                     e.Graphics.DrawImage(_QRCode, new RectangleF(e.MarginBounds.Left, e.MarginBounds.Top, _QRCode.Width * resizeImgScale, _QRCode.Height * resizeImgScale));
 
                 }
-                else
+                else if (_data.Current != null)
                 {
                     do
                     {
