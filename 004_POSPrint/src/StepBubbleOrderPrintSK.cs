@@ -74,7 +74,7 @@ namespace POS.Print
 
             // QR.jpg is looked up in this assembly's folder. If present, one image page is printed
             // after the items.
-            FileInfo f = new FileInfo(new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath);
+            FileInfo f = new FileInfo(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             f = new FileInfo(Path.Combine(f.DirectoryName, "QR.jpg"));
 
             if (f.Exists)
@@ -160,7 +160,7 @@ namespace POS.Print
                     e.Graphics.DrawImage(_QRCode, new RectangleF(e.MarginBounds.Left, e.MarginBounds.Top, _QRCode.Width * resizeImgScale, _QRCode.Height * resizeImgScale));
 
                 }
-                else
+                else if (_data.Current != null)
                 {
                     do
                     {
