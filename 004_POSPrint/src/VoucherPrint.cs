@@ -112,7 +112,7 @@ namespace POS.Print
                         else
                         {
                             string departemntsName = "Možno uplatnit na pobočkách: ";
-                            foreach (var discountDepartment in voucher.DiscountDefinition.DiscountDepartment)
+                            foreach (var discountDepartment in voucher.DiscountDefinition.DiscountDepartment.Where(p => !p.Deleted))
                             {
                                 departemntsName += discountDepartment.Department.Name + "; ";
                             }
@@ -190,7 +190,7 @@ namespace POS.Print
                     else
                     {
                         string departemntsName = "Možno uplatnit na pobočkách: ";
-                        foreach (var discountDepartment in voucher.DiscountDefinition.DiscountDepartment)
+                        foreach (var discountDepartment in voucher.DiscountDefinition.DiscountDepartment.Where(p => !p.Deleted))
                         {
                             departemntsName += discountDepartment.Department.Name + "; ";
                         }
