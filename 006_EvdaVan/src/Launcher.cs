@@ -312,7 +312,7 @@ namespace EvdaVan
 
             // The database is updated synchronously on the UI thread, before any module download
             // starts.
-            if (su.currentDbVersion < su.newDbVersion)
+            if (updateDB && su.currentDbVersion < su.newDbVersion)
             {
                 su.UpdateDb(null);
             }
