@@ -142,7 +142,7 @@ namespace POS.Print
                     e.Graphics.DrawImage(_QRCode, new RectangleF(e.MarginBounds.Left, e.MarginBounds.Top, _QRCode.Width * resizeRatio, _QRCode.Height * resizeRatio));
 
                 }
-                else
+                else if (_data.Current != null)
                 {
                     // Items priced below 20 join the current label until the next line would pass
                     // the printable height; a price of 20 or more starts a new label.
