@@ -977,7 +977,7 @@ namespace POS.Print
             // Diacritics and non-breaking spaces are removed, because the text goes to the printer
             // as raw bytes.
             String toPrint = rawPrint.ToString().RemoveDiacritics().Replace('\u00A0', ' ');
-            var ps = new PrinterSettings();
+            var ps = Document.PrinterSettings;
 
             RawPrinterHelper.SendStringToPrinter(ps.PrinterName, toPrint);
 
