@@ -33,8 +33,3 @@ namespace Telerik.WinControls.UI.GridView.CellValueNotifing
 {
     internal static class NamespaceMarker { }
 }
-
-namespace TelerikData
-{
-    internal static class NamespaceMarker { }
-}
