@@ -155,8 +155,7 @@ namespace POS.Print
         public static bool SendStringToPrinter(string szPrinterName, string szString)
 		{
 			// Send the string to the printer as ASCII text.
-            bool bSuccess = SendBytesToPrinter(szPrinterName, Encoding.ASCII.GetBytes(szString), Encoding.ASCII.GetBytes(szString).Length);
-            return bSuccess;
+            return SendBytesToPrinter(szPrinterName, Encoding.ASCII.GetBytes(szString), Encoding.ASCII.GetBytes(szString).Length);
 		}
 		#endregion
 	}   
