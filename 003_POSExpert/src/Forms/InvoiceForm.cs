@@ -224,9 +224,10 @@ namespace POS.Expert.Forms
             invoiceItem.VatRate = vatRate;
 
             // The item must go into both collections: the grid is bound to _srcItems, but
-            // RefreshSummary, CheckStockItemsOnInvoice and the save read _invoice.InvoiceItem.
-            _srcItems.Add(invoiceItem);
+            // RefreshSummary, CheckStockItemsOnInvoice and the save read _invoice.InvoiceItem, so
+            // it is added there first, before the grid's list change refreshes the summary.
             _invoice.InvoiceItem.Add(invoiceItem);
+            _srcItems.Add(invoiceItem);
         }
 
         private void grdInvoiceItems_UserAddingRow(object sender, GridViewRowCancelEventArgs e)

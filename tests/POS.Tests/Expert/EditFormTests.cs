@@ -98,6 +98,7 @@ namespace POS.Tests.Expert
             {
                 form.Show();
                 Call(form, "_searchForm_OnStockItemInserting", item, null, 2M, (decimal?)100M, 21M, item.StockUnit);
+                Assert.Equal(242M.ToString("C"), Field<RadTextBox>(Field<VatSummary>(form, "vatSummary1"), "txtGrandTotal").Text);
                 var boxes = new System.Collections.Generic.List<string>();
                 using (CloseBoxes(boxes))
                     ClickOK(form);
