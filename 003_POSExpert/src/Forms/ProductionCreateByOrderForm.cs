@@ -444,13 +444,14 @@ namespace POS.Expert.Forms
 				this.grdPlan.BeginUpdate();
 
 				GroupedProductionOrderView plan = items[e.NewIndex];
+
+				// Unhooked while DatePlanCorrection is written and RecalcSuggestion writes TempValue
+				// and CorrectionSuggestion, so those writes cannot re-enter this handler.
+				items.ListChanged -= this.GroupedPlan_ListChanged;
+
 				// The typed correction accumulates: 10 already applied plus 20 typed gives 30, and
 				// RecalcSuggestion then resets TempValue to 0.
 				plan.DatePlanCorrection += plan.TempValue;
-
-				// Unhooked while RecalcSuggestion writes TempValue and CorrectionSuggestion, so
-				// those writes cannot re-enter this handler.
-				items.ListChanged -= this.GroupedPlan_ListChanged;
 				
 				// Each grouped item comes from a row that also built _categoryPlanData, so its
 				// category is present.
