@@ -89,6 +89,8 @@ namespace POS.Print.Fiscal
         {
             //otevreni pripojeni k tiskarn
             _port = new SerialPort(port, baudDate, parity, dataBits, stopBits); //prvni param je cislo portu, tiskarna je zapojena pres RS232
+            // A printer that does not answer within 5 s makes ReadByte throw a TimeoutException.
+            _port.ReadTimeout = 5000;
             _port.Open();
             if (!_port.IsOpen) throw new ApplicationException(string.Format("Nepodařilo se otevřít port {0} pro Custom fiskalní tiskárnu!", port));
 

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using POS.Print;
 using Xunit;
 
@@ -106,6 +107,21 @@ namespace POS.Tests.Print
                 Assert.StartsWith("Doklad sa nepodarilo vytlačiť. Denná uzávierka nebola vykonaná.", print.LastFiscalError);
                 Assert.True(print.FiscalCloseBills(cfg), print.LastFiscalError);
                 Assert.True(print.FiscalPrint(), print.LastFiscalError);
+            }
+        }
+
+        [Fact]
+        public void CustomPrinterThatDoesNotAnswerEndsTheBillWithATimeout()
+        {
+            // The Varos stand-in takes the Custom frames and answers none of them.
+            using (var device = new FiscalDevice("varos"))
+            {
+                var print = new BillPrint();
+                print.Bill = Bills.Bill(Config(6, device), 45M, Bills.Item("Pivo", 1M, 45M, 21M));
+
+                Task<bool> run = Task.Run(() => print.FiscalPrint());
+                var failure = Assert.Throws<AggregateException>(() => run.Wait(TimeSpan.FromSeconds(20)));
+                Assert.IsType<TimeoutException>(failure.InnerException);
             }
         }
 
