@@ -1595,7 +1595,7 @@ namespace POS.Print
             {
                 sw.Write((Char)27);
                 sw.Write("P2");
-                sw.WriteLine((FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M)).ToString("C"));
+                sw.WriteLine((FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M) - (_bill.CustomerCreditAmount ?? 0M)).ToString("C"));
             }
 
             sw.Write((Char)27);
@@ -2109,9 +2109,9 @@ namespace POS.Print
 
                 if (_bill.PaymentType == 2)
                 {
-                    var total = FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M);
-                    // The card share is the fiscal total minus cash and voucher amounts, sent with
-                    // payment type 2.
+                    var total = FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M) - (_bill.CustomerCreditAmount ?? 0M);
+                    // The card share is the fiscal total minus cash, voucher and credit amounts,
+                    // sent with payment type 2.
                     ElcomSendCommand(nOper, "5;" + ElcomDecimalToString(total, 2) + ";2;0;0;0");
                 }
             }
@@ -2506,9 +2506,9 @@ namespace POS.Print
 
                 if (_bill.PaymentType == 2)
                 {
-                    // The card share is whatever remains after cash and vouchers, taken from the
-                    // per-line rounded fiscal total. Customer credit is not subtracted here.
-                    var total = FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M);
+                    // The card share is whatever remains after cash, vouchers and customer credit,
+                    // taken from the per-line rounded fiscal total.
+                    var total = FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M) - (_bill.CustomerCreditAmount ?? 0M);
                     payment(deviceNumber, rowNumber++ % 10, (Int32)WhaleConsts.bowaTypeOfPayment.karta, (Double)total, (Double)total, 0, "Karta");
                 }
             }
@@ -2725,7 +2725,7 @@ namespace POS.Print
                         // order.
                         if (_bill.PaymentType == 2)
                         {
-                            var total = FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M);
+                            var total = FiscalSumBillAmount() - (_bill.PaidAmount ?? 0M) - (_bill.VoucherAmount ?? 0M) - (_bill.CustomerCreditAmount ?? 0M);
                             fiscal.AddPayment(CustomFiscal.PaymentType.PlatebniKarta, total);
                         }
 

@@ -142,6 +142,24 @@ namespace POS.Tests.Print
             }
         }
 
+        [Fact]
+        public void CardPaysWhatTheCustomersCreditLeavesOnTheVarosPrinter()
+        {
+            using (var device = new FiscalDevice("varos"))
+            {
+                var print = new BillPrint();
+                print.Bill = Bills.Bill(Config(1, device), 90M, Bills.Item("Pivo", 2M, 45M, 21M));
+                print.Bill.PaymentType = 2;
+                print.Bill.PaidAmount = print.Bill.ReturnedAmount = null;
+                print.Bill.CustomerCreditAmount = 30M;
+
+                Assert.True(print.FiscalPrint(), print.LastFiscalError);
+                string received = string.Join("\n", device.Received());
+                Assert.Contains("\u001bP4" + 30M.ToString("C"), received);
+                Assert.Contains("\u001bP2" + 60M.ToString("C"), received);
+            }
+        }
+
         /// <summary>A till with the Elcom register on COM3; the Comm32 stand-in logs its calls to <paramref name="log"/>.</summary>
         private static POS.DataService.Model.POSConfig ElcomConfig(out string log)
         {
