@@ -523,14 +523,15 @@ namespace POS.Expert.Modules
                                 categoryFullName = (row["Category"] as string).Trim();
                                 // Spaces are removed from both sides before comparing, so "A / B"
                                 // matches "A/B". An unmatched path falls back to the first
-                                // category returned.
+                                // category returned; in a stock without categories the item's
+                                // category is left as it is.
                                 finalCategory = categories.Where(p => p.FullName.Replace(" ", "") == categoryFullName.Replace(" ", "")).FirstOrDefault();
-                                if (finalCategory == null)
+                                if (finalCategory == null && rootCategory != null)
                                     sItem.StockCategory_FK = rootCategory.pkID;
-                                else
+                                else if (finalCategory != null)
                                     sItem.StockCategory_FK = finalCategory.pkID;
                             }
-                            else
+                            else if (rootCategory != null)
                                 sItem.StockCategory_FK = rootCategory.pkID;
 
                          
