@@ -1521,7 +1521,7 @@ namespace POS.Print
 
                     if (bi.HasCase)
                         VarosFiscalPrintItemLine(sw, "Obal", null, null,
-                                            bi.CasePriceWithVat, bi.CaseVat == baseTaxRate, VarosItemType.StandardniPolozka, wrapText);
+                                            bi.CasePriceWithVat * bi.Quantity, bi.CaseVat == baseTaxRate, VarosItemType.StandardniPolozka, wrapText);
                 }
             }
 
@@ -1710,7 +1710,7 @@ namespace POS.Print
 
                 if (bi.HasCase)
                     VarosFiscalPrintItemLine(sw, "Obal", null, null,
-                                        bi.CasePriceWithVat, bi.CaseVat == baseTaxRate, VarosItemType.Vraceni, wrapText);
+                                        bi.CasePriceWithVat * bi.Quantity, bi.CaseVat == baseTaxRate, VarosItemType.Vraceni, wrapText);
             }
 
             var billDiscount = _bill.SumDiscountWithVat(false, true, false, false);
@@ -2050,8 +2050,8 @@ namespace POS.Print
                 }
                 if (bi.HasCase)
                 {
-                    ElcomPrinItemLine(nOper, cancel ? 2 : 1, "Obal",
-                                        bi.CasePriceWithVat, 1M, bi.CaseVat == baseTaxRate);
+                    ElcomPrinItemLine(nOper, ((bi.Quantity > 0 && !cancel) || (bi.Quantity < 0 && cancel)) ? 1 : 2, "Obal",
+                                        bi.CasePriceWithVat, Math.Abs(bi.Quantity), bi.CaseVat == baseTaxRate);
                 }
             }
 
@@ -2693,12 +2693,12 @@ namespace POS.Print
                     if (bi.HasCase)
                     {
                         if (!cancel)
-                            fiscal.PrintBillLine("Obal", bi.CasePriceWithVat * bi.Quantity,
-                                                    CustomFiscal.SaleType.Sale, bi.CaseVat == standardVat ? CustomFiscal.VatType.StandardVat :
+                            fiscal.PrintBillLine("Obal", Math.Abs(bi.CasePriceWithVat * bi.Quantity),
+                                                    bi.Quantity < 0 ? CustomFiscal.SaleType.Cancel : CustomFiscal.SaleType.Sale, bi.CaseVat == standardVat ? CustomFiscal.VatType.StandardVat :
                                                     (bi.CaseVat == standard2Vat ? CustomFiscal.VatType.ReducedVat : CustomFiscal.VatType.NoVat));
                         else
-                            fiscal.PrintBillLine("Obal", bi.CasePriceWithVat * bi.Quantity,
-                                                    CustomFiscal.SaleType.Cancel, bi.CaseVat == standardVat ? CustomFiscal.VatType.StandardVat :
+                            fiscal.PrintBillLine("Obal", Math.Abs(bi.CasePriceWithVat * bi.Quantity),
+                                                    bi.Quantity < 0 ? CustomFiscal.SaleType.Sale : CustomFiscal.SaleType.Cancel, bi.CaseVat == standardVat ? CustomFiscal.VatType.StandardVat :
                                                     (bi.CaseVat == standard2Vat ? CustomFiscal.VatType.ReducedVat : CustomFiscal.VatType.NoVat));
                     }
                 }

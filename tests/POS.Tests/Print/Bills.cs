@@ -62,5 +62,17 @@ namespace POS.Tests.Print
                 StockItem = new StockItem { pkID = name.GetHashCode(), ItemNo = "100" + name.Length, StockCategory = new StockCategory { Name = "Nápoje" }, StockUnit = new StockUnit { Name = "ks" } }
             };
         }
+
+        /// <summary>The line with a deposit (bottle or crate) at the price with VAT on each piece, at the line's VAT rate.</summary>
+        public static POSBillItem Deposit(POSBillItem item, decimal casePriceWithVat)
+        {
+            item.HasCase = true;
+            item.CasePriceWithVat = casePriceWithVat;
+            item.CaseVat = item.SaleVat;
+            item.TotalCasePriceWithVat = casePriceWithVat * item.Quantity;
+            item.TotalPriceWithCaseAndVat += item.TotalCasePriceWithVat;
+            item.TotalPriceWithCaseAndVatAndDiscount += item.TotalCasePriceWithVat;
+            return item;
+        }
     }
 }

@@ -84,6 +84,22 @@ namespace POS.Tests.Print
         }
 
         [Fact]
+        public void ReturnedBottleAndItsDepositGoToTheCustomPrinterAsReturns()
+        {
+            using (var device = new FiscalDevice("custom"))
+            {
+                var print = new BillPrint();
+                print.Bill = Bills.Bill(Config(6, device), -48M, Bills.Deposit(Bills.Item("Pivo", -1M, 45M, 21M), 3M));
+
+                Assert.True(print.FiscalPrint(), print.LastFiscalError);
+                var frames = device.Received().Select(f => f.Substring(3, f.Length - 3 - " NN OK".Length)).ToList();
+                string beer = frames.Single(f => f.Contains("Pivo")), deposit = frames.Single(f => f.Contains("Obal"));
+                Assert.Equal(beer.Substring(0, 8), deposit.Substring(0, 8));
+                Assert.EndsWith("04Obal000000300", deposit);
+            }
+        }
+
+        [Fact]
         public void CustomChecksumIsTheByteSumAfterStxModuloHundredInTwoDigits()
         {
             using (var device = new FiscalDevice("custom"))
@@ -131,11 +147,12 @@ namespace POS.Tests.Print
             using (var device = new FiscalDevice("varos"))
             {
                 var print = new BillPrint();
-                print.Bill = Bills.Bill(Config(1, device), 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M));
+                print.Bill = Bills.Bill(Config(1, device), 131M, Bills.Deposit(Bills.Item("Pivo", 2M, 45M, 21M), 3M), Bills.Item("Limonáda", 1M, 35M, 12M));
 
                 Assert.True(print.FiscalPrint(), print.LastFiscalError);
                 string received = string.Join("\n", device.Received());
                 Assert.StartsWith("\u001bb", received);
+                Assert.Contains("Obal\n" + "".PadRight(18) + "\u001b1" + 6M.ToString("C").PadLeft(15), received);
                 Assert.Contains("Pivo", received);
                 Assert.Contains("Limonáda", received);
                 Assert.EndsWith("\u001be\nSTATUS B", received);
@@ -177,10 +194,10 @@ namespace POS.Tests.Print
             string log;
             var cfg = ElcomConfig(out log);
             var print = new BillPrint();
-            print.Bill = Bills.Bill(cfg, 125M, Bills.Item("Pivo", 2M, 45M, 21M), Bills.Item("Limonáda", 1M, 35M, 12M));
+            print.Bill = Bills.Bill(cfg, 131M, Bills.Deposit(Bills.Item("Pivo", 2M, 45M, 21M), 3M), Bills.Item("Limonáda", 1M, 35M, 12M));
 
             Assert.True(print.FiscalPrint(), print.LastFiscalError);
-            Assert.Equal(new[] { "InitComm 3 38400", "InitEcrEx 1 76 27", "SendData 0x51 1;Pivo;0;1;1;4500;2000;0",
+            Assert.Equal(new[] { "InitComm 3 38400", "InitEcrEx 1 76 27", "SendData 0x51 1;Pivo;0;1;1;4500;2000;0", "SendData 0x51 1;Obal;0;1;1;300;2000;0",
                                  "SendData 0x51 1;Limonada;0;1;2;3500;1000;0", "SendData 0x51 5;20000;0;0;0;0", "CloseComm" },
                          File.ReadAllLines(log));
         }
