@@ -109,6 +109,7 @@ namespace POS.Expert.Forms
 			// 
 			// cmdOK
 			// 
+			this.cmdOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.cmdOK.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.cmdOK.Name = "cmdOK";
 			this.cmdOK.Text = "Vytvořit výrobu";

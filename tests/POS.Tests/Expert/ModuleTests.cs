@@ -619,6 +619,36 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void ProductionByTheDaysOrdersIsCreatedOnceAndTheWizardCloses()
+        {
+            string name = "V" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DateTime day = DateTime.Today.AddDays(500);
+            int itemId;
+            using (var db = new StockRepository())
+            {
+                itemId = TestData.NewStockItem(db, name).pkID;
+                db.Execute("UPDATE StockItem SET IsProduct = true, ProductQuantity = 1 WHERE pkID = @itemId", new { itemId });
+                int orderId = db.ExecuteScalar<int>("INSERT INTO \"order\" (CustomOrderNo, OrderDate, OrderState, orderType, Stock_FK) VALUES (@name, @day, 1, @type, 1) RETURNING pkID",
+                    new { name, day = day.AddHours(6), type = (int)OrderType.CustomerOrder });
+                db.Execute("INSERT INTO OrderItem (Order_FK, StockItem_FK, Quantity, UnitPrice, VatRate) VALUES (@orderId, @itemId, 4, 30, 21)", new { orderId, itemId });
+            }
+            using (var form = LoggedIn())
+            {
+                form.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Výroba" }, typeof(ProductionModule)));
+                WithDialog<ProductionCreateByOrderForm>(f =>
+                {
+                    Field<RadDateTimePicker>(f, "dtpProdDate").Value = day;
+                    Field<RadButton>(f, "cmdNext1").PerformClick();
+                    Field<RadPageView>(f, "pgWizard").SelectedPage = Field<RadPageViewPage>(f, "pagePlanSummary");
+                    Field<RadButton>(f, "cmdOK").PerformClick();
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }, () => Toolbar(form)["NewOrderProduction"].PerformClick());
+            }
+            using (var db = new StockRepository())
+                Assert.Equal(4M, db.ExecuteScalar<decimal>("SELECT sum(Quantity) FROM ProductionItem WHERE StockItem_FK = @itemId", new { itemId }));
+        }
+
+        [Fact]
         public void ClonedProductionIsSavedAsANewProductionWithTheSameItemsBesideTheOriginal()
         {
             int stockId, id;
