@@ -997,14 +997,14 @@ namespace POS.Expert.Modules
                         value = inv.InvoiceItem.Where(p => p.Deleted == false 
                             && p.VatRate == taxLast.Value).Sum(p => p.UnitPrice * p.Quantity);
                         var xmlEl1 = xd.CreateElement("Zaklad22");
-                        xmlEl1.InnerText = value.ToString("0.00");
+                        xmlEl1.InnerText = value.ToString("0.00", culture);
                         xmlEl.AppendChild(xmlEl1);
 
                         //DPH22
                         value = inv.InvoiceItem.Where(p => p.Deleted == false
                          && p.VatRate == taxLast.Value).Sum(p => ((p.UnitPrice / 100) * p.VatRate)*p.Quantity);
                         xmlEl1 = xd.CreateElement("DPH22");
-                        xmlEl1.InnerText = value.ToString("0.00");
+                        xmlEl1.InnerText = value.ToString("0.00", culture);
                         xmlEl.AppendChild(xmlEl1);
                     }
 
@@ -1017,14 +1017,14 @@ namespace POS.Expert.Modules
                         value = inv.InvoiceItem.Where(p => p.Deleted == false
                             && p.VatRate == taxMiddle.Value).Sum(p => p.UnitPrice * p.Quantity);
                         var xmlEl1 = xd.CreateElement("Zaklad5");
-                        xmlEl1.InnerText = value.ToString("0.00");
+                        xmlEl1.InnerText = value.ToString("0.00", culture);
                         xmlEl.AppendChild(xmlEl1);
 
                         //DPH5
                         value = inv.InvoiceItem.Where(p => p.Deleted == false
                             && p.VatRate == taxMiddle.Value).Sum(p => ((p.UnitPrice / 100) * p.VatRate) * p.Quantity);
                         xmlEl1 = xd.CreateElement("DPH5");
-                        xmlEl1.InnerText = value.ToString("0.00");
+                        xmlEl1.InnerText = value.ToString("0.00", culture);
                         xmlEl.AppendChild(xmlEl1);
                     }
 
@@ -1037,8 +1037,7 @@ namespace POS.Expert.Modules
                         value = inv.InvoiceItem.Where(p => p.Deleted == false
                             && p.VatRate == taxFree.Value).Sum(p => p.UnitPrice * p.Quantity);
                         var xmlEl1 = xd.CreateElement("Zaklad0");
-                        // This base is written with the current culture, unlike the other amounts.
-                        xmlEl1.InnerText = value.ToString();
+                        xmlEl1.InnerText = value.ToString(culture);
                         xmlEl.AppendChild(xmlEl1);
                     }
 

@@ -134,6 +134,34 @@ namespace POS.Tests.Expert
         }
 
         [Fact]
+        public void MoneyS3ExportWritesTheVatSummaryWithADecimalPointAsItsItems()
+        {
+            string invoiceNo = _stockService.GetInvoice(NewInvoice(NewItem())).InvoiceNo;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // The program's culture, which it sets from its DefaultLanguage setting.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ");
+            try
+            {
+                using (var main = new MainForm())
+                {
+                    Assert.True(main.LogIn("admin", "admin"));
+                    main.ShowModule(new ModuleRef(new POS.DataService.Model.Module { Name = "Faktury" }, typeof(IssuedInvoiceModule)));
+                    Field<RadGridView>(main.CurrentModule, "grdInvoice").FilterDescriptors.Add(
+                        new Telerik.WinControls.Data.FilterDescriptor("InvoiceNo", Telerik.WinControls.Data.FilterOperator.IsEqualTo, invoiceNo));
+                    WithDialog<Form>(dialog => ChooseFile(dialog, file), () => Call(main.CurrentModule, "ExportToMoneyS3_Click", null, EventArgs.Empty));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            var summary = System.Xml.Linq.XDocument.Load(file).Descendants("SouhrnDPH").Single();
+            Assert.Equal("200.00", summary.Element("Zaklad22").Value);
+            Assert.Equal("42.00", summary.Element("DPH22").Value);
+        }
+
+        [Fact]
         public void InvoiceFormShowsTheNameAndAddressOfThePickedCustomer()
         {
             Contact customer;

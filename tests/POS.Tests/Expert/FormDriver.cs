@@ -36,6 +36,14 @@ namespace POS.Tests.Expert
         }
 
         /// <summary>Runs the OK button's handler.</summary>
+        /// <summary>Types the path into Mono's open or save file dialog and confirms it, as a user picks a file.</summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            var fileDialog = Field<FileDialog>(dialog, "owner");
+            Field<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+            Field<Button>(fileDialog, "openSaveButton").PerformClick();
+        }
+
         public static void ClickOK(Form form)
         {
             Call(form, "cmdOK_Click", null, EventArgs.Empty);
