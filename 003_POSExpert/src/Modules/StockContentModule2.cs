@@ -526,10 +526,10 @@ namespace POS.Expert.Modules
                                 // category returned; in a stock without categories the item's
                                 // category is left as it is.
                                 finalCategory = categories.Where(p => p.FullName.Replace(" ", "") == categoryFullName.Replace(" ", "")).FirstOrDefault();
-                                if (finalCategory == null && rootCategory != null)
-                                    sItem.StockCategory_FK = rootCategory.pkID;
-                                else if (finalCategory != null)
+                                if (finalCategory != null)
                                     sItem.StockCategory_FK = finalCategory.pkID;
+                                else if (rootCategory != null)
+                                    sItem.StockCategory_FK = rootCategory.pkID;
                             }
                             else if (rootCategory != null)
                                 sItem.StockCategory_FK = rootCategory.pkID;
